@@ -707,6 +707,36 @@ namespace JobDispatch.Client.Android {
 			
 			public const int welcomepage_background = 2131296280;
 			
+			public const int TaskDoneButtonEnabledText = 2131296365;
+			
+			public const int TaskInfoButtonEnabledReject = 2131296366;
+			
+			public const int TaskInfoButtonEnabledText = 2131296367;
+			
+			public const int TaskInfoButtonRejectTextColor = 2131296368;
+			
+			public const int TaskInfoButtonTextColor = 2131296369;
+			
+			public const int TaskPendingButtonEnabledText = 2131296370;
+			
+			public const int gray = 2131296371;
+			
+			public const int jobDetailButtonTextColorGreen = 2131296372;
+			
+			public const int jobDetailButtonTextColorGreenDisabled = 2131296373;
+			
+			public const int jobDetailButtonTextColorWhite = 2131296374;
+			
+			public const int jobDetailButtonTextColorWhiteDisabled = 2131296375;
+			
+			public const int message_default_color = 2131296376;
+			
+			public const int message_icon_text_color = 2131296377;
+			
+			public const int message_me_color = 2131296378;
+			
+			public const int yellow = 2131296379;
+			
 			static Color() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1254,6 +1284,122 @@ namespace JobDispatch.Client.Android {
 			public const int Welcome_05 = 2130837737;
 			
 			public const int xml_splash = 2130837738;
+			
+			public const int BarCodePicturesBtnGreenActive = 2130837739;
+			
+			public const int BarCodePicturesBtnRed = 2130837740;
+			
+			public const int JdGuidedRouteIcon = 2130837741;
+			
+			public const int JdGuidedRouteIconValid = 2130837742;
+			
+			public const int accept_job_btn_green = 2130837743;
+			
+			public const int b1 = 2130837744;
+			
+			public const int b2 = 2130837745;
+			
+			public const int bg_details_addscan_small_button_disabled = 2130837746;
+			
+			public const int bg_details_addscan_small_button_enabled = 2130837747;
+			
+			public const int bg_details_left_button_disabled = 2130837748;
+			
+			public const int bg_details_left_button_enabled = 2130837749;
+			
+			public const int bg_details_right_button_disabled = 2130837750;
+			
+			public const int bg_details_right_button_enabled = 2130837751;
+			
+			public const int bg_details_yellow_button_enabled = 2130837752;
+			
+			public const int green_check = 2130837753;
+			
+			public const int ic_addresses = 2130837754;
+			
+			public const int ic_barcode = 2130837755;
+			
+			public const int ic_barcode_added = 2130837756;
+			
+			public const int ic_barcode_already_added = 2130837757;
+			
+			public const int ic_barcode_not_found = 2130837758;
+			
+			public const int ic_barcode_scanner = 2130837759;
+			
+			public const int ic_cancel = 2130837760;
+			
+			public const int ic_connexion = 2130837761;
+			
+			public const int ic_cyradex = 2130837762;
+			
+			public const int ic_job = 2130837763;
+			
+			public const int ic_jobs = 2130837764;
+			
+			public const int ic_keyboard_hide = 2130837765;
+			
+			public const int ic_left_arrow = 2130837766;
+			
+			public const int ic_navigate = 2130837767;
+			
+			public const int ic_right_arrow = 2130837768;
+			
+			public const int ic_routes = 2130837769;
+			
+			public const int ic_sendmessage = 2130837770;
+			
+			public const int ic_settings = 2130837771;
+			
+			public const int ic_statusbar_j = 2130837772;
+			
+			public const int jd_blocked = 2130837773;
+			
+			public const int jobstep_deleted = 2130837774;
+			
+			public const int jobstep_in_progress = 2130837775;
+			
+			public const int jobstep_unknown = 2130837776;
+			
+			public const int left_message_frame = 2130837777;
+			
+			public const int location_marker = 2130837778;
+			
+			public const int map_marker_completed = 2130837779;
+			
+			public const int map_marker_delegated = 2130837780;
+			
+			public const int map_marker_locked = 2130837781;
+			
+			public const int message_from_other_frame = 2130837782;
+			
+			public const int message_icon = 2130837783;
+			
+			public const int message_to_other_frame = 2130837784;
+			
+			public const int notification_small_white = 2130837785;
+			
+			public const int reject_job_btn_green = 2130837786;
+			
+			public const int right_message_frame = 2130837787;
+			
+			public const int rowSelector = 2130837788;
+			
+			public const int user_available = 2130837789;
+			
+			public const int user_busy = 2130837790;
+			
+			public const int user_notavailable = 2130837791;
+			
+			public const int welcome_image1 = 2130837792;
+			
+			public const int welcome_image2 = 2130837793;
+			
+			public const int welcome_image3 = 2130837794;
+			
+			public const int welcome_image4 = 2130837795;
+			
+			public const int welcome_image5 = 2130837796;
 			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1845,6 +1991,288 @@ namespace JobDispatch.Client.Android {
 			
 			public const int wrap_content = 2131165196;
 			
+			public const int AboutLink = 2131165474;
+			
+			public const int ActivityFrame_ActivityContainer = 2131165475;
+			
+			public const int ActivityFrame_OfflineTextView = 2131165476;
+			
+			public const int ActivityFrame_StatusBarTextView = 2131165477;
+			
+			public const int AddressListCancelButton = 2131165478;
+			
+			public const int AddressListRefreshButton = 2131165479;
+			
+			public const int AddresssListView = 2131165480;
+			
+			public const int AppName = 2131165481;
+			
+			public const int AppVersion = 2131165482;
+			
+			public const int BarcodeSearchAssignToTaskItemAnother = 2131165483;
+			
+			public const int BarcodeSearchAssignToTaskItemText = 2131165484;
+			
+			public const int BarcodeSearchAssignToTaskSeparator = 2131165485;
+			
+			public const int BarcodeSearchListElementText = 2131165486;
+			
+			public const int BarcodeSearchListEmpty = 2131165487;
+			
+			public const int BarcodeSearchListSectionText = 2131165488;
+			
+			public const int BarcodeSearchListView = 2131165489;
+			
+			public const int BarcodeSearchValue = 2131165490;
+			
+			public const int ButtonCancel = 2131165491;
+			
+			public const int ButtonInstallTruck = 2131165492;
+			
+			public const int CommitLabel = 2131165493;
+			
+			public const int Copyright = 2131165494;
+			
+			public const int EmailEditText = 2131165495;
+			
+			public const int EmptyMessage = 2131165496;
+			
+			public const int ErrorTextView = 2131165497;
+			
+			public const int GalleryRow = 2131165498;
+			
+			public const int GuidedRouteListCancelButton = 2131165499;
+			
+			public const int GuidedRouteListRefreshButton = 2131165500;
+			
+			public const int GuidedRoutesListView = 2131165501;
+			
+			public const int IdValue = 2131165502;
+			
+			public const int ImageViewItemIcon = 2131165503;
+			
+			public const int JobCreate_AddressEditText = 2131165504;
+			
+			public const int JobCreate_ContactNameEditText = 2131165505;
+			
+			public const int JobCreate_ContactPhoneEditText = 2131165506;
+			
+			public const int JobCreate_DescriptionEditText = 2131165507;
+			
+			public const int JobCreate_EndDateEditText = 2131165508;
+			
+			public const int JobCreate_EndTimeEditText = 2131165509;
+			
+			public const int JobCreate_JobNameEditText = 2131165510;
+			
+			public const int JobCreate_SpinnerRow = 2131165511;
+			
+			public const int JobCreate_StartDateEditText = 2131165512;
+			
+			public const int JobCreate_StartTimeEditText = 2131165513;
+			
+			public const int JobCreate_TemplateSpinner = 2131165514;
+			
+			public const int JobDetailsBarcodeStatusIcon = 2131165515;
+			
+			public const int LoginButton = 2131165516;
+			
+			public const int MessagesListMainLayout = 2131165517;
+			
+			public const int MessagesListMessageAttachmentImage = 2131165518;
+			
+			public const int MessagesListMessageFileName = 2131165519;
+			
+			public const int MessagesListMessageIcon = 2131165520;
+			
+			public const int MessagesListMessageIconLayout = 2131165521;
+			
+			public const int MessagesListMessageProgress = 2131165522;
+			
+			public const int MessagesListMessageText = 2131165523;
+			
+			public const int MessagesListMessageUserName = 2131165524;
+			
+			public const int MissedSegmentList = 2131165525;
+			
+			public const int NewAccountLink = 2131165526;
+			
+			public const int PhotoRow = 2131165527;
+			
+			public const int PwdEditText = 2131165528;
+			
+			public const int RememberMeCheck = 2131165529;
+			
+			public const int ResetPwdLink = 2131165530;
+			
+			public const int RowAddressImage = 2131165531;
+			
+			public const int RowAddressName = 2131165532;
+			
+			public const int RowFileImage = 2131165533;
+			
+			public const int RowFileName = 2131165534;
+			
+			public const int SignatureRow = 2131165535;
+			
+			public const int SpinnerSeason = 2131165536;
+			
+			public const int TaskListAddressValue = 2131165537;
+			
+			public const int TaskListEndLabel = 2131165538;
+			
+			public const int TaskListEndValue = 2131165539;
+			
+			public const int TaskListJobLinkIcon = 2131165540;
+			
+			public const int TaskListJobStatusIcon = 2131165541;
+			
+			public const int TaskListStartLabel = 2131165542;
+			
+			public const int TaskListStartValue = 2131165543;
+			
+			public const int TaskListTaskName = 2131165544;
+			
+			public const int TemplateName = 2131165545;
+			
+			public const int TextViewItemText = 2131165546;
+			
+			public const int Version = 2131165547;
+			
+			public const int attachPhotoButton = 2131165548;
+			
+			public const int attachmentDeleteText = 2131165549;
+			
+			public const int attachmentLayout = 2131165550;
+			
+			public const int attachmentPreview = 2131165551;
+			
+			public const int back_button = 2131165552;
+			
+			public const int barcodeLabel = 2131165553;
+			
+			public const int barcodeList = 2131165554;
+			
+			public const int cellPrimaryText = 2131165555;
+			
+			public const int clearSignatureButton = 2131165556;
+			
+			public const int customFieldLabel = 2131165557;
+			
+			public const int customFieldText = 2131165558;
+			
+			public const int customFieldsContainer = 2131165559;
+			
+			public const int descriptionEditText = 2131165560;
+			
+			public const int drawerListItemIcon = 2131165561;
+			
+			public const int drawerListItemLabel = 2131165562;
+			
+			public const int iconAddScan = 2131165563;
+			
+			public const int iconDeleteScan = 2131165564;
+			
+			public const int iconListScan = 2131165565;
+			
+			public const int indicatorBtn = 2131165566;
+			
+			public const int jobDetailButtonLeft = 2131165567;
+			
+			public const int jobDetailButtonRight = 2131165568;
+			
+			public const int jobDetailEndTimeValue = 2131165569;
+			
+			public const int jobDetailList = 2131165570;
+			
+			public const int jobDetailStartTimeValue = 2131165571;
+			
+			public const int jobDetailStatusImage = 2131165572;
+			
+			public const int jobDetailStatusText = 2131165573;
+			
+			public const int jobDetailStatusTextAsLink = 2131165574;
+			
+			public const int jobHeaderDetailsText = 2131165575;
+			
+			public const int jobHeader_details_dash_line = 2131165576;
+			
+			public const int job_messagelist_attachment_button = 2131165577;
+			
+			public const int job_messagelist_edittext = 2131165578;
+			
+			public const int job_messagelist_messages = 2131165579;
+			
+			public const int job_messagelist_send_button = 2131165580;
+			
+			public const int labelTaskAddress = 2131165581;
+			
+			public const int labelTaskAddressIcon = 2131165582;
+			
+			public const int labelTaskAddressText = 2131165583;
+			
+			public const int labelTaskArrivalText = 2131165584;
+			
+			public const int labelTaskContactPhone = 2131165585;
+			
+			public const int labelTaskContactPhoneIcon = 2131165586;
+			
+			public const int labelTaskContactPhoneText = 2131165587;
+			
+			public const int labelTaskContactText = 2131165588;
+			
+			public const int labelTaskCustomFieldTextbox = 2131165589;
+			
+			public const int labelTaskDepartureText = 2131165590;
+			
+			public const int labelTaskDetailsText = 2131165591;
+			
+			public const int media_selector_dialog_gallery_table_row = 2131165592;
+			
+			public const int media_selector_dialog_photo_table_row = 2131165593;
+			
+			public const int media_selector_dialog_signature_table_row = 2131165594;
+			
+			public const int messageEdit = 2131165595;
+			
+			public const int messageHistoryTitleText = 2131165596;
+			
+			public const int missedSegmentLabel = 2131165597;
+			
+			public const int missedSegmentNavigationIcon = 2131165598;
+			
+			public const int newMessagesCount = 2131165599;
+			
+			public const int offline_message = 2131165600;
+			
+			public const int preferencesBaseContent = 2131165601;
+			
+			public const int refresh_button = 2131165602;
+			
+			public const int saveSignatureButton = 2131165603;
+			
+			public const int sendButton = 2131165604;
+			
+			public const int taskLeft = 2131165605;
+			
+			public const int taskName = 2131165606;
+			
+			public const int taskRight = 2131165607;
+			
+			public const int textViewSeasonLabel = 2131165608;
+			
+			public const int textboxTaskCustomField = 2131165609;
+			
+			public const int viewpager = 2131165610;
+			
+			public const int welcome_post_image = 2131165611;
+			
+			public const int CreateCompanyLayout_PasswordEditText = 2131165612;
+			
+			public const int JobListFilterSpinner = 2131165613;
+			
+			public const int JobListRow_UnreadMessagesCount = 2131165614;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -2021,6 +2449,72 @@ namespace JobDispatch.Client.Android {
 			
 			public const int zxingscannerfragmentlayout = 2130903111;
 			
+			public const int ActivityFrame = 2130903112;
+			
+			public const int AddCommentView = 2130903113;
+			
+			public const int AddressListActivity = 2130903114;
+			
+			public const int AttachmentDeletePopup = 2130903115;
+			
+			public const int AttachmentPreview = 2130903116;
+			
+			public const int BarcodeSearchAssignSelectorDialog = 2130903117;
+			
+			public const int BarcodeSearchList = 2130903118;
+			
+			public const int BarcodeSearchListElement = 2130903119;
+			
+			public const int CustomAbsLayout = 2130903120;
+			
+			public const int CustomPromoDialog = 2130903121;
+			
+			public const int CustomSelectorDialogCell = 2130903122;
+			
+			public const int DetailTaskListItem = 2130903123;
+			
+			public const int GuidedRouteListActivity = 2130903124;
+			
+			public const int JobCreateLayout = 2130903125;
+			
+			public const int JobDetail = 2130903126;
+			
+			public const int JobListHeader = 2130903127;
+			
+			public const int JobMessageList = 2130903128;
+			
+			public const int JobMessageListItem = 2130903129;
+			
+			public const int MediaSelectorDialog = 2130903130;
+			
+			public const int MediaSelectorView = 2130903131;
+			
+			public const int MissedSegmentList = 2130903132;
+			
+			public const int Preferences = 2130903133;
+			
+			public const int ReportProblemActivityLayout = 2130903134;
+			
+			public const int ShowAttachmentActivity = 2130903135;
+			
+			public const int SignatureAttachmentActivity = 2130903136;
+			
+			public const int TaskCustomFieldSpinner = 2130903137;
+			
+			public const int TaskCustomFieldStaticText = 2130903138;
+			
+			public const int TaskCustomFieldTextbox = 2130903139;
+			
+			public const int TaskDetail = 2130903140;
+			
+			public const int TaskDetailBarcode = 2130903141;
+			
+			public const int TemplateItem = 2130903142;
+			
+			public const int Welcome = 2130903143;
+			
+			public const int welcome_fragment_layout = 2130903144;
+			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -2033,6 +2527,8 @@ namespace JobDispatch.Client.Android {
 			
 			public const int WelcomeActionBarMenu = 2131623936;
 			
+			public const int welcomemenu = 2131623937;
+			
 			static Menu() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -2044,6 +2540,8 @@ namespace JobDispatch.Client.Android {
 		public class Raw {
 			
 			public const int Barcode_Beep = 2131034112;
+			
+			public const int barcodebeep = 2131034113;
 			
 			static Raw() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -2772,6 +3270,280 @@ namespace JobDispatch.Client.Android {
 			public const int abs__shareactionprovider_share_with = 2131230728;
 			
 			public const int abs__shareactionprovider_share_with_application = 2131230729;
+			
+			public const int Accept = 2131231079;
+			
+			public const int AllCodesScanned = 2131231080;
+			
+			public const int Apply = 2131231081;
+			
+			public const int BarcodeScannerExpl = 2131231082;
+			
+			public const int BarcodeSearchText = 2131231083;
+			
+			public const int BarcodeSearchTitle = 2131231084;
+			
+			public const int Cancel = 2131231085;
+			
+			public const int Closed = 2131231086;
+			
+			public const int CodeAlreadyExist = 2131231087;
+			
+			public const int CodeFound = 2131231088;
+			
+			public const int CodeNotFound = 2131231089;
+			
+			public const int Completed = 2131231090;
+			
+			public const int CustomFieldRequired = 2131231091;
+			
+			public const int Decline = 2131231092;
+			
+			public const int DeclineJobConfirmationDialogHeader = 2131231093;
+			
+			public const int DeclineJobConfirmationDialogMessage = 2131231094;
+			
+			public const int DeleteBarcode = 2131231095;
+			
+			public const int Deleted = 2131231096;
+			
+			public const int DoneTask = 2131231097;
+			
+			public const int Err_InvalidParameters = 2131231098;
+			
+			public const int Err_Navigation_not_found = 2131231099;
+			
+			public const int Err_RangeTooLong = 2131231100;
+			
+			public const int Err_RouteNotFound = 2131231101;
+			
+			public const int Err_SourceDestinationTooFar = 2131231102;
+			
+			public const int Err_SourcePositionNotUsed = 2131231103;
+			
+			public const int Err_Unknown = 2131231104;
+			
+			public const int GettingAddresses = 2131231105;
+			
+			public const int GettingGuidedRoutes = 2131231106;
+			
+			public const int L_CompanyInactive = 2131231107;
+			
+			public const int L_MobileSubscriptionMissing = 2131231108;
+			
+			public const int L_NOK = 2131231109;
+			
+			public const int L_NotAuthorized = 2131231110;
+			
+			public const int L_NotAuthorizedBarcode = 2131231111;
+			
+			public const int L_OK = 2131231112;
+			
+			public const int L_OldAppVersion = 2131231113;
+			
+			public const int L_PictureExceedsMaximumSize = 2131231114;
+			
+			public const int L_TaskSynchronizationOnProgress = 2131231115;
+			
+			public const int L_Update = 2131231116;
+			
+			public const int L_UserInactive = 2131231117;
+			
+			public const int MI_Addresses = 2131231118;
+			
+			public const int MI_Barcodes = 2131231119;
+			
+			public const int MI_CreateJob = 2131231120;
+			
+			public const int MI_Exit = 2131231121;
+			
+			public const int MI_Messages = 2131231122;
+			
+			public const int MI_Navigate = 2131231123;
+			
+			public const int MI_NextTask = 2131231124;
+			
+			public const int MI_Parameters = 2131231125;
+			
+			public const int MI_PreviousTask = 2131231126;
+			
+			public const int MI_Routes = 2131231127;
+			
+			public const int MI_ScanBarcode = 2131231128;
+			
+			public const int MI_UserStatus = 2131231129;
+			
+			public const int No = 2131231130;
+			
+			public const int NotAvailable = 2131231131;
+			
+			public const int NotCallIntent = 2131231132;
+			
+			public const int OK = 2131231133;
+			
+			public const int Ok = 2131231134;
+			
+			public const int ReportProblemActivityTitle = 2131231135;
+			
+			public const int Scan = 2131231136;
+			
+			public const int ScanTaskBarcode = 2131231137;
+			
+			public const int SearchBarcodeListEmpty = 2131231138;
+			
+			public const int SearchBarcodeListEmptyByBarcode = 2131231139;
+			
+			public const int Start = 2131231140;
+			
+			public const int StartTask = 2131231141;
+			
+			public const int Step = 2131231142;
+			
+			public const int Undone = 2131231143;
+			
+			public const int ValidationCompleteJobInRadius = 2131231144;
+			
+			public const int ValidationParentNotFound = 2131231145;
+			
+			public const int ValidationStartTaskEarly = 2131231146;
+			
+			public const int ValidationStartTaskEarlyIndividual = 2131231147;
+			
+			public const int ValidationTaskStartEarly = 2131231148;
+			
+			public const int ValidationTaskStartEarlyIndividual = 2131231149;
+			
+			public const int ValidationTasksOutOfOrder = 2131231150;
+			
+			public const int ValidationWarning = 2131231151;
+			
+			public const int Welcome = 2131231152;
+			
+			public const int Yes = 2131231153;
+			
+			public const int about_page_title = 2131231154;
+			
+			public const int attachment_loading = 2131231155;
+			
+			public const int attachment_title = 2131231156;
+			
+			public const int back = 2131231157;
+			
+			public const int break_button_caption = 2131231158;
+			
+			public const int btnLeftJobArrivedNotStarted = 2131231159;
+			
+			public const int btnLeftJobStartedNotAssigned = 2131231160;
+			
+			public const int btnRightJobFinished = 2131231161;
+			
+			public const int comments = 2131231162;
+			
+			public const int commonNo = 2131231163;
+			
+			public const int commonOkBtn = 2131231164;
+			
+			public const int commonYes = 2131231165;
+			
+			public const int create_job_dropdown_zero_description = 2131231166;
+			
+			public const int create_job_message_city_not_filled = 2131231167;
+			
+			public const int create_job_message_job_created = 2131231168;
+			
+			public const int create_job_progress_templates = 2131231169;
+			
+			public const int create_job_tab_title = 2131231170;
+			
+			public const int drawerUserStatusAvailable = 2131231171;
+			
+			public const int drawerUserStatusBusy = 2131231172;
+			
+			public const int drawerUserStatusNotAvailable = 2131231173;
+			
+			public const int empty_signature_message = 2131231174;
+			
+			public const int external_sd_card_not_available_message_send_message = 2131231175;
+			
+			public const int file_manager_no_sdcard = 2131231176;
+			
+			public const int force_sync_data = 2131231177;
+			
+			public const int generic_alert_neutral_button_title = 2131231178;
+			
+			public const int generic_message_processing = 2131231179;
+			
+			public const int jobDeleted = 2131231180;
+			
+			public const int jobDetailBtnLeftReject = 2131231181;
+			
+			public const int jobDetailBtnRightAccept = 2131231182;
+			
+			public const int jobListStartTimeToBeSet = 2131231183;
+			
+			public const int jobStatusAssigned = 2131231184;
+			
+			public const int jobStatusClosed = 2131231185;
+			
+			public const int jobStatusCompleted = 2131231186;
+			
+			public const int jobStatusNotAssigned = 2131231187;
+			
+			public const int jobStatusStarted = 2131231188;
+			
+			public const int job_detail_empty_name = 2131231189;
+			
+			public const int joblist_message = 2131231190;
+			
+			public const int message_dialog_unknown_job = 2131231191;
+			
+			public const int notification_status_text = 2131231192;
+			
+			public const int notification_status_title = 2131231193;
+			
+			public const int notifications_deleted_jobs_content = 2131231194;
+			
+			public const int notifications_deleted_jobs_title = 2131231195;
+			
+			public const int notifications_modified_jobs_title = 2131231196;
+			
+			public const int notifications_new_job_message_title = 2131231197;
+			
+			public const int notifications_new_jobs_content = 2131231198;
+			
+			public const int notifications_new_jobs_title = 2131231199;
+			
+			public const int notifications_ongoing_content_connected = 2131231200;
+			
+			public const int notifications_ongoing_title_connected = 2131231201;
+			
+			public const int notifications_ongoing_title_no_connected = 2131231202;
+			
+			public const int rejectJobInOfflineMode = 2131231203;
+			
+			public const int rejectJobQuestion = 2131231204;
+			
+			public const int rejectJobQuestionDialogTitle = 2131231205;
+			
+			public const int send_comment = 2131231206;
+			
+			public const int signature_caption = 2131231207;
+			
+			public const int signature_title = 2131231208;
+			
+			public const int st_dialog_message = 2131231209;
+			
+			public const int st_login_bad_email = 2131231210;
+			
+			public const int st_login_bad_password = 2131231211;
+			
+			public const int startTaskValidationDialogTitle = 2131231212;
+			
+			public const int startTaskValidationOpenedTasksError = 2131231213;
+			
+			public const int CreateCompanyLayout_IE_PasswordEmpty = 2131231214;
+			
+			public const int CreateCompanyLayout_Password = 2131231215;
 			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

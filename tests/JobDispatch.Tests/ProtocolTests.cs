@@ -63,5 +63,18 @@ namespace JobDispatch.Tests
 
             Assert.Null(container);
         }
+
+        [Fact]
+        public void MessageLongerThanItsLengthFieldGivesNull()
+        {
+            var data = JobAndCustomFieldContainer();
+            // The last message (the custom field) starts after the 29-byte header and the job.
+            var fieldOffset = 29 + 4 + BitConverter.ToInt32(data, 29);
+            BitConverter.GetBytes(BitConverter.ToInt32(data, fieldOffset) - 1).CopyTo(data, fieldOffset);
+
+            var container = MessageContainerDeserializer.Deserialize(new JobDispatchMessageDeserializer(), data, true);
+
+            Assert.Null(container);
+        }
     }
 }

@@ -30,6 +30,7 @@ using JobDispatch.Client.Core.Utils;
 using Microsoft.Practices.Unity;
 
 using TaskStackBuilder = Android.Support.V4.App.TaskStackBuilder;
+using UserConfiguration = JobDispatch.Client.Core.UserConfiguration;
 
 namespace JobDispatch.Client.Android.AppService
 {
@@ -633,7 +634,7 @@ namespace JobDispatch.Client.Android.AppService
                 // the job is read again from the database.
                 if (openedNavigationTask != null && openedNavigationTask.JobId == job.JobId)
                 {
-                    if (jobChangeEnum == JobChangeEnum.Delete)
+                    if (jobChangeEnum == JobChangeEnum.Deleted)
                     {
                         RemoveAllNavigationWidgets();
                     }
@@ -676,7 +677,7 @@ namespace JobDispatch.Client.Android.AppService
                 {
                     if (openedNavigationTask.ParentId.HasValue && openedNavigationTask.ParentId.Value == job.JobId)
                     {
-                        if (jobChangeEnum == JobChangeEnum.Delete)
+                        if (jobChangeEnum == JobChangeEnum.Deleted)
                         {
                             RemoveAllNavigationWidgets();
                         }
@@ -1007,7 +1008,7 @@ namespace JobDispatch.Client.Android.AppService
                 parentIntent.PutExtra("jobdispatchnotificationdeletebroadcastnew", true);
                 stackBuilder.AddParentStack(Java.Lang.Class.FromType(typeof(JobListActivity)));
             }
-            else if (type == JobChangeEnum.Delete)
+            else if (type == JobChangeEnum.Deleted)
             {
                 notificationId = _appSettings.DeletedJobNotificationId.Value;
                 _pendingDeletedNotifications++;
@@ -1019,7 +1020,7 @@ namespace JobDispatch.Client.Android.AppService
                 parentIntent.PutExtra("jobdispatchnotificationdeletebroadcastdeleted", true);
                 stackBuilder.AddParentStack(Java.Lang.Class.FromType(typeof(JobListActivity)));
             }
-            else if (type == JobChangeEnum.Modified)
+            else if (type == JobChangeEnum.Updated)
             {
                 notificationId = CreateJobNotificationId(jobId);
                 int count;

@@ -54,6 +54,7 @@ using Environment = Android.OS.Environment;
 using JFile = Java.IO.File;
 using Path = System.IO.Path;
 using Uri = Android.Net.Uri;
+using UserConfiguration = JobDispatch.Client.Core.UserConfiguration;
 
 namespace JobDispatch.Client.Android.Base
 {

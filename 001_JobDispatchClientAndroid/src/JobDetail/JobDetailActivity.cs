@@ -12,7 +12,6 @@ namespace JobDispatch.Client.Android.JobDetail
     using Core.Utils;
     using JobList;
     using JobMessageList;
-    using Services;
     using TaskDetail;
     using global::Android.App;
     using global::Android.Content;
@@ -341,8 +340,8 @@ namespace JobDispatch.Client.Android.JobDetail
         public void OnLeft()
         {
             ActualizePosition();
-            // The left action depends on status: Assigned rejects, and Completed interrupts back
-            // to Started.
+            // The left action depends on status: Assigned rejects, Started starts (the job's only
+            // button), and Completed interrupts back to Started.
             switch ((JobStatusEnum)_theJob.JobStatusId)
             {
                 case JobStatusEnum.NotAssigned:
@@ -382,6 +381,9 @@ namespace JobDispatch.Client.Android.JobDetail
                         Toast.MakeText(this, Resources.GetString(Resource.String.rejectJobInOfflineMode), ToastLength.Long).Show();
                     }
                     break;
+                case JobStatusEnum.Started: // a started job shows only the left button, which starts it
+                    OnRight();
+                    return;
                 case JobStatusEnum.Completed:
                     FlurryService.LogEvent("JobDetailActivity.ButtonLeft.Interrupt");
                     string guidIntReqNum = Guid.NewGuid().ToString();
@@ -550,10 +552,10 @@ namespace JobDispatch.Client.Android.JobDetail
             EventHandler rightHanlder = _rightHandler ?? (_rightHandler = (s, a) => OnRight());
             EventHandler leftHanlder = _leftHandler ?? (_leftHandler = (s, a) => OnLeft());
 
-            btnLeft.Click -= rightHanlder;
-            btnLeft.Click += rightHanlder;
-            btnRight.Click -= leftHanlder;
-            btnRight.Click += leftHanlder;
+            btnLeft.Click -= leftHanlder;
+            btnLeft.Click += leftHanlder;
+            btnRight.Click -= rightHanlder;
+            btnRight.Click += rightHanlder;
 
             // Right Button tap actions
             if (!_theJob.Deleted)

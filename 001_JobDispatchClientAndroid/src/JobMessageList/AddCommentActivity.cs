@@ -14,7 +14,6 @@ using Android.Widget;
 using Java.Interop;
 using JobDispatch.Client.Android.Base;
 using JobDispatch.Client.Android.JobDetail;
-using JobDispatch.Client.Android.Resources;
 using JobDispatch.Client.Core;
 using JobDispatch.Client.Core.Business.Model;
 using JobDispatch.Client.Core.Services;

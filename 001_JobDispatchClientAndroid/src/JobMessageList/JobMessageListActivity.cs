@@ -141,8 +141,7 @@ namespace JobDispatch.Client.Android.JobMessageList
 		protected override void OnNewIntent (Intent intent)
 		{
 			base.OnNewIntent (intent);
-			// This reads the activity's current Intent, not the new one passed in.
-			_jobId = Intent.GetLongExtra ("JobId", -1);
+			_jobId = intent.GetLongExtra ("JobId", -1);
 		}
 
 		protected override void OnResume ()

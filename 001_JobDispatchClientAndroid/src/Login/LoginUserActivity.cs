@@ -14,20 +14,15 @@ using Android.Widget;
 using Android.Text;
 using Android.Text.Method;
 using Java.Interop;
-using JobDispatch.Client.Android.Infrastructure.Components;
 using JobDispatch.Client.Android.Infrastructure.Services;
-using JobDispatch.Client.Android.Infrastructure.Helpers;
-using JobDispatch.Client.Android.Infrastructure.Utils;
 using Microsoft.Practices.Unity;
 using JobDispatch.Client.Android.About;
 using JobDispatch.Client.Android.AppService;
 using JobDispatch.Client.Android.Base;
-using JobDispatch.Client.Android.Infrastructure.Broadcast;
 using JobDispatch.Client.Core;
 using JobDispatch.Client.Android.JobList;
 using JobDispatch.Client.Core.Services;
 using JobDispatch.Client.Core.Utils;
-using JobDispatch.Client.Core.Business.Model;
 
 namespace JobDispatch.Client.Android.Login
 {

@@ -11,8 +11,6 @@ using Android.Widget;
 using JobDispatch.Client.Android.Base;
 using JobDispatch.Client.Core;
 using JobDispatch.Client.Core.Business.Model;
-using JobDispatch.Client.Core.Business.Model.JobLists;
-using JobDispatch.Client.Core.Business.Service;
 using JobDispatch.Client.Core.Data;
 using JobDispatch.Client.Core.Utils;
 using Android.Content;

@@ -381,7 +381,7 @@ namespace JobDispatch.Client.Android.NavigationSidebar
 
                         case SidebarWidgetOnClickType.JobAccept:
 
-                            _jobService.AcceptJob(job.JobId, userId, location, actionUid);
+                            _jobService.AcceptJob(job.JobId, userId, location, actionUid, AttachmentTypeEnum.None, null);
 
                             Job newJob = JobDispatchDatabase.GetJob(_task.JobId);
                             UpdateTaskWidget(newJob);
@@ -390,7 +390,7 @@ namespace JobDispatch.Client.Android.NavigationSidebar
 
                         case SidebarWidgetOnClickType.JobDecline:
 
-                            _jobService.RejectJob(job.JobId, userId, location, actionUid);
+                            _jobService.RejectJob(job.JobId, userId, location, actionUid, AttachmentTypeEnum.None, null);
 
                             RemoveAllWidgets();
 
@@ -417,12 +417,12 @@ namespace JobDispatch.Client.Android.NavigationSidebar
                                 return;
                             }
 
-                            _jobService.JobInProgress(_task.JobId, userId, location, Guid.NewGuid().ToString());
+                            _jobService.JobInProgress(_task.JobId, userId, location, Guid.NewGuid().ToString(), AttachmentTypeEnum.None, null);
                             
                             // ReSharper disable once PossibleInvalidOperationException
                             if (job.JobStatusId == (int)JobStatusEnum.Confirmed)
                             {
-                                _jobService.JobInProgress(job.JobId, userId, location, Guid.NewGuid().ToString());
+                                _jobService.JobInProgress(job.JobId, userId, location, Guid.NewGuid().ToString(), AttachmentTypeEnum.None, null);
                             }
                             
                             // Call routing
@@ -447,11 +447,11 @@ namespace JobDispatch.Client.Android.NavigationSidebar
                                 return;
                             }
 
-                            _jobService.JobDone(_task.JobId, userId, location, actionUid);
+                            _jobService.JobDone(_task.JobId, userId, location, actionUid, AttachmentTypeEnum.None, null);
 
                             if (job.JobStatusId == (int)JobStatusEnum.Confirmed)
                             {
-                                _jobService.JobInProgress(job.JobId, userId, location, Guid.NewGuid().ToString());
+                                _jobService.JobInProgress(job.JobId, userId, location, Guid.NewGuid().ToString(), AttachmentTypeEnum.None, null);
                             }
 
                             IList<Job> openedTasks = _jobService.GetOpenedTask(job.JobId, userId);

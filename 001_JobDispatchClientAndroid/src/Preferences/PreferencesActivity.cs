@@ -244,6 +244,12 @@ namespace JobDispatch.Client.Android.Preferences
 					StartActivity(intent);
 					return true;
 				}
+				else if (string.Compare(preference.Key, "send_report_preference", StringComparison.Ordinal) == 0)
+				{
+					_flurryService.LogEvent("PreferencesActivity.Preference.send_report_preference");
+					StartActivity(new Intent(this, typeof(ReportProblem.ReportProblemActivity)));
+					return true;
+				}
 			}
 			return false;
 		}

@@ -71,7 +71,7 @@ namespace JobDispatch.Client.Android.Receivers
                 else if (intent.Extras.ContainsKey(Constants.JOB_DISPATCH_CONNECTED))
                 {
                     // If the code is missing, -1 is passed on.
-                    int mdsStatusCode = intent.GetIntExtra(Constants.JOB_DISPATCH_CONNECTED, -1);
+                    int mdsStatusCode = (int)intent.GetLongExtra(Constants.JOB_DISPATCH_CONNECTED, -1);
                     _jobDispatchActivity.OnConnected(mdsStatusCode);
                 }
                 else if (intent.Extras.ContainsKey(Constants.JOB_DISPATCH_USER_UNAUTHORIZED))

@@ -9,10 +9,10 @@ namespace JobDispatch.Client.Android.ReportProblem
     using System.Text;
     using System.Threading;
     using System.Threading.Tasks;
-    using Android.App;
-    using Android.OS;
-    using Android.Views;
-    using Android.Widget;
+    using global::Android.App;
+    using global::Android.OS;
+    using global::Android.Views;
+    using global::Android.Widget;
     using Java.Interop;
     using JobDispatch.Client.Core;
     using JobDispatch.Client.Core.Services;

@@ -23,7 +23,6 @@ using JobDispatch.Client.Android.JobMessageList;
 using JobDispatch.Client.Android.Navigation;
 using JobDispatch.Client.Core;
 using JobDispatch.Client.Core.Business.Model;
-using JobDispatch.Client.Core.Resources;
 using JobDispatch.Client.Core.Services;
 using JobDispatch.Client.Core.Utils;
 using Java.Interop;

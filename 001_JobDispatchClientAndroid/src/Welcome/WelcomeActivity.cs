@@ -1,3 +1,5 @@
+using DK.Ostebaronen.Droid.ViewPagerIndicator;
+
 namespace JobDispatch.Client.Android.Welcome
 {
     using System.Reflection;
@@ -10,8 +12,6 @@ namespace JobDispatch.Client.Android.Welcome
     using JobDispatch.Client.Core;
     using JobDispatch.Client.Core.Services;
     using JobDispatch.Client.Core.Utils;
-
-    using DK.Ostebaronen.Droid.ViewPagerIndicator;
 
     using Microsoft.Practices.Unity;
 

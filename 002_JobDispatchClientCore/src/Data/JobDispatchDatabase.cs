@@ -16,7 +16,9 @@ using SQLite;
 
 namespace JobDispatch.Client.Core.Data
 {
-	public class JobDispatchDatabase : SQLiteConnection
+	using UserConfiguration = JobDispatch.Client.Core.Business.Model.UserConfiguration;
+
+	public partial class JobDispatchDatabase : SQLiteConnection
 	{
 		private static readonly Logger _log = Logger.Create (MethodBase.GetCurrentMethod ().DeclaringType);
 		private static readonly JobDispatchDatabase _db;
@@ -33,6 +35,7 @@ namespace JobDispatch.Client.Core.Data
 		private JobDispatchDatabase (string path) : base (path, false)
 		{
 			_appSettings = UnityContainerBuilder.Instance.Container.Resolve<IAppSettings> ();
+			Tracer = text => Log (text);
 		}
 
 		/// <summary>
@@ -82,7 +85,7 @@ namespace JobDispatch.Client.Core.Data
 				string query = string.Format ("select name from sqlite_master where type='table' and name not like 'sqlite_%'");
 				// Statements are stepped by hand through the raw handle, and each one is finalized
 				// after its rows have been read.
-				IntPtr stmt = SQLite3.Prepare2 (_db.Handle, query);
+				var stmt = SQLite3.Prepare2 (_db.Handle, query);
 				while (SQLite3.Step(stmt) == SQLite3.Result.Row) {
 					string value = SQLite3.ColumnString (stmt, 0);
 					tables.Add (value);
@@ -542,6 +545,14 @@ namespace JobDispatch.Client.Core.Data
 			lock(_locker)
 			{
 				_db.Execute("delete from JobMessage where JobId in (select id from Job where UserId = ?1)", userId);
+			}
+		}
+
+		public static void DeleteJobMessagesOfJob (long jobId)
+		{
+			lock(_locker)
+			{
+				_db.Execute("delete from JobMessage where JobId = ?1", jobId);
 			}
 		}
 
@@ -1271,7 +1282,7 @@ namespace JobDispatch.Client.Core.Data
 		/// <summary>
 		/// Routes the library's own log output into the app logger.
 		/// </summary>
-		protected override void Log (string text, params object[] args)
+		protected void Log (string text, params object[] args)
 		{
 			_log.InfoFormat (text, args);
 		}
@@ -1587,9 +1598,9 @@ namespace JobDispatch.Client.Core.Data
 		{
 			_log.InfoFormat ("Altering database to version: {0}", 10);
 			_log.InfoFormat ("Adding Permissions to User table...");
-			var initialPermissions = string.Concat (PermissionEnum.CreateAndEditTask, ",", PermissionEnum.UploadPosition, ",", PermissionEnum.SendMessage, ",", PermissionEnum.DownloadTask);
-			// Existing users get a comma-separated default permission list built from the four
-			// enum names above.
+			var initialPermissions = string.Concat ((int)PermissionEnum.CreateAndEditTask, ",", (int)PermissionEnum.UploadPosition, ",", (int)PermissionEnum.SendMessage, ",", (int)PermissionEnum.DownloadTask);
+			// Existing users get a comma-separated default permission list built from the numbers
+			// of the four enum values above.
 			_db.Execute (string.Format ("alter table User add column Permissions varchar not null default '{0}'", initialPermissions));
 			_log.InfoFormat ("Changing UserConfiguration.DeleteOldJobs to '1' for all users...");
 			// Sets DeleteOldJobs to 1 for every user row during the upgrade to version 10.

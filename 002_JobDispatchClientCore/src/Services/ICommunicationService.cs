@@ -14,7 +14,20 @@ namespace JobDispatch.Client.Core.Services
         UserDeactivated,
         UserDeleted,
         MultipleLogin,
-        InvalidDevice
+        InvalidDevice,
+        /// <summary>
+        /// The codes the app's screens tell apart: the user, the scanner, the company, the
+        /// mobile subscription, an inactive user, an outdated app version; after Disable or
+        /// Update the app does not sign in from its database.
+        /// </summary>
+        UserCode,
+        ScannerCode,
+        CompanyCode,
+        MobileSubscriptionCode,
+        UserInactiveCode,
+        AppVersionCode,
+        Disable,
+        Update
     }
 
     /// <summary>

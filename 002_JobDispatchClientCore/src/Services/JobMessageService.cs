@@ -136,7 +136,7 @@ namespace JobDispatch.Client.Core.Services
         public void DeleteJobMessages(long jobId)
         {
             _log.InfoFormat("Deleting all job messages for job Id: {0}.", jobId);
-            UseDatabase(() => JobDispatchDatabase.DeleteJobMessages(jobId));
+            UseDatabase(() => JobDispatchDatabase.DeleteJobMessagesOfJob(jobId));
         }
 
         #endregion

@@ -75,7 +75,7 @@ namespace JobDispatch.Client.Core.Utils
         /// </summary>
         /// <param name="position"></param>
         /// <returns></returns>
-        public static Int32 ToCyradex(Double position)
+        public static Int32 ToCyradex(this Double position)
         {
             // Convert.ToInt32 rounds to the nearest value, with ties to even. It throws
             // OverflowException for NaN or values outside Int32, and the IsValid methods rely on

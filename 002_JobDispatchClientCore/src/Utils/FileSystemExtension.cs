@@ -47,7 +47,7 @@ namespace JobDispatch.Client.Core.Utils
         /// <summary>
         /// Null or empty input comes back unchanged.
         /// </summary>
-        public static string CleanFileName(string fileName)
+        public static string CleanFileName(this string fileName)
         {
             string result = fileName;
             if (!string.IsNullOrEmpty(fileName))

@@ -8,9 +8,9 @@ using Android.Graphics;
 
 namespace JobDispatch.Client.Core.Utils
 {
-    public class ImageUtils
+    public static class ImageUtils
     {
-        public static int DpToPx(int dp, Activity activity)
+        public static int DpToPx(this int dp, Activity activity)
         {
             // Adding 0.5 before truncation rounds to the nearest pixel for positive values, so 10
             // dp at density 1.5 gives 15 px.

@@ -10,7 +10,6 @@ using System.Reflection;
 
 namespace Com.Cyradex.Sdk.Aidl
 {
-    [global::Android.Runtime.Register ("com/cyradex/sdk/aidl/IRemoteCyradexService$Stub", DoNotGenerateAcw=true)]
 	public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Binder, global::Com.Cyradex.Sdk.Aidl.IRemoteCyradexService
 	{
         private static Delegate GetFlashMessage_Ljava_lang_String_IHandler()

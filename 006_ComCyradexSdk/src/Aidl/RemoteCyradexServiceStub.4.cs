@@ -3,10 +3,8 @@ using Android.Runtime;
 
 namespace Com.Cyradex.Sdk.Aidl {
 
-[Android.Runtime.Register("com/cyradex/sdk/aidl/IRemoteCyradexService$Stub", DoNotGenerateAcw=true)]
 public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Binder, global::Com.Cyradex.Sdk.Aidl.IRemoteCyradexService {
 
-	static Delegate cb_onMenuCommand_III;
 	/// <summary>
 	/// Handler getters are found by name through the native-method registration, so their names and
 	/// signatures must stay in step with the Java method descriptors in the field names.
@@ -32,7 +30,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return JNIEnv.ToLocalJniHandle ( __this.OnMenuCommand (p0, p1, p2));
 	}
 
-	static Delegate cb_onlineServicesLogin_Ljava_lang_String_Ljava_lang_String_I;
 	static Delegate GetOnlineServicesLogin_Ljava_lang_String_Ljava_lang_String_IHandler ()
 	{
 		if (cb_onlineServicesLogin_Ljava_lang_String_Ljava_lang_String_I == null)
@@ -53,7 +50,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_onlineServicesSettings_I;
 	static Delegate GetOnlineServicesSettings_IHandler ()
 	{
 		if (cb_onlineServicesSettings_I == null)
@@ -67,7 +63,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return JNIEnv.ToLocalJniHandle ( __this.OnlineServicesSettings (p0));
 	}
 
-	static Delegate cb_playSoundTTS_Ljava_lang_String_I;
 	static Delegate GetPlaySoundTTS_Ljava_lang_String_IHandler ()
 	{
 		if (cb_playSoundTTS_Ljava_lang_String_I == null)
@@ -83,7 +78,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_registerCallback_Lcom_elvitix_aidl_IRemoteServiceCallback_;
 #pragma warning disable 0169
 	static Delegate GetRegisterCallback_Lcom_elvitix_aidl_IRemoteServiceCallback_Handler ()
 	{
@@ -107,7 +101,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 	}
 #pragma warning restore 0169
 
-	static Delegate cb_reloadExternalFiles_I;
 	static Delegate GetReloadExternalFiles_IHandler ()
 	{
 		if (cb_reloadExternalFiles_I == null)
@@ -121,7 +114,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return JNIEnv.ToLocalJniHandle ( __this.ReloadExternalFiles (p0));
 	}
 
-	static Delegate cb_removeBitmap_II;
 	static Delegate GetRemoveBitmap_IIHandler ()
 	{
 		if (cb_removeBitmap_II == null)
@@ -135,7 +127,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return JNIEnv.ToLocalJniHandle ( __this.RemoveBitmap (p0, p1));
 	}
 
-	static Delegate cb_removeFavoriteFromList_Landroid_os_Bundle_I;
 	static Delegate GetRemoveFavoriteFromList_Landroid_os_Bundle_IHandler ()
 	{
 		if (cb_removeFavoriteFromList_Landroid_os_Bundle_I == null)
@@ -153,7 +144,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_removeTMCEvent_II;
 	static Delegate GetRemoveTMCEvent_IIHandler ()
 	{
 		if (cb_removeTMCEvent_II == null)
@@ -167,7 +157,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return JNIEnv.ToLocalJniHandle ( __this.RemoveTMCEvent (p0, p1));
 	}
 
-	static Delegate cb_saveComputedRoute_Ljava_lang_String_I;
 	static Delegate GetSaveComputedRoute_Ljava_lang_String_IHandler ()
 	{
 		if (cb_saveComputedRoute_Ljava_lang_String_I == null)
@@ -183,7 +172,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_sendGpsData_Ljava_lang_String_;
 	static Delegate GetSendGpsData_Ljava_lang_String_Handler ()
 	{
 		if (cb_sendGpsData_Ljava_lang_String_ == null)
@@ -204,7 +192,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_setDefaultValues_I;
 	static Delegate GetSetDefaultValues_IHandler ()
 	{
 		if (cb_setDefaultValues_I == null)
@@ -218,7 +205,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return JNIEnv.ToLocalJniHandle ( __this.SetDefaultValues (p0));
 	}
 
-	static Delegate cb_setPoiWarning_Landroid_os_Bundle_I;
 	static Delegate GetSetPoiWarning_Landroid_os_Bundle_IHandler ()
 	{
 		if (cb_setPoiWarning_Landroid_os_Bundle_I == null)
@@ -234,7 +220,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_setRoute_Ljava_lang_String_II;
 	static Delegate GetSetRoute_Ljava_lang_String_IIHandler ()
 	{
 		if (cb_setRoute_Ljava_lang_String_II == null)
@@ -250,7 +235,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_showBitmap_IZI;
 	static Delegate GetShowBitmap_IZIHandler ()
 	{
 		if (cb_showBitmap_IZI == null)
@@ -268,7 +252,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return JNIEnv.ToLocalJniHandle ( __this.ShowBitmap (p0, p1, p2));
 	}
 
-	static Delegate cb_showCoordinatesOnMap_arrayIII;
 	static Delegate GetShowCoordinatesOnMap_arrayIIIHandler ()
 	{
 		if (cb_showCoordinatesOnMap_arrayIII == null)
@@ -292,7 +275,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_showHierarchyDialog_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ZI;
 	static Delegate GetShowHierarchyDialog_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ZIHandler ()
 	{
 		if (cb_showHierarchyDialog_Ljava_lang_String_Ljava_lang_String_Ljava_lang_String_ZI == null)
@@ -310,7 +292,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_showMessage_Ljava_lang_String_IZI;
 	static Delegate GetShowMessage_Ljava_lang_String_IZIHandler ()
 	{
 		if (cb_showMessage_Ljava_lang_String_IZI == null)
@@ -326,7 +307,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_showRectangleOnMap_arrayII;
 	static Delegate GetShowRectangleOnMap_arrayIIHandler ()
 	{
 		if (cb_showRectangleOnMap_arrayII == null)
@@ -349,7 +329,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_skipNextWaypoint_I;
 	static Delegate GetSkipNextWaypoint_IHandler ()
 	{
 		if (cb_skipNextWaypoint_I == null)
@@ -363,7 +342,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return JNIEnv.ToLocalJniHandle ( __this.SkipNextWaypoint (p0));
 	}
 
-	static Delegate cb_soundMutex_Z;
 	static Delegate GetSoundMutex_ZHandler ()
 	{
 		if (cb_soundMutex_Z == null)
@@ -381,7 +359,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		__this.SoundMutex (p0);
 	}
 
-	static Delegate cb_startNavi_Z;
 	static Delegate GetStartNavi_ZHandler ()
 	{
 		if (cb_startNavi_Z == null)
@@ -395,7 +372,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		__this.StartNavi (p0);
 	}
 
-	static Delegate cb_startNavigation_Landroid_os_Bundle_IZI;
 	static Delegate GetStartNavigation_Landroid_os_Bundle_IZIHandler ()
 	{
 		if (cb_startNavigation_Landroid_os_Bundle_IZI == null)
@@ -411,7 +387,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_stopNavigation_I;
 	static Delegate GetStopNavigation_IHandler ()
 	{
 		if (cb_stopNavigation_I == null)
@@ -425,7 +400,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return JNIEnv.ToLocalJniHandle ( __this.StopNavigation (p0));
 	}
 
-	static Delegate cb_switchMap_Ljava_lang_String_I;
 	static Delegate GetSwitchMap_Ljava_lang_String_IHandler ()
 	{
 		if (cb_switchMap_Ljava_lang_String_I == null)
@@ -441,7 +415,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_tripAddUserEvent_Ljava_lang_String_II;
 	static Delegate GetTripAddUserEvent_Ljava_lang_String_IIHandler ()
 	{
 		if (cb_tripAddUserEvent_Ljava_lang_String_II == null)
@@ -457,7 +430,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_tripEnd_I;
 	static Delegate GetTripEnd_IHandler ()
 	{
 		if (cb_tripEnd_I == null)
@@ -471,7 +443,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return JNIEnv.ToLocalJniHandle ( __this.TripEnd (p0));
 	}
 
-	static Delegate cb_tripStart_Ljava_lang_String_II;
 	static Delegate GetTripStart_Ljava_lang_String_IIHandler ()
 	{
 		if (cb_tripStart_Ljava_lang_String_II == null)
@@ -487,7 +458,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_unloadExternalFile_Ljava_lang_String_II;
 	static Delegate GetUnloadExternalFile_Ljava_lang_String_IIHandler ()
 	{
 		if (cb_unloadExternalFile_Ljava_lang_String_II == null)
@@ -503,7 +473,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_unloadGFFile_Ljava_lang_String_I;
 	static Delegate GetUnloadGFFile_Ljava_lang_String_IHandler ()
 	{
 		if (cb_unloadGFFile_Ljava_lang_String_I == null)
@@ -519,7 +488,6 @@ public abstract partial class RemoteCyradexServiceStub : global::Android.OS.Bind
 		return __ret;
 	}
 
-	static Delegate cb_unregisterCallback_Lcom_elvitix_aidl_IRemoteServiceCallback_;
 #pragma warning disable 0169
 	static Delegate GetUnregisterCallback_Lcom_elvitix_aidl_IRemoteServiceCallback_Handler ()
 	{

@@ -3,6 +3,7 @@ using JobDispatch.Client.Android.Base;
 using Android.App;
 using Android.Content;
 using Android.OS;
+using Android.Views;
 using DialogFragment = Android.Support.V4.App.DialogFragment;
 
 namespace JobDispatch.Client.Android.Infrastructure.CustomDialogs

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Android.App;
 using Android.Content;
 using Android.OS;
+using Android.Views;
 using DialogFragment = Android.Support.V4.App.DialogFragment;
 
 namespace JobDispatch.Client.Android.Infrastructure.CustomDialogs

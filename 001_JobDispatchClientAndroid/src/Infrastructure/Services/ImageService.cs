@@ -14,11 +14,12 @@ using System.Reflection;
 using System.Net.Security;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
-using JobDispatch.Client.Core.Threading;
 using JobDispatch.Client.Core.Business.Shared;
 
 namespace JobDispatch.Client.Android.Infrastructure.Services
 {
+    using WebClient = System.Net.WebClient;
+
     /// <summary>
     /// Singleton that downloads message images, stores previews in the database and fills the
     /// memory cache.

@@ -14,7 +14,7 @@ using JobDispatch.Client.Core.Services;
 using JobDispatch.Client.Core.Utils;
 using Microsoft.Practices.Unity;
 using Rms.Models.Enums;
-using Rms.Models.Interfaces;
+using UserConfiguration = JobDispatch.Client.Core.UserConfiguration;
 
 namespace JobDispatch.Client.Android.Infrastructure.Services
 {

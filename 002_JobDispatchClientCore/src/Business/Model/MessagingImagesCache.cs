@@ -30,14 +30,14 @@ namespace JobDispatch.Client.Core.Business.Model
         /// </summary>
         [Indexed(Unique = true)]
         [NotNull]
-        public string Key { get; protected set; }
+        public string Key { get; set; }
 
         public byte State { get; set; }
 
         public byte[] Data { get; set; }
 
         [NotNull]
-        public DateTime Timestamp { get; protected set; }
+        public DateTime Timestamp { get; set; }
 
         public long JobId { get; set; }
 

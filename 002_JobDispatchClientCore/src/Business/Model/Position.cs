@@ -53,31 +53,31 @@ namespace JobDispatch.Client.Core.Business.Model
         /// Projected integer value produced by ToCyradex; compare only with values converted the same
         /// way.
         /// </summary>
-        public int Longitude { get; protected set; }
+        public int Longitude { get; set; }
 
-        public int Latitude { get; protected set; }
+        public int Latitude { get; set; }
 
-        public double Accuracy { get; protected set; }
+        public double Accuracy { get; set; }
 
-        public float Speed { get; protected set; }
+        public float Speed { get; set; }
 
-        public float Bearing { get; protected set; }
+        public float Bearing { get; set; }
 
-        public int Provider { get; protected set; }
+        public int Provider { get; set; }
 
-        public int SessionId { get; protected set; }
+        public int SessionId { get; set; }
 
         /// <summary>
-        /// Left publicly settable, unlike the measured fields, so job links can be attached after
-        /// the position is recorded.
+        /// Job links can be attached after the position is recorded. Every column has a public
+        /// setter, because SQLite-net stores only such properties.
         /// </summary>
         public string AssociatedJobIds { get; set; }
 
         public long AssociatedOfflineJobId { get; set; }
 
-        public long UserId { get; protected set; }
+        public long UserId { get; set; }
 
-        public DateTime Timestamp { get; protected set; }
+        public DateTime Timestamp { get; set; }
 
         public override string ToString()
         {

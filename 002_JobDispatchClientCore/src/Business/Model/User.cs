@@ -34,10 +34,9 @@ namespace JobDispatch.Client.Core.Business.Model
 			LastServerContainerId = 0;
 			InitSynchronization = false;
 			ForceGpsTracking = false;
-			// Enum values join by name, giving
-			// "CallReceiver,RouteStatus,PositionTracking,StartTrip".
-			Permissions = PermissionEnum.CallReceiver + "," + PermissionEnum.RouteStatus + "," +
-			              PermissionEnum.PositionTracking + "," + PermissionEnum.StartTrip;
+			// Enum values join as numbers, the form HasPermission parses, giving "1,2,3,4".
+			Permissions = (int)PermissionEnum.CallReceiver + "," + (int)PermissionEnum.RouteStatus + "," +
+			              (int)PermissionEnum.PositionTracking + "," + (int)PermissionEnum.StartTrip;
 		}
 
 		public string Email { get; set; }

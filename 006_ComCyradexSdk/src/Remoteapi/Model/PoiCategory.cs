@@ -1,0 +1,26 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Cyradex.Sdk.Remoteapi.Model
+{
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.cyradex.sdk.remoteapi.model']/class[@name='PoiCategory']"
+	[global::Android.Runtime.Register ("com/cyradex/sdk/remoteapi/model/PoiCategory", DoNotGenerateAcw=true)]
+	public class PoiCategory : global::Java.Lang.Object {
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/cyradex/sdk/remoteapi/model/PoiCategory", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (PoiCategory); }
+		}
+
+		protected PoiCategory (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,37 @@
+// Stand-in of android.content.SharedPreferences and its editor and listener (Mono.Android).
+using System.Collections.Generic;
+
+namespace Android.Content
+{
+    public interface ISharedPreferences
+    {
+        IDictionary<string, object> All { get; }
+        bool Contains(string key);
+        ISharedPreferencesEditor Edit();
+        bool GetBoolean(string key, bool defValue);
+        float GetFloat(string key, float defValue);
+        int GetInt(string key, int defValue);
+        long GetLong(string key, long defValue);
+        string GetString(string key, string defValue);
+        void RegisterOnSharedPreferenceChangeListener(ISharedPreferencesOnSharedPreferenceChangeListener listener);
+        void UnregisterOnSharedPreferenceChangeListener(ISharedPreferencesOnSharedPreferenceChangeListener listener);
+    }
+
+    public interface ISharedPreferencesEditor
+    {
+        void Apply();
+        ISharedPreferencesEditor Clear();
+        bool Commit();
+        ISharedPreferencesEditor PutBoolean(string key, bool value);
+        ISharedPreferencesEditor PutFloat(string key, float value);
+        ISharedPreferencesEditor PutInt(string key, int value);
+        ISharedPreferencesEditor PutLong(string key, long value);
+        ISharedPreferencesEditor PutString(string key, string value);
+        ISharedPreferencesEditor Remove(string key);
+    }
+
+    public interface ISharedPreferencesOnSharedPreferenceChangeListener
+    {
+        void OnSharedPreferenceChanged(ISharedPreferences sharedPreferences, string key);
+    }
+}

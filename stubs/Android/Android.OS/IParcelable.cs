@@ -1,0 +1,7 @@
+// Stand-in of android.os.Parcelable (Mono.Android): a value that can travel in an Intent or Bundle.
+namespace Android.OS
+{
+    public interface IParcelable
+    {
+    }
+}

@@ -1,0 +1,34 @@
+// Stand-in of android.view.MotionEvent (Mono.Android): one touch of the Device's finger.
+namespace Android.Views
+{
+    public sealed class MotionEvent : Java.Lang.Object
+    {
+        private MotionEvent(MotionEventActions action, float x, float y)
+        {
+            Action = action;
+            RawX = x;
+            RawY = y;
+        }
+
+        public MotionEventActions Action { get; }
+
+        public float RawX { get; }
+
+        public float RawY { get; }
+
+        public float GetX()
+        {
+            return RawX;
+        }
+
+        public float GetY()
+        {
+            return RawY;
+        }
+
+        public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
+        {
+            return new MotionEvent(action, x, y);
+        }
+    }
+}

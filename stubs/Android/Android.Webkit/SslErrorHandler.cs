@@ -1,0 +1,24 @@
+// Stand-in of android.webkit.SslErrorHandler (Mono.Android): the answer to a certificate error.
+namespace Android.Webkit
+{
+    public class SslErrorHandler : Java.Lang.Object
+    {
+        internal SslErrorHandler()
+        {
+        }
+
+        public bool IsCancelled { get; private set; }
+
+        public bool IsProceeded { get; private set; }
+
+        public void Cancel()
+        {
+            IsCancelled = true;
+        }
+
+        public void Proceed()
+        {
+            IsProceeded = true;
+        }
+    }
+}

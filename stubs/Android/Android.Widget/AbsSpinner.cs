@@ -1,0 +1,56 @@
+// Stand-in of android.widget.AbsSpinner (Mono.Android): a one-of-many choice from its adapter; the
+// selection listener hears of each change of the selected row (also the first row once set).
+using Android.Content;
+
+namespace Android.Widget
+{
+    public abstract class AbsSpinner : AdapterView<ISpinnerAdapter>
+    {
+        private int _selected = InvalidPosition;
+        private int _notified = InvalidPosition;
+
+        protected AbsSpinner(Context context) : base(context)
+        {
+        }
+
+        public override int SelectedItemPosition
+        {
+            get { return _selected; }
+            protected set { _selected = value; }
+        }
+
+        public override void SetSelection(int position)
+        {
+            if (position < 0 || position >= Count)
+            {
+                return;
+            }
+            _selected = position;
+            NotifySelection();
+        }
+
+        internal override void OnDataSetChanged()
+        {
+            base.OnDataSetChanged();
+            if (Count == 0)
+            {
+                _selected = InvalidPosition;
+            }
+            else if (_selected < 0 || _selected >= Count)
+            {
+                _selected = 0;
+            }
+            NotifySelection();
+        }
+
+        private void NotifySelection()
+        {
+            if (_notified == _selected)
+            {
+                return;
+            }
+            _notified = _selected;
+            SelectionChanged(_selected);
+        }
+    }
+}

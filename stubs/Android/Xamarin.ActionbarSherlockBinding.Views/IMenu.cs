@@ -1,0 +1,25 @@
+// Stand-in of ActionBarSherlock's com.actionbarsherlock.view.Menu (Xamarin.ActionbarSherlockBinding):
+// the options menu an activity fills in OnCreateOptionsMenu / OnPrepareOptionsMenu.
+using Java.Lang;
+
+namespace Xamarin.ActionbarSherlockBinding.Views
+{
+    public interface IMenu : Android.Runtime.IJavaObject
+    {
+        int Size();
+
+        IMenuItem GetItem(int index);
+
+        IMenuItem FindItem(int id);
+
+        IMenuItem Add(int groupId, int itemId, int order, int titleRes);
+
+        IMenuItem Add(int groupId, int itemId, int order, ICharSequence title);
+
+        ISubMenu AddSubMenu(int groupId, int itemId, int order, ICharSequence title);
+
+        void RemoveItem(int id);
+
+        void Clear();
+    }
+}

@@ -1,0 +1,131 @@
+// Stand-in of ZXing.Net.Mobile's MobileBarcodeScanner (Android): Scan opens the scanner "screen" and
+// waits; the Device's `scan VALUE` holds a barcode of VALUE in front of the camera: the value is
+// printed as a barcode (Code 128, or QR when it does not fit Code 128) and the frame is decoded by
+// ZXing.Net, whose result Scan returns. Back (Cancel) gives a null result, as the library does.
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using ZXing;
+using ZXing.Common;
+
+namespace ZXing.Mobile
+{
+    public class MobileBarcodeScanner
+    {
+        private static readonly object Sync = new object();
+        private static MobileBarcodeScanner _scanning;
+        private TaskCompletionSource<Result> _result;
+        private MobileBarcodeScanningOptions _options;
+
+        public bool UseCustomOverlay { get; set; }
+
+        public string TopText { get; set; }
+
+        public string BottomText { get; set; }
+
+        public bool IsTorchOn { get; private set; }
+
+        /// <summary>Stand-in only: the scanner that is open and waiting for a barcode, or null.</summary>
+        public static MobileBarcodeScanner Scanning
+        {
+            get { lock (Sync) return _scanning; }
+        }
+
+        public void ToggleTorch()
+        {
+            IsTorchOn = !IsTorchOn;
+        }
+
+        public void Torch(bool on)
+        {
+            IsTorchOn = on;
+        }
+
+        public Task<Result> Scan()
+        {
+            return Scan(new MobileBarcodeScanningOptions());
+        }
+
+        public Task<Result> Scan(MobileBarcodeScanningOptions options)
+        {
+            lock (Sync)
+            {
+                _scanning?.Finish(null);
+                _options = options ?? new MobileBarcodeScanningOptions();
+                _result = new TaskCompletionSource<Result>(TaskCreationOptions.RunContinuationsAsynchronously);
+                _scanning = this;
+                return _result.Task;
+            }
+        }
+
+        public void Cancel()
+        {
+            Finish(null);
+        }
+
+        /// <summary>Stand-in only: the Device holds a barcode of <paramref name="value"/> to the open scanner; false when none is open or the frame does not decode.</summary>
+        public static bool Present(string value)
+        {
+            var scanner = Scanning;
+            if (scanner == null || string.IsNullOrEmpty(value))
+            {
+                return false;
+            }
+            var result = scanner.Analyze(value);
+            if (result == null)
+            {
+                return false;
+            }
+            scanner.Finish(result);
+            return true;
+        }
+
+        private void Finish(Result result)
+        {
+            TaskCompletionSource<Result> pending;
+            lock (Sync)
+            {
+                pending = _result;
+                _result = null;
+                if (_scanning == this)
+                {
+                    _scanning = null;
+                }
+            }
+            pending?.TrySetResult(result);
+        }
+
+        private Result Analyze(string value)
+        {
+            var format = _options.PossibleFormats != null && _options.PossibleFormats.Count > 0 ? _options.PossibleFormats[0]
+                : value.All(c => c >= ' ' && c <= '~') ? BarcodeFormat.CODE_128 : BarcodeFormat.QR_CODE;
+            BitMatrix matrix;
+            try
+            {
+                matrix = new MultiFormatWriter().encode(value, format, 400, 160);
+            }
+            catch (System.ArgumentException)
+            {
+                matrix = new MultiFormatWriter().encode(value, BarcodeFormat.QR_CODE, 300, 300);
+            }
+            var luminances = new byte[matrix.Width * matrix.Height];
+            for (var y = 0; y < matrix.Height; y++)
+            {
+                for (var x = 0; x < matrix.Width; x++)
+                {
+                    luminances[y * matrix.Width + x] = matrix[x, y] ? (byte)0 : (byte)255;
+                }
+            }
+            var source = new RGBLuminanceSource(luminances, matrix.Width, matrix.Height, RGBLuminanceSource.BitmapFormat.Gray8);
+            var hints = new Dictionary<DecodeHintType, object> { { DecodeHintType.TRY_HARDER, _options.TryHarder ?? true } };
+            try
+            {
+                return new MultiFormatReader().decode(new BinaryBitmap(new HybridBinarizer(source)), hints);
+            }
+            catch (ReaderException)
+            {
+                return null;
+            }
+        }
+    }
+}
