@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using JobDispatch.Client.Core;
@@ -188,7 +189,7 @@ namespace JobDispatch.Tests
             communication.SendGetJobs(0, userId);
             communication.SendChangeJobStatus(NewId(), userId, JobStatusEnum.JobAccepted, null, Guid.NewGuid().ToString(), AttachmentTypeEnum.None, null);
 
-            var order = new System.Collections.Generic.List<ushort>();
+            var order = new List<ushort>();
             SerializedContainer next;
             while ((next = JobDispatchDatabase.GetFirstNotSentSerializedContainer(userId)) != null)
             {

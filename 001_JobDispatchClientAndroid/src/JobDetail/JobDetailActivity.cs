@@ -340,14 +340,14 @@ namespace JobDispatch.Client.Android.JobDetail
         public void OnLeft()
         {
             ActualizePosition();
-            // The left action depends on status: Assigned rejects, Started starts (the job's only
-            // button), and Completed interrupts back to Started.
+            // The left action depends on status: New rejects, Assigned (accepted) starts (the job's
+            // only button), and InProgress interrupts back to Assigned.
             switch ((JobStatusEnum)_theJob.JobStatusId)
             {
                 case JobStatusEnum.NotAssigned:
                     Log.WarnFormat("Application received NotAssigned Job!!");
                     break;
-                case JobStatusEnum.Assigned:
+                case JobStatusEnum.New:
                     FlurryService.LogEvent("JobDetailActivity.ButtonLeft.Reject");
                     NetworkInfo activeConnection = ConnectivityManager.ActiveNetworkInfo;
                     bool isOnline = activeConnection != null && activeConnection.IsConnected;
@@ -381,18 +381,18 @@ namespace JobDispatch.Client.Android.JobDetail
                         Toast.MakeText(this, Resources.GetString(Resource.String.rejectJobInOfflineMode), ToastLength.Long).Show();
                     }
                     break;
-                case JobStatusEnum.Started: // a started job shows only the left button, which starts it
+                case JobStatusEnum.Assigned: // an accepted job shows only the left button, which starts it
                     OnRight();
                     return;
-                case JobStatusEnum.Completed:
+                case JobStatusEnum.InProgress:
                     FlurryService.LogEvent("JobDetailActivity.ButtonLeft.Interrupt");
                     string guidIntReqNum = Guid.NewGuid().ToString();
                     // An interrupt is sent even when offline.
                     _jobService.InterruptJob(_theJob.JobId,
                         UserId, LastPosition, guidIntReqNum, 0, null);
-                    _theJob.JobStatusId = (int) JobStatusEnum.Started;
+                    _theJob.JobStatusId = (int) JobStatusEnum.Assigned;
                     break;
-                case JobStatusEnum.Closed: // do nothing for left button or cannot happen
+                case JobStatusEnum.Done: // do nothing for left button or cannot happen
                     break;
             }
             RefreshNavigationWidget();
@@ -408,7 +408,7 @@ namespace JobDispatch.Client.Android.JobDetail
                     Log.WarnFormat("Application received NotAssigned Job!!!");
                     // should not happen
                     break;
-                case JobStatusEnum.Assigned:
+                case JobStatusEnum.New:
                     FlurryService.LogEvent("JobDetailActivity.ButtonRight.Accept");
                     NetworkInfo activeConnection = ConnectivityManager.ActiveNetworkInfo;
                     bool isOnline = activeConnection != null && activeConnection.IsConnected;
@@ -421,7 +421,7 @@ namespace JobDispatch.Client.Android.JobDetail
                         String stringAcceptViewReqNum = guidAcceptViewReqNum.ToString();
                         _jobService.AcceptJob(_theJob.JobId, UserId,
                             LastPosition, stringAcceptViewReqNum, 0, null);
-                        _theJob.JobStatusId = (int) JobStatusEnum.Started;
+                        _theJob.JobStatusId = (int) JobStatusEnum.Assigned;
                     }
                     else
                     {
@@ -429,13 +429,13 @@ namespace JobDispatch.Client.Android.JobDetail
                     }
                     break;
 
-                case JobStatusEnum.Started:
+                case JobStatusEnum.Assigned:
                     FlurryService.LogEvent("JobDetailActivity.ButtonRight.Start");
                     string guidStartReqNum = Guid.NewGuid().ToString();
                     _jobService.StartJob(_theJob, UserId, LastPosition, guidStartReqNum, 0, null);
-                    // StartJob moves the local job to Completed, which is the state that offers
+                    // StartJob moves the local job to InProgress, which is the state that offers
                     // finish and interrupt.
-                    _theJob.JobStatusId = (int) JobStatusEnum.Completed;
+                    _theJob.JobStatusId = (int) JobStatusEnum.InProgress;
                     var adapter = (JobDetailAdapter) ((HeaderViewListAdapter) _tasksListView.Adapter).WrappedAdapter;
                     if (adapter != null)
                     {
@@ -449,7 +449,7 @@ namespace JobDispatch.Client.Android.JobDetail
                         }
                     }
                     break;
-                case JobStatusEnum.Completed:
+                case JobStatusEnum.InProgress:
                     FlurryService.LogEvent("JobDetailActivity.ButtonRight.Done");
                     List<string> validationErrors = ValidateFinishJob();
                     if (validationErrors.Count > 0)
@@ -494,17 +494,17 @@ namespace JobDispatch.Client.Android.JobDetail
                 case JobStatusEnum.NotAssigned:
                     jobStatusImageView.Visibility = ViewStates.Gone;
                     return Resources.GetString(Resource.String.jobStatusNotAssigned);
-                case JobStatusEnum.Assigned:
+                case JobStatusEnum.New:
                     jobStatusImageView.Visibility = ViewStates.Gone;
                     jobTextAsLink.Visibility = ViewStates.Visible;
                     return Resources.GetString(Resource.String.jobStatusAssigned);
-                case JobStatusEnum.Started:
+                case JobStatusEnum.Assigned:
                     jobStatusImageView.SetImageResource(Resource.Drawable.map_marker_delegated);
                     return Resources.GetString(Resource.String.jobStatusStarted);
-                case JobStatusEnum.Completed:
+                case JobStatusEnum.InProgress:
                     jobStatusImageView.SetImageResource(Resource.Drawable.map_marker_completed);
                     return Resources.GetString(Resource.String.jobStatusCompleted);
-                case JobStatusEnum.Closed:
+                case JobStatusEnum.Done:
                     jobStatusImageView.SetImageResource(Resource.Drawable.map_marker_locked);
                     return Resources.GetString(Resource.String.jobStatusClosed);
                 default:
@@ -563,7 +563,7 @@ namespace JobDispatch.Client.Android.JobDetail
                 switch ((JobStatusEnum)_theJob.JobStatusId)
                 {
                     //  We have received a job - show accept buttons
-                    case JobStatusEnum.Assigned:
+                    case JobStatusEnum.New:
                         // Reject and accept are disabled offline, and their text colour switches
                         // to the disabled variant.
                         btnLeft.Enabled = !IsOffline;
@@ -580,7 +580,7 @@ namespace JobDispatch.Client.Android.JobDetail
                         btnRight.Visibility = ViewStates.Visible;
                         break;
                     // We have accepted a job - show button for starting a job
-                    case JobStatusEnum.Started:
+                    case JobStatusEnum.Assigned:
                         btnLeft.Text = Resources.GetString(Resource.String.btnLeftJobStartedNotAssigned);
                         btnLeft.SetBackgroundResource(Resource.Drawable.reject_job_btn_green);
                         btnLeft.SetTextColor(Resources.GetColor(Resource.Color.jobDetailButtonTextColorGreen));
@@ -588,7 +588,7 @@ namespace JobDispatch.Client.Android.JobDetail
                         btnLeft.Visibility = ViewStates.Visible;
                         break;
                     // We have started job - show buttons for finishing a job
-                    case JobStatusEnum.Completed:
+                    case JobStatusEnum.InProgress:
                         btnLeft.Text = Resources.GetString(Resource.String.btnLeftJobArrivedNotStarted);
                         btnLeft.SetBackgroundResource(Resource.Drawable.reject_job_btn_green);
                         btnLeft.SetTextColor(Resources.GetColor(Resource.Color.jobDetailButtonTextColorGreen));

@@ -7,6 +7,7 @@ namespace JobDispatch.Client.Android.JobList
     using Core.Services;
     using Core.Utils;
     using Drawer;
+    using Infrastructure.CustomDialogs;
     using JobDetail;
     using global::Android.App;
     using global::Android.Content;
@@ -128,22 +129,19 @@ namespace JobDispatch.Client.Android.JobList
         }
 
         /// <summary>
-        /// Lets the driver pick the status the drawer shows; UpdateUserStatus stores and sends it.
+        /// Lets the driver pick one of the statuses the drawer shows, with its icon and label;
+        /// UpdateUserStatus stores and sends it.
         /// </summary>
         protected override void MenuUserStatus()
         {
-            var statuses = new[] { UserStatusTypeEnum.LoggedIn, UserStatusTypeEnum.Busy, UserStatusTypeEnum.NotAvailable };
-            var labels = new[]
+            var userStatuses = new[]
                 {
-                    Resources.GetString(Resource.String.drawerUserStatusAvailable),
-                    Resources.GetString(Resource.String.drawerUserStatusBusy),
-                    Resources.GetString(Resource.String.drawerUserStatusNotAvailable)
+                    new CustomSelectorDialogModel { ItemIconResource = Resource.Drawable.user_available, ItemTextResource = Resource.String.drawerUserStatusAvailable, OnItemClick = () => UpdateUserStatus(UserStatusTypeEnum.LoggedIn) },
+                    new CustomSelectorDialogModel { ItemIconResource = Resource.Drawable.user_busy, ItemTextResource = Resource.String.drawerUserStatusBusy, OnItemClick = () => UpdateUserStatus(UserStatusTypeEnum.Busy) },
+                    new CustomSelectorDialogModel { ItemIconResource = Resource.Drawable.user_notavailable, ItemTextResource = Resource.String.drawerUserStatusNotAvailable, OnItemClick = () => UpdateUserStatus(UserStatusTypeEnum.NotAvailable) }
                 };
 
-            new AlertDialog.Builder(this)
-                .SetTitle(Resource.String.MI_UserStatus)
-                .SetItems(labels, (sender, args) => UpdateUserStatus(statuses[args.Which]))
-                .Show();
+            CustomSelectorDialog.Instance(this, userStatuses, Resources.GetString(Resource.String.MI_UserStatus)).Show(SupportFragmentManager, "UserStatusDialog");
         }
 
         private void ReadExtras(Intent intent)

@@ -5,13 +5,12 @@ using Android.Views;
 using Android.Widget;
 using JobDispatch.Client.Core.Business.Model;
 using JobDispatch.Client.Core.Data;
-using Rms.Models.Enums;
 
 namespace JobDispatch.Client.Android.JobList
 {
     /// <summary>
-    /// Rows of the job list: name, status, start and end time, and the number of unread messages of
-    /// each job.
+    /// Rows of the job list: name, start and end time, and the number of unread messages of each
+    /// job.
     /// </summary>
     public class JobListAdapter : BaseAdapter
     {
@@ -48,8 +47,10 @@ namespace JobDispatch.Client.Android.JobList
             var view = convertView ?? _activity.LayoutInflater.Inflate(Resource.Layout.JobListRow, null);
             var job = this[position];
 
-            view.FindViewById<TextView>(Resource.Id.JobListRow_JobName).Text = job.Name;
-            view.FindViewById<TextView>(Resource.Id.JobListRow_StatusText).Text = GetStatusText(job);
+            // A deleted job stays listed until old jobs are removed; it is marked as the job detail
+            // title marks it.
+            string archived = job.Deleted ? _activity.Resources.GetString(Resource.String.jobDeleted) : string.Empty;
+            view.FindViewById<TextView>(Resource.Id.JobListRow_JobName).Text = string.Format("{0} {1}", job.Name, archived);
             // A missing time shows the same "to be set" text as the job detail header.
             view.FindViewById<TextView>(Resource.Id.JobListRow_StartValue).Text = job.Arrival ?? _activity.Resources.GetString(Resource.String.jobListStartTimeToBeSet);
             view.FindViewById<TextView>(Resource.Id.JobListRow_EndValue).Text = job.Departure ?? _activity.Resources.GetString(Resource.String.jobListStartTimeToBeSet);
@@ -62,34 +63,6 @@ namespace JobDispatch.Client.Android.JobList
             unreadTextView.Visibility = unread > 0 ? ViewStates.Visible : ViewStates.Gone;
 
             return view;
-        }
-
-        /// <summary>
-        /// The same status names as the job detail header; a deleted job shows as deleted whatever
-        /// its status.
-        /// </summary>
-        private string GetStatusText(Job job)
-        {
-            if (job.Deleted)
-            {
-                return _activity.Resources.GetString(Resource.String.jobDeleted);
-            }
-
-            switch ((JobStatusEnum)job.JobStatusId)
-            {
-                case JobStatusEnum.NotAssigned:
-                    return _activity.Resources.GetString(Resource.String.jobStatusNotAssigned);
-                case JobStatusEnum.Assigned:
-                    return _activity.Resources.GetString(Resource.String.jobStatusAssigned);
-                case JobStatusEnum.Started:
-                    return _activity.Resources.GetString(Resource.String.jobStatusStarted);
-                case JobStatusEnum.Completed:
-                    return _activity.Resources.GetString(Resource.String.jobStatusCompleted);
-                case JobStatusEnum.Closed:
-                    return _activity.Resources.GetString(Resource.String.jobStatusClosed);
-                default:
-                    return string.Empty;
-            }
         }
     }
 }

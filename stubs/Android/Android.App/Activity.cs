@@ -44,8 +44,6 @@ namespace Android.App
 
         public bool IsFinishing { get; private set; }
 
-        public bool IsDestroyed => State == ActivityState.Destroyed;
-
         public Window Window => _window ?? (_window = new Window(this));
 
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
@@ -76,20 +74,7 @@ namespace Android.App
                 }
                 return _title;
             }
-            set
-            {
-                _title = value;
-                OnTitleChanged(value);
-            }
-        }
-
-        public void SetTitle(int titleId)
-        {
-            Title = Resources.GetString(titleId);
-        }
-
-        protected virtual void OnTitleChanged(string title)
-        {
+            set { _title = value; }
         }
 
         public virtual void SetContentView(int layoutResID)
@@ -145,11 +130,6 @@ namespace Android.App
             AndroidHost.StartActivity(this, intent, requestCode);
         }
 
-        public void StartActivityForResult(Type activityType, int requestCode)
-        {
-            StartActivityForResult(new Intent(this, activityType), requestCode);
-        }
-
         public void SetResult(Result resultCode)
         {
             SetResult(resultCode, null);
@@ -203,19 +183,11 @@ namespace Android.App
         {
         }
 
-        protected virtual void OnRestart()
-        {
-        }
-
         protected virtual void OnRestoreInstanceState(Bundle savedInstanceState)
         {
         }
 
         protected virtual void OnResume()
-        {
-        }
-
-        protected virtual void OnPostResume()
         {
         }
 
@@ -247,10 +219,8 @@ namespace Android.App
         internal void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
         internal void PerformPostCreate(Bundle savedInstanceState) => OnPostCreate(savedInstanceState);
         internal void PerformStart() => OnStart();
-        internal void PerformRestart() => OnRestart();
         internal void PerformRestoreInstanceState(Bundle savedInstanceState) => OnRestoreInstanceState(savedInstanceState);
         internal void PerformResume() => OnResume();
-        internal void PerformPostResume() => OnPostResume();
         internal void PerformNewIntent(Intent intent) => OnNewIntent(intent);
         internal void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
         internal void PerformSaveInstanceState(Bundle outState) => OnSaveInstanceState(outState);

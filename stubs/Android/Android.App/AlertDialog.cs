@@ -19,6 +19,7 @@ namespace Android.App
         private IListAdapter _adapter;
         private IDialogInterfaceOnClickListener _itemListener;
         private View _view;
+        private int _icon;
 
         protected AlertDialog(Context context) : base(context)
         {
@@ -28,9 +29,6 @@ namespace Android.App
         {
             _message = message;
         }
-
-        /// <summary>Stand-in only: the icon id set on the dialog (0: none).</summary>
-        public int IconId { get; private set; }
 
         public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler)
         {
@@ -50,6 +48,10 @@ namespace Android.App
             foreach (var line in base.Describe())
             {
                 yield return line;
+            }
+            if (_icon != 0)
+            {
+                yield return "icon: " + Context.Resources.GetResourceEntryName(_icon);
             }
             if (!string.IsNullOrEmpty(_message))
             {
@@ -167,7 +169,7 @@ namespace Android.App
                 }
                 dialog._message = _message;
                 dialog.SetCancelable(_cancelable);
-                dialog.IconId = _icon;
+                dialog._icon = _icon;
                 dialog._view = _view;
                 dialog._adapter = _adapter;
                 dialog._itemListener = _itemListener;

@@ -282,7 +282,6 @@ namespace Android.App
         {
             if (activity.State == ActivityState.Stopped)
             {
-                activity.PerformRestart();
                 activity.PerformStart();
                 activity.State = ActivityState.Started;
             }
@@ -293,7 +292,6 @@ namespace Android.App
             }
             activity.PerformResume();
             activity.State = ActivityState.Resumed;
-            activity.PerformPostResume();
         }
 
         private static void DeliverResults(Activity activity)

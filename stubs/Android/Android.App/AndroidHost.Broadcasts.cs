@@ -34,15 +34,7 @@ namespace Android.App
                             return;
                         }
                     }
-                    receiver.IsInitialStickyBroadcast = true;
-                    try
-                    {
-                        receiver.OnReceive(context, new Intent(sticky));
-                    }
-                    finally
-                    {
-                        receiver.IsInitialStickyBroadcast = false;
-                    }
+                    receiver.OnReceive(context, new Intent(sticky));
                 });
             }
             return sticky == null ? null : new Intent(sticky);

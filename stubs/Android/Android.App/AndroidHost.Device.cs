@@ -79,16 +79,33 @@ namespace Android.App
             SendConnectivityChange();
         }
 
-        /// <summary>Reads the phone's IMEI and Android id from DATA/phone.xml, making them the first time.</summary>
-        private static void LoadIdentity()
+        /// <summary>
+        /// Reads the phone's own state from DATA/phone.xml (IMEI, Android id, whether the network is up, the packages
+        /// installed besides the app, the app's sticky services that were running), making a new phone the first time. It outlives a reboot, as a phone's does.
+        /// </summary>
+        private static void LoadPhone()
         {
             var path = Path.Combine(DataDirectory, "phone.xml");
-            if (File.Exists(path))
+            lock (Packages)
             {
-                var phone = XDocument.Load(path).Root;
-                DeviceImei = (string)phone.Attribute("imei");
-                AndroidId = (string)phone.Attribute("androidId");
-                return;
+                Packages.Clear();
+                if (File.Exists(path))
+                {
+                    var phone = XDocument.Load(path).Root;
+                    DeviceImei = (string)phone.Attribute("imei");
+                    AndroidId = (string)phone.Attribute("androidId");
+                    _networkUp = (bool?)phone.Attribute("network") ?? true;
+                    foreach (var package in phone.Elements("package"))
+                    {
+                        Packages[(string)package.Attribute("name")] = (string)package.Attribute("version");
+                    }
+                    lock (StickyServices)
+                    {
+                        StickyServices.Clear();
+                        StickyServices.UnionWith(phone.Elements("stickyService").Select(e => (string)e.Attribute("class")));
+                    }
+                    return;
+                }
             }
             var digits = Enumerable.Range(0, 14).Select(_ => RandomNumberGenerator.GetInt32(10)).ToArray();
             var sum = 0;
@@ -99,13 +116,35 @@ namespace Android.App
             }
             DeviceImei = string.Concat(digits) + (10 - sum % 10) % 10;
             AndroidId = Convert.ToHexString(RandomNumberGenerator.GetBytes(8)).ToLowerInvariant();
-            new XElement("phone", new XAttribute("imei", DeviceImei), new XAttribute("androidId", AndroidId)).Save(path);
+            _networkUp = true;
+            lock (StickyServices) StickyServices.Clear();
+            SavePhone();
+        }
+
+        private static void SavePhone()
+        {
+            if (DataDirectory == null)
+            {
+                return;
+            }
+            lock (Packages)
+            lock (StickyServices)
+            {
+                new XElement("phone",
+                    new XAttribute("imei", DeviceImei),
+                    new XAttribute("androidId", AndroidId),
+                    new XAttribute("network", _networkUp),
+                    Packages.Select(p => new XElement("package", new XAttribute("name", p.Key), new XAttribute("version", p.Value))),
+                    StickyServices.Select(s => new XElement("stickyService", new XAttribute("class", s))))
+                    .Save(Path.Combine(DataDirectory, "phone.xml"));
+            }
         }
 
         /// <summary>The phone's network goes up or down; receivers of the connectivity change are told.</summary>
         public static void SetNetwork(bool up)
         {
             _networkUp = up;
+            SavePhone();
             SendConnectivityChange();
         }
 

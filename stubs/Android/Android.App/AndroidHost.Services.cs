@@ -12,6 +12,7 @@ namespace Android.App
 {
     public static partial class AndroidHost
     {
+        private static readonly HashSet<string> StickyServices = new HashSet<string>();
         private static readonly Dictionary<Type, ServiceRecord> ServiceRecords = new Dictionary<Type, ServiceRecord>();
         private static readonly Dictionary<IServiceConnection, (ServiceRecord Record, Bind Flags)> Bindings =
             new Dictionary<IServiceConnection, (ServiceRecord, Bind)>();
@@ -66,13 +67,44 @@ namespace Android.App
             }
             intent = new Intent(intent);
             var record = Record(type);
-            Post(() =>
-            {
-                Create(record);
-                record.Started = true;
-                record.Instance.OnStartCommand(intent, 0, ++record.LastStartId);
-            });
+            Post(() => StartCommand(record, intent));
             return new ComponentName(PackageName, type.FullName);
+        }
+
+        /// <summary>
+        /// Creates the service if need be and gives it the start command. A sticky service is noted with the phone's
+        /// state: when the app's process ends while it runs, the next boot starts it again with a null intent.
+        /// </summary>
+        private static void StartCommand(ServiceRecord record, Intent intent)
+        {
+            Create(record);
+            record.Started = true;
+            var result = record.Instance.OnStartCommand(intent, 0, ++record.LastStartId);
+            SetSticky(record.Type, result != StartCommandResult.NotSticky);
+        }
+
+        private static void SetSticky(Type type, bool sticky)
+        {
+            lock (StickyServices)
+            {
+                if (sticky ? !StickyServices.Add(type.FullName) : !StickyServices.Remove(type.FullName))
+                {
+                    return;
+                }
+            }
+            SavePhone();
+        }
+
+        /// <summary>The sticky services the app's last process left running come back, as Android restarts them.</summary>
+        private static void RestartStickyServices()
+        {
+            string[] names;
+            lock (StickyServices) names = StickyServices.ToArray();
+            foreach (var type in names.Select(n => AppAssembly.GetType(n)).Where(t => t != null))
+            {
+                var record = Record(type);
+                Post(() => StartCommand(record, null));
+            }
         }
 
         internal static bool StopService(Intent intent)
@@ -92,6 +124,7 @@ namespace Android.App
             Post(() =>
             {
                 record.Started = false;
+                SetSticky(type, false);
                 DestroyIfUnused(record);
             });
         }

@@ -72,7 +72,7 @@ namespace Android.App
             Resources = new Resources(new ResourceTable(resourceClass, appDirectory == null ? null : Path.Combine(appDirectory, "Resources")));
             Assets = new AssetManager(appDirectory == null ? null : Path.Combine(appDirectory, "Assets"));
             SharedPreferences.Reset();
-            LoadIdentity();
+            LoadPhone();
             ApplicationInfo = new ApplicationInfo { PackageName = PackageName, DataDir = DataDirectory, Flags = _debuggable ? ApplicationInfoFlags.Debuggable : 0 };
 
             StartUiThread();
@@ -82,9 +82,15 @@ namespace Android.App
                 var applicationType = appAssembly.GetTypes().FirstOrDefault(t => typeof(Application).IsAssignableFrom(t)
                                                                               && t.GetCustomAttribute<ApplicationAttribute>() != null);
                 ApplicationLabel = applicationType?.GetCustomAttribute<ApplicationAttribute>()?.Label ?? ApplicationLabel;
-                Application = applicationType == null ? new Application() : (Application)Activator.CreateInstance(applicationType, true);
+                // Xamarin creates the Application through its (IntPtr, JniHandleOwnership) constructor.
+                var peerConstructor = applicationType?.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null,
+                    new[] { typeof(IntPtr), typeof(Android.Runtime.JniHandleOwnership) }, null);
+                Application = applicationType == null ? new Application()
+                    : peerConstructor != null ? (Application)peerConstructor.Invoke(new object[] { IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer })
+                    : (Application)Activator.CreateInstance(applicationType, true);
                 Application.OnCreate();
             });
+            RestartStickyServices();
             var launcher = appAssembly.GetTypes().FirstOrDefault(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
             if (launcher != null)
             {
@@ -94,7 +100,10 @@ namespace Android.App
             }
         }
 
-        /// <summary>Ends the running app: every activity and service is destroyed, alarms and notifications dropped.</summary>
+        /// <summary>
+        /// Ends the app's process: every activity and service is destroyed, alarms dropped. Sticky services that were
+        /// started stay noted in the phone's state and start again at the next Boot, as Android restarts them.
+        /// </summary>
         public static void Shutdown()
         {
             if (Looper.MainLooper != null && Application != null)
@@ -138,14 +147,17 @@ namespace Android.App
             _debuggable = (string)manifest.Element("application")?.Attribute(android + "debuggable") == "true";
         }
 
+        /// <summary>A package is installed on the phone (what the package manager reports from now on).</summary>
         public static void Install(string packageName, string versionName = "1.0")
         {
             lock (Packages) Packages[packageName] = versionName;
+            SavePhone();
         }
 
         public static void Uninstall(string packageName)
         {
             lock (Packages) Packages.Remove(packageName);
+            SavePhone();
         }
 
         private sealed class SystemContextImpl : Context

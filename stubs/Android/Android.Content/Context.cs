@@ -38,8 +38,6 @@ namespace Android.Content
 
         public virtual Looper MainLooper => Looper.MainLooper;
 
-        public virtual Java.IO.File FilesDir => new Java.IO.File(System.IO.Path.Combine(AndroidHost.DataDirectory, "files"));
-
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode)
         {
             return SharedPreferences.Get(name);

@@ -7,11 +7,6 @@ namespace Android.Content
         {
         }
 
-        public ContextWrapper(Context baseContext)
-        {
-            BaseContext = baseContext;
-        }
-
         /// <summary>The context this one wraps; here the phone's own context unless one was given.</summary>
         public Context BaseContext { get; private set; } = Android.App.AndroidHost.SystemContext;
     }

@@ -15,9 +15,5 @@ namespace Android.Graphics.Drawables
         }
 
         public Bitmap Bitmap { get; }
-
-        public override int IntrinsicWidth => Bitmap?.Width ?? -1;
-
-        public override int IntrinsicHeight => Bitmap?.Height ?? -1;
     }
 }

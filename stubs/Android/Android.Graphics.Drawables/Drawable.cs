@@ -18,10 +18,6 @@ namespace Android.Graphics.Drawables
 
         public Rect Bounds { get; set; }
 
-        public virtual int IntrinsicWidth => IntrinsicSize;
-
-        public virtual int IntrinsicHeight => IntrinsicSize;
-
         /// <summary>Stand-in only: the drawable of a resource id (what Resources.GetDrawable answers).</summary>
         public static Drawable FromResourceId(int resourceId)
         {

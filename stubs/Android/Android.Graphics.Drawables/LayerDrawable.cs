@@ -9,12 +9,5 @@ namespace Android.Graphics.Drawables
         }
 
         public Drawable[] Layers { get; }
-
-        public int NumberOfLayers => Layers.Length;
-
-        public Drawable GetDrawable(int index)
-        {
-            return Layers[index];
-        }
     }
 }

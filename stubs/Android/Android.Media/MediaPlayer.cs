@@ -14,8 +14,6 @@ namespace Android.Media
             _file = file;
         }
 
-        public bool IsPlaying { get; private set; }
-
         /// <summary>Null when the resource is no playable file, as on Android.</summary>
         public static MediaPlayer Create(Context context, int resid)
         {
@@ -31,7 +29,6 @@ namespace Android.Media
 
         public void Start()
         {
-            IsPlaying = true;
             AndroidHost.RecordSound(System.IO.Path.GetFileName(_file));
         }
     }

@@ -23,7 +23,5 @@ namespace Android.Net
         }
 
         public bool IsConnected { get; }
-
-        public string TypeName => "WIFI";
     }
 }

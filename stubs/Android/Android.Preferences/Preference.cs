@@ -140,6 +140,7 @@ namespace Android.Preferences
             var builder = new AlertDialog.Builder(Context);
             builder.SetTitle(DialogTitle ?? Title);
             builder.SetAdapter(new EntriesAdapter(Context, Entries), new EntryChosen(this));
+            builder.SetNegativeButton("Cancel", null);
             builder.Show();
         }
 

@@ -17,16 +17,9 @@ namespace Android.Runtime
         [FieldOffset(0)] double d;
         [FieldOffset(0)] IntPtr l;
 
-        public static JValue Zero = new JValue(IntPtr.Zero);
-
         public JValue(bool value) : this() { z = value; }
-        public JValue(sbyte value) : this() { b = value; }
-        public JValue(char value) : this() { c = value; }
         public JValue(short value) : this() { s = value; }
         public JValue(int value) : this() { i = value; }
-        public JValue(long value) : this() { j = value; }
-        public JValue(float value) : this() { f = value; }
-        public JValue(double value) : this() { d = value; }
         public JValue(IntPtr value) : this() { l = value; }
         public JValue(IJavaObject value) : this() { l = value == null ? IntPtr.Zero : value.Handle; }
 

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 
 namespace Android.Runtime
@@ -102,6 +103,11 @@ namespace Android.Runtime
         /// <summary>The managed object that wraps it (or implements it, for a managed object's own class).</summary>
         public IJavaObject Peer { get; set; }
 
+        /// <summary>For a managed object's own Java object: the managed object's identity hash (its hashCode).</summary>
+        public int? IdentityHash { get; set; }
+
+        public override int GetHashCode() => IdentityHash ?? base.GetHashCode();
+
         /// <summary>Calls a Java method of this object, as Java code does (virtual dispatch).</summary>
         public object Call(string name, string signature, params object[] args)
         {
@@ -121,6 +127,10 @@ namespace Android.Runtime
         public string Value { get; }
 
         public override string ToString() => Value;
+
+        public override bool Equals(object obj) => obj is JavaString other && other.Value == Value;
+
+        public override int GetHashCode() => Value.GetHashCode();
     }
 
     [JavaClass("java/lang/Class")]
@@ -291,8 +301,6 @@ namespace Android.Runtime
             }
             var super = attribute.Name == "java/lang/Object" ? null : FindClass(attribute.Super);
             var javaClass = new JavaClass(attribute.Name, super, standIn, null);
-            javaClass.Interfaces.AddRange(standIn.GetInterfaces()
-                .Select(i => i.GetCustomAttribute<JavaClassAttribute>()?.Name).Where(n => n != null));
             lock (Gate)
             {
                 if (!Classes.ContainsKey(javaClass.Name))
@@ -525,7 +533,7 @@ namespace Android.Runtime
         /// <summary>Gives a managed object that has no Java object yet a Java object of its own class.</summary>
         public static IntPtr NewPeerObject(IJavaObject peer)
         {
-            return NewReference(new JavaObject(ClassOfManaged(peer.GetType())) { Peer = peer });
+            return NewReference(new JavaObject(ClassOfManaged(peer.GetType())) { Peer = peer, IdentityHash = RuntimeHelpers.GetHashCode(peer) });
         }
 
         /// <summary>What a peer's SetHandle does: keeps its own reference and becomes the object's peer.</summary>

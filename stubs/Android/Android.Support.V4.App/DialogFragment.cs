@@ -17,8 +17,6 @@ namespace Android.Support.V4.App
 
         public Dialog Dialog { get; private set; }
 
-        public bool ShowsDialog { get; set; } = true;
-
         public bool Cancelable
         {
             get { return _cancelable; }
@@ -40,20 +38,15 @@ namespace Android.Support.V4.App
             manager.BeginTransaction().Add(this, tag).Commit();
         }
 
-        public virtual int Show(FragmentTransaction transaction, string tag)
-        {
-            _dismissed = false;
-            return transaction.Add(this, tag).Commit();
-        }
-
         public virtual void Dismiss()
         {
-            DismissInternal();
-        }
-
-        public virtual void DismissAllowingStateLoss()
-        {
-            DismissInternal();
+            if (_dismissed)
+            {
+                return;
+            }
+            _dismissed = true;
+            Dialog?.Dismiss();
+            FragmentManager?.BeginTransaction().Remove(this).CommitAllowingStateLoss();
         }
 
         public virtual void OnCancel(IDialogInterface dialog)
@@ -84,17 +77,6 @@ namespace Android.Support.V4.App
             Dialog = OnCreateDialog(null);
             Dialog.SetCancelable(_cancelable);
             Dialog.SetOnCancelListener(this);
-        }
-
-        private void DismissInternal()
-        {
-            if (_dismissed)
-            {
-                return;
-            }
-            _dismissed = true;
-            Dialog?.Dismiss();
-            FragmentManager?.BeginTransaction().Remove(this).CommitAllowingStateLoss();
         }
     }
 }

@@ -22,21 +22,6 @@ namespace Android.Support.V4.App
 
         public int Id { get; internal set; }
 
-        public Bundle Arguments { get; set; }
-
-        public bool IsAdded => Activity != null;
-
-        public bool IsResumed { get; internal set; }
-
-        public bool IsVisible => IsAdded && View != null && View.Visibility == ViewStates.Visible;
-
-        public Resources Resources => Activity.Resources;
-
-        public string GetString(int resId)
-        {
-            return Resources.GetString(resId);
-        }
-
         public virtual void OnAttach(Android.App.Activity activity)
         {
         }

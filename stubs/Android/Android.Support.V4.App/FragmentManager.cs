@@ -30,21 +30,9 @@ namespace Android.Support.V4.App
             _activity = activity;
         }
 
-        public IList<Fragment> Fragments => _added.ToList();
-
         public FragmentTransaction BeginTransaction()
         {
             return new FragmentTransaction(this);
-        }
-
-        public Fragment FindFragmentByTag(string tag)
-        {
-            return _added.LastOrDefault(f => f.Tag == tag);
-        }
-
-        public Fragment FindFragmentById(int id)
-        {
-            return _added.LastOrDefault(f => f.Id == id);
         }
 
         /// <summary>Runs the committed transactions now; true when there were any.</summary>
@@ -154,7 +142,6 @@ namespace Android.Support.V4.App
                         break;
                     case State.Resumed:
                         fragment.OnResume();
-                        fragment.IsResumed = true;
                         break;
                 }
             }
@@ -163,7 +150,6 @@ namespace Android.Support.V4.App
                 switch (current)
                 {
                     case State.Resumed:
-                        fragment.IsResumed = false;
                         fragment.OnPause();
                         break;
                     case State.Started:
@@ -187,7 +173,7 @@ namespace Android.Support.V4.App
 
         private void CreateView(Fragment fragment)
         {
-            if (fragment is DialogFragment dialogFragment && dialogFragment.ShowsDialog)
+            if (fragment is DialogFragment dialogFragment)
             {
                 dialogFragment.CreateDialog();
                 return;

@@ -32,27 +32,6 @@ namespace Android.Support.V4.App
             return this;
         }
 
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment)
-        {
-            return Replace(containerViewId, fragment, null);
-        }
-
-        public FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag)
-        {
-            _operations.Add(() =>
-            {
-                foreach (var added in _manager.Fragments)
-                {
-                    if (added.Id == containerViewId)
-                    {
-                        _manager.RemoveFragment(added);
-                    }
-                }
-                _manager.AddFragment(fragment, containerViewId, tag);
-            });
-            return this;
-        }
-
         public FragmentTransaction Remove(Fragment fragment)
         {
             _operations.Add(() => _manager.RemoveFragment(fragment));

@@ -19,10 +19,6 @@ namespace Android.Support.V4.Widget
             _drawerListener = listener;
         }
 
-        public void SetDrawerShadow(int shadowDrawable, int gravity)
-        {
-        }
-
         public bool IsDrawerOpen(Android.Views.View drawer)
         {
             return IsDrawer(drawer) && drawer.Visibility == ViewStates.Visible;
@@ -61,14 +57,6 @@ namespace Android.Support.V4.Widget
         public void CloseDrawer(int gravity)
         {
             CloseDrawer(Drawer());
-        }
-
-        public void CloseDrawers()
-        {
-            for (var i = 1; i < ChildCount; i++)
-            {
-                CloseDrawer(GetChildAt(i));
-            }
         }
 
         public override void AddView(Android.Views.View child, int index)

@@ -18,12 +18,6 @@ namespace Android.Views.InputMethods
             IsSoftInputShown = false;
             return wasShown;
         }
-
-        public bool ShowSoftInput(View view, ShowFlags flags)
-        {
-            IsSoftInputShown = true;
-            return true;
-        }
     }
 
     public enum HideSoftInputFlags
@@ -31,11 +25,5 @@ namespace Android.Views.InputMethods
         None = 0,
         ImplicitOnly = 1,
         NotAlways = 2,
-    }
-
-    public enum ShowFlags
-    {
-        Implicit = 1,
-        Forced = 2,
     }
 }

@@ -1,7 +1,7 @@
 // Part of the Android stand-in (no Android counterpart): what the Device's user sees and does with
 // the finger. Dump lists the front activity (title, action bar, each shown view with its id name,
 // type, text and state, list rows), the dialogs over it, its options menu, the toasts since the last
-// look and an open barcode scanner. The actions find a shown view by its id name (or its text) and
+// look. The actions find a shown view by its id name (or its text) and
 // queue the touch on the UI thread, as a real touch is; a view that is not shown cannot be touched.
 using System;
 using System.Collections.Generic;
@@ -30,11 +30,6 @@ namespace Android.Views
             return AndroidHost.RunOnUiThread(() =>
             {
                 var text = new StringBuilder();
-                var scanner = MobileBarcodeScanner.Scanning;
-                if (scanner != null)
-                {
-                    text.AppendLine(string.Format("scanner: open \"{0}\" \"{1}\" (scan VALUE / back)", scanner.TopText, scanner.BottomText));
-                }
                 var activity = AndroidHost.CurrentActivity;
                 if (activity == null)
                 {
@@ -51,7 +46,7 @@ namespace Android.Views
                     DescribeTree(activity.Window.DecorView, "  ", text);
                     if (activity is IOptionsMenuActivity menuActivity)
                     {
-                        var items = OptionsMenu(activity, menuActivity).Items.Where(i => i.IsVisible).ToList();
+                        var items = OptionsMenu(activity, menuActivity).Items;
                         if (items.Count > 0)
                         {
                             text.AppendLine("menu: " + string.Join(" | ", items.Select(i => string.Format("{0} ({1})", i.TitleFormatted, IdName(activity, i.ItemId)))));
@@ -88,7 +83,10 @@ namespace Android.Views
                 {
                     if (!Touch(view))
                     {
-                        view.RequestFocus();
+                        if (view is EditText)
+                        {
+                            view.RequestFocus();
+                        }
                         view.PerformClick();
                     }
                 };
@@ -138,7 +136,7 @@ namespace Android.Views
                 switch (view)
                 {
                     case AutoCompleteTextView field:
-                        if (field.Adapter == null || position < 0 || position >= field.Adapter.Count)
+                        if (position < 0 || position >= field.ShownSuggestions.Count)
                         {
                             throw new NotOnScreenException(string.Format("{0} has no suggestion {1}", name, position));
                         }
@@ -196,20 +194,16 @@ namespace Android.Views
             {
                 var activity = AndroidHost.CurrentActivity ?? throw new NotOnScreenException("No activity is shown");
                 var menuActivity = activity as IOptionsMenuActivity ?? throw new NotOnScreenException("The screen has no menu");
-                IMenuItem item;
+                Xamarin.ActionbarSherlockBinding.Views.MenuItem item;
                 if (name == "home" && menuActivity.SupportActionBar.DisplayHomeAsUp)
                 {
-                    item = new Xamarin.ActionbarSherlockBinding.Views.MenuItem(null, 0, Android.Resource.Id.Home, 0, new Android.Text.SpannableStringBuilder("home"));
+                    item = new Xamarin.ActionbarSherlockBinding.Views.MenuItem(Android.Resource.Id.Home, 0, new Android.Text.SpannableStringBuilder("home"));
                 }
                 else
                 {
-                    item = OptionsMenu(activity, menuActivity).Items.FirstOrDefault(i => i.IsVisible && (IdName(activity, i.ItemId) == name
-                               || string.Equals(i.TitleFormatted?.ToString(), name, StringComparison.OrdinalIgnoreCase)))
+                    item = OptionsMenu(activity, menuActivity).Items.FirstOrDefault(i => IdName(activity, i.ItemId) == name
+                               || string.Equals(i.TitleFormatted?.ToString(), name, StringComparison.OrdinalIgnoreCase))
                            ?? throw new NotOnScreenException("The menu has no item " + name);
-                }
-                if (!item.IsEnabled)
-                {
-                    throw new NotOnScreenException(name + " is disabled");
                 }
                 return () => menuActivity.OnOptionsItemSelected(item);
             });
@@ -294,7 +288,7 @@ namespace Android.Views
             });
             if (view == null)
             {
-                throw new NotOnScreenException("No view " + name + " is shown");
+                throw new NotOnScreenException(ShownWindows.Top == null ? "No view " + name + " is shown" : "No view " + name + " is in the dialog in front");
             }
             if (mustBeEnabled && !view.Enabled)
             {
@@ -303,14 +297,17 @@ namespace Android.Views
             return view;
         }
 
+        /// <summary>The views the finger can reach: those of the newest dialog while one is shown, else the activity's.</summary>
         private static IEnumerable<View> Shown()
         {
-            foreach (var window in ShownWindows.All.AsEnumerable().Reverse())
+            var window = ShownWindows.Top;
+            if (window != null)
             {
                 foreach (var view in ShownViews(window.ContentView))
                 {
                     yield return view;
                 }
+                yield break;
             }
             var activity = AndroidHost.CurrentActivity;
             if (activity != null)
@@ -357,12 +354,11 @@ namespace Android.Views
                 {
                     text.AppendLine(indent + line);
                 }
-                if (view is AdapterView list && list.RawAdapter != null)
+                if (view is AdapterView list && list.RawAdapter != null && !(view is AbsSpinner))
                 {
                     for (var position = 0; position < list.Count; position++)
                     {
-                        var selected = view is AbsSpinner && list.SelectedItemPosition == position ? "*" : " ";
-                        text.AppendLine(string.Format("{0}  {1}[{2}] {3}", indent, selected, position, Row(list.RawAdapter.GetView(position, null, list))));
+                        text.AppendLine(string.Format("{0}  [{1}] {2}", indent, position, RowText(list.RawAdapter.GetView(position, null, list))));
                     }
                 }
             }
@@ -386,17 +382,17 @@ namespace Android.Views
                     {
                         parts.Add(button.Checked ? "checked" : "unchecked");
                     }
-                    if (textView is AutoCompleteTextView suggestions && suggestions.Adapter != null)
+                    if (textView is AutoCompleteTextView suggestions && suggestions.ShownSuggestions.Count > 0)
                     {
-                        parts.Add(string.Format("suggestions: {0}", string.Join(" | ", Enumerable.Range(0, suggestions.Adapter.Count)
-                            .Select(i => string.Format("[{0}] {1}", i, suggestions.Adapter.GetItem(i))))));
+                        parts.Add(string.Format("suggestions: {0}", string.Join(" | ", suggestions.ShownSuggestions
+                            .Select((position, i) => string.Format("[{0}] {1}", i, suggestions.Adapter.GetItem(position))))));
                     }
                     break;
                 case ImageView imageView:
                     parts.Add("image=" + DrawableName(view.Context, imageView.Drawable));
                     break;
-                case ProgressBar progressBar:
-                    parts.Add(progressBar.Indeterminate ? "busy" : string.Format("{0}/{1}", progressBar.Progress, progressBar.Max));
+                case ProgressBar _:
+                    parts.Add("busy");
                     break;
                 case WebView webView:
                     parts.Add(string.Format("url={0} title={1} progress={2}", webView.Url, Quote(webView.Title), webView.Progress));
@@ -407,11 +403,16 @@ namespace Android.Views
                 case SignaturePadView pad:
                     parts.Add(pad.IsBlank ? "blank" : string.Format("{0} strokes", pad.StrokeCount));
                     break;
+                case AbsSpinner spinner:
+                    parts.Add(spinner.SelectedItemPosition < 0 ? "nothing selected"
+                        : string.Format("[{0}] \"{1}\"", spinner.SelectedItemPosition, RowText(spinner.RawAdapter.GetView(spinner.SelectedItemPosition, null, spinner))));
+                    parts.Add(string.Format("({0} options)", spinner.Count));
+                    break;
                 case AdapterView list:
                     parts.Add(string.Format("{0} rows", list.Count));
                     break;
             }
-            if (view.Id == View.NoId && !shows)
+            if ((view.Id == View.NoId && !shows) || (parts.Count == 0 && view is ViewGroup && !view.Clickable))
             {
                 return null;
             }
@@ -428,7 +429,7 @@ namespace Android.Views
         }
 
         /// <summary>A list row as one line: the texts (and checked states, images with ids) of its shown views.</summary>
-        private static string Row(View row)
+        internal static string RowText(View row)
         {
             var parts = new List<string>();
             foreach (var view in ShownViews(row))

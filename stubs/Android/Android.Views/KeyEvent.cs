@@ -1,28 +1,8 @@
-// Stand-in of android.view.KeyEvent (Mono.Android): a key press passed to editor-action listeners.
+// Stand-in of android.view.KeyEvent (Mono.Android): the key event an editor-action listener gets
+// (none here: the Device's keyboard action comes without one).
 namespace Android.Views
 {
     public class KeyEvent : Java.Lang.Object
     {
-        public KeyEvent(KeyEventActions action, Keycode code)
-        {
-            Action = action;
-            KeyCode = code;
-        }
-
-        public KeyEventActions Action { get; }
-
-        public Keycode KeyCode { get; }
-    }
-
-    public enum KeyEventActions
-    {
-        Down = 0,
-        Up = 1,
-    }
-
-    public enum Keycode
-    {
-        Back = 4,
-        Enter = 66,
     }
 }

@@ -231,9 +231,6 @@ namespace Android.Views
                     case "clickable":
                         view.Clickable = value == "true";
                         break;
-                    case "focusable":
-                        view.Focusable = value != "false";
-                        break;
                     case "onClick":
                         var methodName = value;
                         view.Click += (sender, args) => CallOnClick(view, methodName);

@@ -3,32 +3,19 @@ namespace Android.Views
 {
     public sealed class MotionEvent : Java.Lang.Object
     {
-        private MotionEvent(MotionEventActions action, float x, float y)
+        private MotionEvent(MotionEventActions action, float x)
         {
             Action = action;
             RawX = x;
-            RawY = y;
         }
 
         public MotionEventActions Action { get; }
 
         public float RawX { get; }
 
-        public float RawY { get; }
-
-        public float GetX()
-        {
-            return RawX;
-        }
-
-        public float GetY()
-        {
-            return RawY;
-        }
-
         public static MotionEvent Obtain(long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
         {
-            return new MotionEvent(action, x, y);
+            return new MotionEvent(action, x);
         }
     }
 }

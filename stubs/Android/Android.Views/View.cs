@@ -13,7 +13,6 @@ namespace Android.Views
         public const int NoId = -1;
 
         private IOnClickListener _onClickListener;
-        private IOnLongClickListener _onLongClickListener;
         private IOnTouchListener _onTouchListener;
         private ViewStates _visibility = ViewStates.Visible;
         private int _measuredHeight;
@@ -39,10 +38,6 @@ namespace Android.Views
 
         public bool Clickable { get; set; }
 
-        public bool LongClickable { get; set; }
-
-        public bool Focusable { get; set; } = true;
-
         public bool IsFocused { get; private set; }
 
         public IViewParent Parent { get; internal set; }
@@ -67,50 +62,37 @@ namespace Android.Views
         /// <summary>The stand-in has no window manager: no view is attached to a window token.</summary>
         public IBinder WindowToken => null;
 
-        public int Left { get; private set; }
-
-        public int Top { get; private set; }
-
         /// <summary>Width of the stand-in's screen unless the layout gives a fixed width in pixels.</summary>
         public int Width => LayoutParameters != null && LayoutParameters.Width > 0 ? LayoutParameters.Width : (Context?.Resources?.DisplayMetrics ?? new Android.Util.DisplayMetrics()).WidthPixels;
 
-        public int Right => Left + Width;
+        public int Right => Width;
 
         public int MeasuredHeight => _measuredHeight;
 
-        public int MeasuredWidth => Width;
+        private EventHandler _click;
+        private EventHandler<LongClickEventArgs> _longClick;
 
-        public int PaddingLeft { get; private set; }
+        /// <summary>As on Android, a view with a click handler is clickable.</summary>
+        public event EventHandler Click
+        {
+            add
+            {
+                _click += value;
+                Clickable = true;
+            }
+            remove { _click -= value; }
+        }
 
-        public int PaddingTop { get; private set; }
-
-        public int PaddingRight { get; private set; }
-
-        public int PaddingBottom { get; private set; }
-
-        /// <summary>Drawable resource id of the background (nothing is drawn).</summary>
-        public int BackgroundResource { get; private set; }
-
-        public Color BackgroundColor { get; private set; }
-
-        public Animation Animation { get; private set; }
-
-        public event EventHandler Click;
-
-        public event EventHandler<LongClickEventArgs> LongClick;
-
-        public event EventHandler<TouchEventArgs> Touch;
+        public event EventHandler<LongClickEventArgs> LongClick
+        {
+            add { _longClick += value; }
+            remove { _longClick -= value; }
+        }
 
         public void SetOnClickListener(IOnClickListener listener)
         {
             _onClickListener = listener;
             Clickable = true;
-        }
-
-        public void SetOnLongClickListener(IOnLongClickListener listener)
-        {
-            _onLongClickListener = listener;
-            LongClickable = true;
         }
 
         public void SetOnTouchListener(IOnTouchListener listener)
@@ -127,9 +109,9 @@ namespace Android.Views
                 _onClickListener.OnClick(this);
                 handled = true;
             }
-            if (Click != null)
+            if (_click != null)
             {
-                Click(this, EventArgs.Empty);
+                _click(this, EventArgs.Empty);
                 handled = true;
             }
             return handled;
@@ -137,18 +119,13 @@ namespace Android.Views
 
         public virtual bool PerformLongClick()
         {
-            var handled = false;
-            if (_onLongClickListener != null)
+            if (_longClick == null)
             {
-                handled = _onLongClickListener.OnLongClick(this);
+                return false;
             }
-            if (LongClick != null)
-            {
-                var args = new LongClickEventArgs(true);
-                LongClick(this, args);
-                handled |= args.Handled;
-            }
-            return handled;
+            var args = new LongClickEventArgs(true);
+            _longClick(this, args);
+            return args.Handled;
         }
 
         /// <summary>Gives a touch to the touch listener first; true when it consumed the touch.</summary>
@@ -161,15 +138,6 @@ namespace Android.Views
             if (_onTouchListener != null && _onTouchListener.OnTouch(this, e))
             {
                 return true;
-            }
-            if (Touch != null)
-            {
-                var args = new TouchEventArgs(true, e);
-                Touch(this, args);
-                if (args.Handled)
-                {
-                    return true;
-                }
             }
             return OnTouchEvent(e);
         }
@@ -196,7 +164,7 @@ namespace Android.Views
 
         public bool RequestFocus()
         {
-            if (!Focusable || Visibility != ViewStates.Visible)
+            if (Visibility != ViewStates.Visible)
             {
                 return false;
             }
@@ -224,17 +192,7 @@ namespace Android.Views
             return Visibility == ViewStates.Gone ? 0 : 48;
         }
 
-        public void Layout(int left, int top, int right, int bottom)
-        {
-            Left = left;
-            Top = top;
-        }
-
         public void RequestLayout()
-        {
-        }
-
-        public void Invalidate()
         {
         }
 
@@ -242,44 +200,28 @@ namespace Android.Views
         {
         }
 
+        /// <summary>Nothing is laid out or drawn: padding and background do not show on the Device's screen.</summary>
         public void SetPadding(int left, int top, int right, int bottom)
         {
-            PaddingLeft = left;
-            PaddingTop = top;
-            PaddingRight = right;
-            PaddingBottom = bottom;
         }
 
         public void SetBackgroundResource(int resid)
         {
-            BackgroundResource = resid;
         }
 
         public void SetBackgroundColor(Color color)
         {
-            BackgroundColor = color;
         }
 
         /// <summary>Runs the animation to its last frame at once (nothing is drawn in between).</summary>
         public void StartAnimation(Animation animation)
         {
-            Animation = animation;
             animation.RunToEnd();
-        }
-
-        public void ClearAnimation()
-        {
-            Animation = null;
         }
 
         public interface IOnClickListener
         {
             void OnClick(View v);
-        }
-
-        public interface IOnLongClickListener
-        {
-            bool OnLongClick(View v);
         }
 
         public interface IOnTouchListener
@@ -295,19 +237,6 @@ namespace Android.Views
             }
 
             public bool Handled { get; set; }
-        }
-
-        public class TouchEventArgs : EventArgs
-        {
-            public TouchEventArgs(bool handled, MotionEvent e)
-            {
-                Handled = handled;
-                Event = e;
-            }
-
-            public bool Handled { get; set; }
-
-            public MotionEvent Event { get; }
         }
     }
 }

@@ -4,7 +4,7 @@ using Android.Content;
 
 namespace Android.Views
 {
-    public abstract class ViewGroup : View, IViewManager, IViewParent
+    public abstract class ViewGroup : View, IViewParent
     {
         private readonly List<View> _children = new List<View>();
 
@@ -56,22 +56,12 @@ namespace Android.Views
             AddView(child, -1);
         }
 
-        public virtual void UpdateViewLayout(View view, LayoutParams @params)
-        {
-            view.LayoutParameters = @params;
-        }
-
         public virtual void RemoveView(View view)
         {
             if (_children.Remove(view))
             {
                 view.Parent = null;
             }
-        }
-
-        public virtual void RemoveViewAt(int index)
-        {
-            RemoveView(GetChildAt(index));
         }
 
         public virtual void RemoveAllViews()
@@ -126,10 +116,6 @@ namespace Android.Views
                 Height = height;
             }
 
-            public LayoutParams(LayoutParams source) : this(source.Width, source.Height)
-            {
-            }
-
             public int Width { get; set; }
 
             public int Height { get; set; }
@@ -141,25 +127,6 @@ namespace Android.Views
             {
             }
 
-            public MarginLayoutParams(LayoutParams source) : base(source)
-            {
-            }
-
-            public int LeftMargin { get; set; }
-
-            public int TopMargin { get; set; }
-
-            public int RightMargin { get; set; }
-
-            public int BottomMargin { get; set; }
-
-            public void SetMargins(int left, int top, int right, int bottom)
-            {
-                LeftMargin = left;
-                TopMargin = top;
-                RightMargin = right;
-                BottomMargin = bottom;
-            }
         }
     }
 }

@@ -36,21 +36,6 @@ namespace Android.Views
 
         public bool HasTitle { get; private set; } = true;
 
-        public View CurrentFocus
-        {
-            get
-            {
-                foreach (var view in ViewTree.All(_decor))
-                {
-                    if (view.IsFocused)
-                    {
-                        return view;
-                    }
-                }
-                return null;
-            }
-        }
-
         public void SetContentView(View view)
         {
             _content.RemoveAllViews();
@@ -80,16 +65,6 @@ namespace Android.Views
         public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask)
         {
             Flags = (Flags & ~mask) | (flags & mask);
-        }
-
-        public void AddFlags(WindowManagerFlags flags)
-        {
-            Flags |= flags;
-        }
-
-        public void ClearFlags(WindowManagerFlags flags)
-        {
-            Flags &= ~flags;
         }
 
         public void SetSoftInputMode(SoftInput mode)

@@ -26,10 +26,5 @@ namespace Android.Webkit
         {
             return extension != null && Types.TryGetValue(extension.ToLowerInvariant(), out var type) ? type : null;
         }
-
-        public bool HasExtension(string extension)
-        {
-            return extension != null && Types.ContainsKey(extension.ToLowerInvariant());
-        }
     }
 }

@@ -9,16 +9,9 @@ namespace Android.Webkit
 
         public bool IsCancelled { get; private set; }
 
-        public bool IsProceeded { get; private set; }
-
         public void Cancel()
         {
             IsCancelled = true;
-        }
-
-        public void Proceed()
-        {
-            IsProceeded = true;
         }
     }
 }

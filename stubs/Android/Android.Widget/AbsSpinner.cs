@@ -1,6 +1,8 @@
 // Stand-in of android.widget.AbsSpinner (Mono.Android): a one-of-many choice from its adapter; the
-// selection listener hears of each change of the selected row (also the first row once set).
+// selection listener hears of each change of the selected row (also the first row once set), on the
+// UI thread after the change, as Android tells it at the next layout pass.
 using Android.Content;
+using Android.OS;
 
 namespace Android.Widget
 {
@@ -8,6 +10,7 @@ namespace Android.Widget
     {
         private int _selected = InvalidPosition;
         private int _notified = InvalidPosition;
+        private bool _checkPosted;
 
         protected AbsSpinner(Context context) : base(context)
         {
@@ -45,6 +48,25 @@ namespace Android.Widget
 
         private void NotifySelection()
         {
+            if (_checkPosted)
+            {
+                return;
+            }
+            _checkPosted = true;
+            var looper = Looper.MainLooper;
+            if (looper == null)
+            {
+                CheckSelectionChanged();
+            }
+            else
+            {
+                new Handler(looper).Post(CheckSelectionChanged);
+            }
+        }
+
+        private void CheckSelectionChanged()
+        {
+            _checkPosted = false;
             if (_notified == _selected)
             {
                 return;

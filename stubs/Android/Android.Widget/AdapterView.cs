@@ -52,10 +52,6 @@ namespace Android.Widget
 
         public virtual int SelectedItemPosition { get; protected set; } = InvalidPosition;
 
-        public Java.Lang.Object SelectedItem => SelectedItemPosition < 0 || SelectedItemPosition >= Count ? null : GetItemAtPosition(SelectedItemPosition);
-
-        public IOnItemClickListener OnItemClickListener { get; set; }
-
         public IOnItemLongClickListener OnItemLongClickListener { get; set; }
 
         public IOnItemSelectedListener OnItemSelectedListener { get; set; }
@@ -65,8 +61,6 @@ namespace Android.Widget
         public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
 
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
-
-        public event EventHandler<NothingSelectedEventArgs> NothingSelected;
 
         public Java.Lang.Object GetItemAtPosition(int position)
         {
@@ -80,15 +74,10 @@ namespace Android.Widget
 
         public abstract void SetSelection(int position);
 
-        /// <summary>The user taps row <paramref name="position"/>: the click listener and the ItemClick handlers.</summary>
+        /// <summary>The user taps row <paramref name="position"/>: the ItemClick handlers.</summary>
         public virtual bool PerformItemClick(View view, int position, long id)
         {
             var handled = false;
-            if (OnItemClickListener != null)
-            {
-                OnItemClickListener.OnItemClick(this, view, position, id);
-                handled = true;
-            }
             if (ItemClick != null)
             {
                 ItemClick(this, new ItemClickEventArgs(this, view, position, id));
@@ -120,7 +109,6 @@ namespace Android.Widget
             if (position < 0)
             {
                 OnItemSelectedListener?.OnNothingSelected(this);
-                NothingSelected?.Invoke(this, new NothingSelectedEventArgs(this));
                 return;
             }
             OnItemSelectedListener?.OnItemSelected(this, null, position, GetItemIdAtPosition(position));
@@ -138,11 +126,6 @@ namespace Android.Widget
             {
                 _emptyView.Visibility = Count == 0 ? ViewStates.Visible : ViewStates.Gone;
             }
-        }
-
-        public interface IOnItemClickListener
-        {
-            void OnItemClick(AdapterView parent, View view, int position, long id);
         }
 
         public interface IOnItemLongClickListener
@@ -215,16 +198,6 @@ namespace Android.Widget
             public int Position { get; }
 
             public long Id { get; }
-        }
-
-        public class NothingSelectedEventArgs : EventArgs
-        {
-            public NothingSelectedEventArgs(AdapterView parent)
-            {
-                Parent = parent;
-            }
-
-            public AdapterView Parent { get; }
         }
     }
 

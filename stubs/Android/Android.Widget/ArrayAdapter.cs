@@ -15,11 +15,7 @@ namespace Android.Widget
         private readonly int _textViewResourceId;
         private int _dropDownResource;
 
-        public ArrayAdapter(Context context, int textViewResourceId) : this(context, textViewResourceId, 0, new ArrayList())
-        {
-        }
-
-        public ArrayAdapter(Context context, int textViewResourceId, IList objects) : this(context, textViewResourceId, 0, objects)
+        public ArrayAdapter(Context context, int resource, IList objects) : this(context, resource, 0, objects)
         {
         }
 
@@ -78,11 +74,7 @@ namespace Android.Widget
 
     public class ArrayAdapter<T> : ArrayAdapter
     {
-        public ArrayAdapter(Context context, int textViewResourceId) : base(context, textViewResourceId)
-        {
-        }
-
-        public ArrayAdapter(Context context, int textViewResourceId, IList<T> objects) : base(context, textViewResourceId, 0, objects.ToList())
+        public ArrayAdapter(Context context, int resource, IList<T> objects) : base(context, resource, 0, objects.ToList())
         {
         }
 
@@ -95,27 +87,9 @@ namespace Android.Widget
             return (T)Items[position];
         }
 
-        public void Add(T @object)
-        {
-            Items.Add(@object);
-            NotifyDataSetChanged();
-        }
-
         public void AddAll(ICollection<T> collection)
         {
             Items.AddRange(collection.ToList());
-            NotifyDataSetChanged();
-        }
-
-        public void Insert(T @object, int index)
-        {
-            Items.Insert(index, @object);
-            NotifyDataSetChanged();
-        }
-
-        public void Remove(T @object)
-        {
-            Items.Remove(@object);
             NotifyDataSetChanged();
         }
 
@@ -123,11 +97,6 @@ namespace Android.Widget
         {
             Items.Clear();
             NotifyDataSetChanged();
-        }
-
-        public int GetPosition(T item)
-        {
-            return Items.IndexOf(item);
         }
     }
 }

@@ -1,41 +1,54 @@
-// Stand-in of android.widget.AutoCompleteTextView (Mono.Android): an edit text with a list of
-// suggestions (its adapter); picking suggestion N puts its text in the field and raises ItemClick.
+// Stand-in of android.widget.AutoCompleteTextView (Mono.Android): an edit text whose adapter holds
+// suggestions. A text of two or more characters shows, in a drop-down, the suggestions that start
+// with it (as ArrayAdapter's filter does); picking one puts its text in the field and raises ItemClick.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
-using Android.Views;
 
 namespace Android.Widget
 {
     public class AutoCompleteTextView : EditText
     {
+        private const int Threshold = 2;
+
         public AutoCompleteTextView(Context context) : base(context)
         {
         }
 
         public IListAdapter Adapter { get; set; }
 
-        public bool IsPopupShowing { get; private set; }
+        /// <summary>Stand-in only: the adapter positions the drop-down shows; empty while it is hidden.</summary>
+        public IList<int> ShownSuggestions { get; private set; } = new int[0];
 
         public event EventHandler<AdapterView.ItemClickEventArgs> ItemClick;
 
-        public void ShowDropDown()
+        public override string Text
         {
-            IsPopupShowing = Adapter != null && Adapter.Count > 0;
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                var text = base.Text;
+                ShownSuggestions = Adapter == null || text.Length < Threshold ? new int[0]
+                    : Enumerable.Range(0, Adapter.Count).Where(i => Convert.ToString(Adapter.GetItem(i)).StartsWith(text, StringComparison.OrdinalIgnoreCase)).ToArray();
+            }
         }
 
         public void DismissDropDown()
         {
-            IsPopupShowing = false;
+            ShownSuggestions = new int[0];
         }
 
-        /// <summary>The user picks suggestion <paramref name="position"/> of the adapter.</summary>
-        public bool PerformCompletion(int position)
+        /// <summary>Stand-in only: the user picks the drop-down's suggestion <paramref name="index"/>; false when it shows none such.</summary>
+        public bool PerformCompletion(int index)
         {
-            if (Adapter == null || position < 0 || position >= Adapter.Count)
+            if (index < 0 || index >= ShownSuggestions.Count)
             {
                 return false;
             }
-            Text = Convert.ToString(Adapter.GetItem(position));
+            var position = ShownSuggestions[index];
+            base.Text = Convert.ToString(Adapter.GetItem(position));
             DismissDropDown();
             ItemClick?.Invoke(this, new AdapterView.ItemClickEventArgs(null, null, position, Adapter.GetItemId(position)));
             return true;

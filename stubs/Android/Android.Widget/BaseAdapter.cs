@@ -13,10 +13,6 @@ namespace Android.Widget
 
         public abstract int Count { get; }
 
-        public virtual bool IsEmpty => Count == 0;
-
-        public virtual bool HasStableIds => false;
-
         public abstract Java.Lang.Object GetItem(int position);
 
         public abstract long GetItemId(int position);
@@ -26,11 +22,6 @@ namespace Android.Widget
         public virtual View GetDropDownView(int position, View convertView, ViewGroup parent)
         {
             return GetView(position, convertView, parent);
-        }
-
-        public virtual bool AreAllItemsEnabled()
-        {
-            return true;
         }
 
         public virtual bool IsEnabled(int position)

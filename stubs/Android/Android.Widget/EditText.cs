@@ -9,17 +9,5 @@ namespace Android.Widget
         {
             Clickable = true;
         }
-
-        public void SetSelection(int index)
-        {
-            SelectionStart = index;
-        }
-
-        public void SelectAll()
-        {
-            SelectionStart = 0;
-        }
-
-        public int SelectionStart { get; private set; }
     }
 }

@@ -36,11 +36,6 @@ namespace Android.Widget
             return position < HeadersCount ? _headers[position].View : WrappedAdapter.GetView(position - HeadersCount, convertView, parent);
         }
 
-        public bool AreAllItemsEnabled()
-        {
-            return false;
-        }
-
         public bool IsEnabled(int position)
         {
             return position < HeadersCount ? _headers[position].IsSelectable : WrappedAdapter.IsEnabled(position - HeadersCount);

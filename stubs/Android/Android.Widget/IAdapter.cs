@@ -18,8 +18,6 @@ namespace Android.Widget
 
     public interface IListAdapter : IAdapter
     {
-        bool AreAllItemsEnabled();
-
         bool IsEnabled(int position);
     }
 

@@ -19,14 +19,7 @@ namespace Android.Widget
             {
             }
 
-            public LayoutParams(int width, int height, float weight) : base(width, height)
-            {
-                Weight = weight;
-            }
-
             public GravityFlags Gravity { get; set; } = (GravityFlags)(-1);
-
-            public float Weight { get; set; }
         }
     }
 

@@ -16,17 +16,10 @@ namespace Android.Widget
 
         public bool HeaderDividersEnabled { get; private set; } = true;
 
-        public int HeaderViewsCount => _headers.Count;
-
         public override IListAdapter Adapter
         {
             get { return (IListAdapter)RawAdapter; }
             set { RawAdapter = _headers.Count > 0 && value != null ? new HeaderViewListAdapter(_headers, null, value) : value; }
-        }
-
-        public void AddHeaderView(View v)
-        {
-            AddHeaderView(v, null, true);
         }
 
         public void AddHeaderView(View v, Java.Lang.Object data, bool isSelectable)

@@ -1,4 +1,4 @@
-// Stand-in of android.widget.ProgressBar (Mono.Android): an indeterminate or 0..Max progress.
+// Stand-in of android.widget.ProgressBar (Mono.Android): a busy indicator.
 using Android.Content;
 using Android.Views;
 
@@ -9,11 +9,5 @@ namespace Android.Widget
         public ProgressBar(Context context) : base(context)
         {
         }
-
-        public bool Indeterminate { get; set; } = true;
-
-        public int Max { get; set; } = 100;
-
-        public int Progress { get; set; }
     }
 }

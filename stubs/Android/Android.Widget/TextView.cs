@@ -26,12 +26,8 @@ namespace Android.Widget
             get { return _text; }
             set
             {
-                var before = _text;
-                var after = value ?? string.Empty;
-                BeforeTextChanged?.Invoke(this, new TextChangedEventArgs(before, 0, before.Length, after.Length));
-                _text = after;
-                TextChanged?.Invoke(this, new TextChangedEventArgs(after, 0, before.Length, after.Length));
-                AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new SpannableStringBuilder(after)));
+                _text = value ?? string.Empty;
+                AfterTextChanged?.Invoke(this, new AfterTextChangedEventArgs(new SpannableStringBuilder(_text)));
             }
         }
 
@@ -49,13 +45,7 @@ namespace Android.Widget
 
         public Color CurrentTextColor { get; private set; }
 
-        public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
-
-        public event EventHandler<TextChangedEventArgs> TextChanged;
-
         public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
-
-        public event EventHandler<EditorActionEventArgs> EditorAction;
 
         public void SetText(int resid)
         {
@@ -76,14 +66,6 @@ namespace Android.Widget
             }
         }
 
-        public void SetCompoundDrawablesWithIntrinsicBounds(Drawable left, Drawable top, Drawable right, Drawable bottom)
-        {
-            _compoundDrawables[0] = left;
-            _compoundDrawables[1] = top;
-            _compoundDrawables[2] = right;
-            _compoundDrawables[3] = bottom;
-        }
-
         public Drawable[] GetCompoundDrawables()
         {
             return (Drawable[])_compoundDrawables.Clone();
@@ -94,41 +76,15 @@ namespace Android.Widget
             _onEditorActionListener = listener;
         }
 
-        /// <summary>What the soft keyboard's action key does: the listener first, then the EditorAction handlers.</summary>
+        /// <summary>What the soft keyboard's action key does: it tells the editor-action listener.</summary>
         public bool OnEditorAction(ImeAction actionCode)
         {
-            if (_onEditorActionListener != null && _onEditorActionListener.OnEditorAction(this, actionCode, null))
-            {
-                return true;
-            }
-            if (EditorAction != null)
-            {
-                var args = new EditorActionEventArgs(true, actionCode, null);
-                EditorAction(this, args);
-                return args.Handled;
-            }
-            return false;
+            return _onEditorActionListener != null && _onEditorActionListener.OnEditorAction(this, actionCode, null);
         }
 
         public interface IOnEditorActionListener
         {
             bool OnEditorAction(TextView v, ImeAction actionId, KeyEvent e);
-        }
-
-        public class EditorActionEventArgs : EventArgs
-        {
-            public EditorActionEventArgs(bool handled, ImeAction actionId, KeyEvent e)
-            {
-                Handled = handled;
-                ActionId = actionId;
-                Event = e;
-            }
-
-            public bool Handled { get; set; }
-
-            public ImeAction ActionId { get; }
-
-            public KeyEvent Event { get; }
         }
     }
 }

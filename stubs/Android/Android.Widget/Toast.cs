@@ -15,23 +15,13 @@ namespace Android.Widget
             Duration = duration;
         }
 
-        public string Text { get; private set; }
+        public string Text { get; }
 
         public ToastLength Duration { get; set; }
 
         public static Toast MakeText(Context context, string text, ToastLength duration)
         {
             return new Toast(context, text, duration);
-        }
-
-        public static Toast MakeText(Context context, int resId, ToastLength duration)
-        {
-            return new Toast(context, context.Resources.GetString(resId), duration);
-        }
-
-        public void SetText(string s)
-        {
-            Text = s;
         }
 
         public void Show()

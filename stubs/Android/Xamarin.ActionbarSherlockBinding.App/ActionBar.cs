@@ -20,8 +20,6 @@ namespace Xamarin.ActionbarSherlockBinding.App
 
         public View CustomView { get; private set; }
 
-        public bool IsShowing { get; private set; } = true;
-
         public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp)
         {
             DisplayHomeAsUp = showHomeAsUp;
@@ -50,21 +48,9 @@ namespace Xamarin.ActionbarSherlockBinding.App
             UpdateCustomView();
         }
 
-        public void Show()
-        {
-            IsShowing = true;
-            UpdateCustomView();
-        }
-
-        public void Hide()
-        {
-            IsShowing = false;
-            UpdateCustomView();
-        }
-
         private void UpdateCustomView()
         {
-            _activity.Window.ActionBarContainer.Visibility = IsShowing && DisplayShowCustom ? ViewStates.Visible : ViewStates.Gone;
+            _activity.Window.ActionBarContainer.Visibility = DisplayShowCustom ? ViewStates.Visible : ViewStates.Gone;
         }
     }
 }

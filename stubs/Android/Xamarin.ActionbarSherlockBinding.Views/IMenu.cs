@@ -6,19 +6,11 @@ namespace Xamarin.ActionbarSherlockBinding.Views
 {
     public interface IMenu : Android.Runtime.IJavaObject
     {
-        int Size();
-
-        IMenuItem GetItem(int index);
-
-        IMenuItem FindItem(int id);
-
         IMenuItem Add(int groupId, int itemId, int order, int titleRes);
 
         IMenuItem Add(int groupId, int itemId, int order, ICharSequence title);
 
         ISubMenu AddSubMenu(int groupId, int itemId, int order, ICharSequence title);
-
-        void RemoveItem(int id);
 
         void Clear();
     }

@@ -20,34 +20,8 @@ namespace Xamarin.ActionbarSherlockBinding.Views
 
         public IMenuItem Item { get; }
 
+        /// <summary>The items by their order (those of equal order as added).</summary>
         public IList<MenuItem> Items => _items.OrderBy(i => i.Order).ToList();
-
-        public int Size()
-        {
-            return _items.Count;
-        }
-
-        public IMenuItem GetItem(int index)
-        {
-            return Items[index];
-        }
-
-        public IMenuItem FindItem(int id)
-        {
-            foreach (var item in _items)
-            {
-                if (item.ItemId == id)
-                {
-                    return item;
-                }
-                var inSubMenu = item.SubMenu?.FindItem(id);
-                if (inSubMenu != null)
-                {
-                    return inSubMenu;
-                }
-            }
-            return null;
-        }
 
         public IMenuItem Add(int groupId, int itemId, int order, int titleRes)
         {
@@ -56,7 +30,7 @@ namespace Xamarin.ActionbarSherlockBinding.Views
 
         public IMenuItem Add(int groupId, int itemId, int order, ICharSequence title)
         {
-            var item = new MenuItem(this, groupId, itemId, order, title);
+            var item = new MenuItem(itemId, order, title);
             _items.Add(item);
             return item;
         }
@@ -64,13 +38,7 @@ namespace Xamarin.ActionbarSherlockBinding.Views
         public ISubMenu AddSubMenu(int groupId, int itemId, int order, ICharSequence title)
         {
             var item = (MenuItem)Add(groupId, itemId, order, title);
-            item.SubMenu = new Menu(_context, item);
-            return item.SubMenu;
-        }
-
-        public void RemoveItem(int id)
-        {
-            _items.RemoveAll(i => i.ItemId == id);
+            return new Menu(_context, item);
         }
 
         public void Clear()
@@ -81,17 +49,14 @@ namespace Xamarin.ActionbarSherlockBinding.Views
 
     internal class MenuItem : Java.Lang.Object, IMenuItem
     {
-        public MenuItem(Menu menu, int groupId, int itemId, int order, ICharSequence title)
+        public MenuItem(int itemId, int order, ICharSequence title)
         {
-            GroupId = groupId;
             ItemId = itemId;
             Order = order;
             TitleFormatted = title;
         }
 
         public int ItemId { get; }
-
-        public int GroupId { get; }
 
         public int Order { get; }
 
@@ -101,29 +66,9 @@ namespace Xamarin.ActionbarSherlockBinding.Views
 
         public int ShowAsAction { get; private set; }
 
-        public bool IsVisible { get; private set; } = true;
-
-        public bool IsEnabled { get; private set; } = true;
-
-        public bool HasSubMenu => SubMenu != null;
-
-        public ISubMenu SubMenu { get; internal set; }
-
         public IMenuItem SetIcon(int iconRes)
         {
             IconResource = iconRes;
-            return this;
-        }
-
-        public IMenuItem SetVisible(bool visible)
-        {
-            IsVisible = visible;
-            return this;
-        }
-
-        public IMenuItem SetEnabled(bool enabled)
-        {
-            IsEnabled = enabled;
             return this;
         }
 

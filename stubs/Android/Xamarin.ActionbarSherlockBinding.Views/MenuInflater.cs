@@ -1,6 +1,6 @@
 // Stand-in of ActionBarSherlock's com.actionbarsherlock.view.MenuInflater: fills a menu from the
-// app's menu XML (Resources/menu/NAME.xml): items with id, title, icon, order, showAsAction and
-// nested menus as sub-menus.
+// app's menu XML (Resources/menu/NAME.xml): items (also in groups) with id, title, icon, order and
+// showAsAction.
 using System.Linq;
 using System.Xml.Linq;
 using Android.Content;
@@ -41,18 +41,7 @@ namespace Xamarin.ActionbarSherlockBinding.Views
                 var id = Id((string)element.Attribute(AndroidNamespace + "id"));
                 var order = int.TryParse((string)element.Attribute(AndroidNamespace + "orderInCategory"), out var o) ? o : 0;
                 var title = new SpannableStringBuilder(_context.Resources.ResolveText((string)element.Attribute(AndroidNamespace + "title") ?? string.Empty));
-                var subMenu = element.Element("menu");
-                IMenuItem item;
-                if (subMenu != null)
-                {
-                    var sub = menu.AddSubMenu(groupId, id, order, title);
-                    AddItems(subMenu, sub, 0);
-                    item = sub.Item;
-                }
-                else
-                {
-                    item = menu.Add(groupId, id, order, title);
-                }
+                var item = menu.Add(groupId, id, order, title);
                 var icon = (string)element.Attribute(AndroidNamespace + "icon");
                 if (icon != null)
                 {
@@ -60,8 +49,6 @@ namespace Xamarin.ActionbarSherlockBinding.Views
                 }
                 var showAsAction = (string)element.Attribute(AndroidNamespace + "showAsAction") ?? string.Empty;
                 item.SetShowAsAction(showAsAction.Split('|').Sum(flag => flag == "always" ? 2 : flag == "ifRoom" ? 1 : flag == "withText" ? 4 : 0));
-                item.SetVisible((string)element.Attribute(AndroidNamespace + "visible") != "false");
-                item.SetEnabled((string)element.Attribute(AndroidNamespace + "enabled") != "false");
             }
         }
 

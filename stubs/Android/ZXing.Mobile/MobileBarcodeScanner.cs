@@ -1,8 +1,10 @@
 // Stand-in of ZXing.Net.Mobile's MobileBarcodeScanner (Android): Scan opens the scanner "screen" and
 // waits; the Device's `scan VALUE` holds a barcode of VALUE in front of the camera: the value is
 // printed as a barcode (Code 128, or QR when it does not fit Code 128) and the frame is decoded by
-// ZXing.Net, whose result Scan returns. Back (Cancel) gives a null result, as the library does.
+// ZXing.Net, whose result Scan returns. While open, the scanner is a window over the screen (see
+// Android.Views.ShownWindows); Back (Cancel) gives a null result, as the library does.
 using System.Collections.Generic;
+using Android.Views;
 using System.Linq;
 using System.Threading.Tasks;
 using ZXing;
@@ -10,7 +12,7 @@ using ZXing.Common;
 
 namespace ZXing.Mobile
 {
-    public class MobileBarcodeScanner
+    public class MobileBarcodeScanner : IShownWindow
     {
         private static readonly object Sync = new object();
         private static MobileBarcodeScanner _scanning;
@@ -54,6 +56,7 @@ namespace ZXing.Mobile
                 _options = options ?? new MobileBarcodeScanningOptions();
                 _result = new TaskCompletionSource<Result>(TaskCreationOptions.RunContinuationsAsynchronously);
                 _scanning = this;
+                ShownWindows.Add(this);
                 return _result.Task;
             }
         }
@@ -92,21 +95,41 @@ namespace ZXing.Mobile
                     _scanning = null;
                 }
             }
+            ShownWindows.Remove(this);
             pending?.TrySetResult(result);
+        }
+
+        View IShownWindow.ContentView => null;
+
+        IEnumerable<string> IShownWindow.Describe()
+        {
+            yield return string.Format("barcode scanner: \"{0}\" \"{1}\" (scan VALUE)", TopText, BottomText);
+        }
+
+        bool IShownWindow.Press(string choice)
+        {
+            return false;
+        }
+
+        bool IShownWindow.Back()
+        {
+            Cancel();
+            return true;
         }
 
         private Result Analyze(string value)
         {
             var format = _options.PossibleFormats != null && _options.PossibleFormats.Count > 0 ? _options.PossibleFormats[0]
                 : value.All(c => c >= ' ' && c <= '~') ? BarcodeFormat.CODE_128 : BarcodeFormat.QR_CODE;
+            var encoding = new Dictionary<EncodeHintType, object> { { EncodeHintType.CHARACTER_SET, "UTF-8" } };
             BitMatrix matrix;
             try
             {
-                matrix = new MultiFormatWriter().encode(value, format, 400, 160);
+                matrix = new MultiFormatWriter().encode(value, format, 400, 160, encoding);
             }
             catch (System.ArgumentException)
             {
-                matrix = new MultiFormatWriter().encode(value, BarcodeFormat.QR_CODE, 300, 300);
+                matrix = new MultiFormatWriter().encode(value, BarcodeFormat.QR_CODE, 300, 300, encoding);
             }
             var luminances = new byte[matrix.Width * matrix.Height];
             for (var y = 0; y < matrix.Height; y++)
