@@ -56,12 +56,12 @@ namespace JobDispatch.Client.Android.Login
             _progressBar = FindViewById<ProgressBar>(Resource.Id.CreateCompanyLayout_ProgressBar);
             _startFreeButton = FindViewById<Button>(Resource.Id.CreateCompanyLayout_StartFreeButton);
 
-            // The company's time zone is picked from the device's list, starting at the device's own.
-            _timeZoneIds = TimeZoneInfo.GetSystemTimeZones().Select(zone => zone.Id).ToArray();
+            // The company's time zone is picked from the device's list; the device's own comes first
+            // and is the one selected.
+            _timeZoneIds = new[] { TimeZoneInfo.Local.Id }.Concat(TimeZoneInfo.GetSystemTimeZones().Select(zone => zone.Id)).Distinct().ToArray();
             var timeZoneAdapter = new ArrayAdapter<string>(this, global::Android.Resource.Layout.SimpleSpinnerItem, _timeZoneIds);
             timeZoneAdapter.SetDropDownViewResource(global::Android.Resource.Layout.SimpleSpinnerDropDownItem);
             _timeZoneSpinner.Adapter = timeZoneAdapter;
-            _timeZoneSpinner.SetSelection(Math.Max(0, Array.IndexOf(_timeZoneIds, TimeZoneInfo.Local.Id)));
         }
 
         public override void OnBackPressed()

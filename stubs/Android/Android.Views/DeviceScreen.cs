@@ -53,7 +53,7 @@ namespace Android.Views
                         }
                     }
                 }
-                foreach (var window in ShownWindows.All)
+                foreach (var window in ShownWindows.InFront)
                 {
                     text.AppendLine("dialog:");
                     foreach (var line in window.Describe())
@@ -303,7 +303,7 @@ namespace Android.Views
             var window = ShownWindows.Top;
             if (window != null)
             {
-                foreach (var view in ShownViews(window.ContentView))
+                foreach (var view in ShownViews(window.ContentView, true))
                 {
                     yield return view;
                 }
@@ -312,14 +312,15 @@ namespace Android.Views
             var activity = AndroidHost.CurrentActivity;
             if (activity != null)
             {
-                foreach (var view in ShownViews(activity.Window.DecorView))
+                foreach (var view in ShownViews(activity.Window.DecorView, true))
                 {
                     yield return view;
                 }
             }
         }
 
-        private static IEnumerable<View> ShownViews(View root)
+        /// <summary>The shown views of the tree; a list's header views too when asked (they can be tapped, the dump shows them as rows).</summary>
+        private static IEnumerable<View> ShownViews(View root, bool withListHeaders = false)
         {
             if (root == null || root.Visibility != ViewStates.Visible)
             {
@@ -328,7 +329,14 @@ namespace Android.Views
             yield return root;
             if (root is ViewPager pager)
             {
-                foreach (var view in ShownViews(pager.CurrentPageView))
+                foreach (var view in ShownViews(pager.CurrentPageView, withListHeaders))
+                {
+                    yield return view;
+                }
+            }
+            else if (root is ListView list && withListHeaders)
+            {
+                foreach (var view in list.HeaderViews.SelectMany(header => ShownViews(header, true)))
                 {
                     yield return view;
                 }
@@ -337,7 +345,7 @@ namespace Android.Views
             {
                 for (var i = 0; i < group.ChildCount; i++)
                 {
-                    foreach (var view in ShownViews(group.GetChildAt(i)))
+                    foreach (var view in ShownViews(group.GetChildAt(i), withListHeaders))
                     {
                         yield return view;
                     }

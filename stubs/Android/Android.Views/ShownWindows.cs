@@ -1,8 +1,11 @@
 // Part of the Android stand-in (Android's window manager keeps the windows shown over an activity):
 // the dialogs that are showing, newest last. A Dialog adds itself when shown and removes itself when
-// dismissed; the Device's screen lists them and its `dialog` and `back` commands act on the newest.
+// dismissed; the Device's screen lists those of the activity in front (a dialog of an activity in the
+// back is hidden with it) and its `dialog` and `back` commands act on the newest of them.
 using System.Collections.Generic;
 using System.Linq;
+using Android.App;
+using Android.Content;
 
 namespace Android.Views
 {
@@ -25,15 +28,24 @@ namespace Android.Views
     {
         private static readonly List<IShownWindow> Windows = new List<IShownWindow>();
 
+        /// <summary>Every shown window, of whichever activity.</summary>
         public static IList<IShownWindow> All
         {
             get { lock (Windows) return Windows.ToList(); }
         }
 
-        public static IShownWindow Top
+        /// <summary>The windows over the activity in front (and those of no activity), newest last.</summary>
+        public static IList<IShownWindow> InFront
         {
-            get { lock (Windows) return Windows.LastOrDefault(); }
+            get
+            {
+                var front = AndroidHost.CurrentActivity;
+                return All.Where(window => !(Owner(window) is Activity owner) || owner == front).ToList();
+            }
         }
+
+        /// <summary>The newest window over the activity in front, or null.</summary>
+        public static IShownWindow Top => InFront.LastOrDefault();
 
         public static void Add(IShownWindow window)
         {
@@ -47,6 +59,17 @@ namespace Android.Views
         public static void Remove(IShownWindow window)
         {
             lock (Windows) Windows.Remove(window);
+        }
+
+        private static Context Owner(IShownWindow window)
+        {
+            switch (window)
+            {
+                case Dialog dialog:
+                    return dialog.Context;
+                default:
+                    return (window as Widget.Spinner.DropDown)?.Owner;
+            }
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in of android.widget.ListView (Mono.Android): a list of rows from its adapter, with header
 // views in front (then its Adapter is a HeaderViewListAdapter, as on Android). SetSelection scrolls.
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Views;
 
@@ -15,6 +16,8 @@ namespace Android.Widget
         }
 
         public bool HeaderDividersEnabled { get; private set; } = true;
+
+        internal IEnumerable<View> HeaderViews => _headers.Select(header => header.View);
 
         public override IListAdapter Adapter
         {

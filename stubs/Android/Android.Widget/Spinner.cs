@@ -33,7 +33,7 @@ namespace Android.Widget
             base.SetSelection(position);
         }
 
-        private sealed class DropDown : IShownWindow
+        internal sealed class DropDown : IShownWindow
         {
             private readonly Spinner _spinner;
 
@@ -41,6 +41,8 @@ namespace Android.Widget
             {
                 _spinner = spinner;
             }
+
+            public Context Owner => _spinner.Context;
 
             public View ContentView => null;
 

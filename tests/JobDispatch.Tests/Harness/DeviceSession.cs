@@ -62,8 +62,15 @@ namespace JobDispatch.Tests.Harness
         /// <summary>Types one command on the Device; its answer (without the end marker). An app crash fails the test.</summary>
         public string Send(string command)
         {
-            _device.StandardInput.WriteLine(command);
-            _device.StandardInput.Flush();
+            try
+            {
+                _device.StandardInput.WriteLine(command);
+                _device.StandardInput.Flush();
+            }
+            catch (IOException)
+            {
+                throw Failure(command, "the Device ended", new StringBuilder());
+            }
             return ReadAnswer(command);
         }
 
