@@ -84,6 +84,8 @@ namespace Android.OS
 
         private void Loop()
         {
+            // As on Android, an await on the UI thread resumes on it.
+            SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext(this));
             while (true)
             {
                 Action action;
@@ -125,6 +127,21 @@ namespace Android.OS
                 {
                     Android.App.AndroidHost.OnUncaughtException(exception);
                 }
+            }
+        }
+
+        private sealed class LooperSynchronizationContext : SynchronizationContext
+        {
+            private readonly Looper _looper;
+
+            public LooperSynchronizationContext(Looper looper)
+            {
+                _looper = looper;
+            }
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                _looper.Post(() => callback(state), 0);
             }
         }
     }

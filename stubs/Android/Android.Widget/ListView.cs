@@ -1,5 +1,6 @@
 // Stand-in of android.widget.ListView (Mono.Android): a list of rows from its adapter, with header
-// views in front (then its Adapter is a HeaderViewListAdapter, as on Android). SetSelection scrolls.
+// views in front (then its Adapter is a HeaderViewListAdapter, as on Android; FindViewById finds the
+// headers' views, as they are the list's children on Android). SetSelection scrolls.
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
@@ -28,10 +29,16 @@ namespace Android.Widget
         public void AddHeaderView(View v, Java.Lang.Object data, bool isSelectable)
         {
             _headers.Add(new FixedViewInfo { View = v, Data = data, IsSelectable = isSelectable });
+            v.Parent = this;
             if (RawAdapter != null && !(RawAdapter is HeaderViewListAdapter))
             {
                 RawAdapter = new HeaderViewListAdapter(_headers, null, (IListAdapter)RawAdapter);
             }
+        }
+
+        internal override View FindViewTraversal(int id)
+        {
+            return base.FindViewTraversal(id) ?? _headers.Select(header => header.View.FindViewTraversal(id)).FirstOrDefault(view => view != null);
         }
 
         public void SetHeaderDividersEnabled(bool headerDividersEnabled)
