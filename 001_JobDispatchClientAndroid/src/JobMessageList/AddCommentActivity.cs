@@ -279,10 +279,10 @@ namespace JobDispatch.Client.Android.JobMessageList {
 
 				// Determine type of attachment.
 				Rms.Models.Enums.AttachmentTypeEnum attachmentType = Rms.Models.Enums.AttachmentTypeEnum.Message;
-				// The type comes from the last three characters of the file name, so "a.jpeg"
-				// counts as Message. A name shorter than three characters makes Substring throw.
-				string extension = attachmentUri.LastPathSegment.Substring (attachmentUri.LastPathSegment.Length - 3, 3).ToLower ();
-				if (extension == "jpg") {
+				// The type comes from the characters after the file name's last dot; any other
+				// than jpg, jpeg or png counts as Message.
+				string extension = attachmentUri.LastPathSegment.Substring (attachmentUri.LastPathSegment.LastIndexOf ('.') + 1).ToLower ();
+				if (extension == "jpg" || extension == "jpeg") {
 					attachmentType = Rms.Models.Enums.AttachmentTypeEnum.Jpg;
 				} else if (extension == "png") {
 					attachmentType = Rms.Models.Enums.AttachmentTypeEnum.Png;

@@ -183,7 +183,8 @@ namespace JobDispatch.Client.Android.TaskDetail
 
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
         {
-            base.OnActivityResult(requestCode, resultCode, data);
+            // The base answers the promo screen with the drawer's navigation; here it leads back to the stop's.
+            if (requestCode != PromoRequest) base.OnActivityResult(requestCode, resultCode, data);
             if (requestCode == PromoRequest)
             {
                 Configuration.Instance.ShowPromoScreen = false;

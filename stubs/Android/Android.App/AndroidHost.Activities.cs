@@ -25,6 +25,7 @@ namespace Android.App
             ("maps", i => i.Action == Intent.ActionView && i.Data?.Scheme == "geo"),
             ("store", i => i.Action == Intent.ActionView && i.Data?.Scheme == "market"),
             ("dialer", i => i.Action == Intent.ActionDial),
+            ("viewer", i => i.Action == Intent.ActionView && i.Data?.Scheme == "file" && i.Type != null),
         };
 
         /// <summary>The activity in front, or null when the app is not on screen (home screen).</summary>

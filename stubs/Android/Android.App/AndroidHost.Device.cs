@@ -76,6 +76,7 @@ namespace Android.App
                 StickyBroadcasts.Clear();
             }
             StartAlarms();
+            StartNetwork();
             SendConnectivityChange();
         }
 

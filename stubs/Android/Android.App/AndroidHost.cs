@@ -63,6 +63,8 @@ namespace Android.App
             AppAssembly = appAssembly;
             SdcardDirectory = Path.GetFullPath(sdcardDirectory);
             Directory.CreateDirectory(SdcardDirectory);
+            // A phone's external storage always has its public Downloads folder.
+            Directory.CreateDirectory(Path.Combine(SdcardDirectory, Android.OS.Environment.DirectoryDownloads));
             DataDirectory = Path.GetFullPath(dataDirectory ?? SdcardDirectory.TrimEnd('/') + "-data");
             Directory.CreateDirectory(Path.Combine(DataDirectory, "files"));
             System.Environment.SetEnvironmentVariable("HOME", Path.Combine(DataDirectory, "files"));

@@ -39,6 +39,10 @@ namespace Android.Views
                 {
                     text.AppendLine("activity: " + activity.LocalClassName);
                     text.AppendLine("title: " + activity.Title);
+                    if (activity is OtherAppActivity other)
+                    {
+                        text.AppendLine("app: " + other.AppName + " " + other.Request);
+                    }
                     if (activity is IOptionsMenuActivity sherlock && sherlock.SupportActionBar.DisplayHomeAsUp)
                     {
                         text.AppendLine("action bar: home");

@@ -114,11 +114,9 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
                     {
                         var downloadedImage = ReadFully(e.Result);
 
-                        // The preview is generated off the completion callback. ImageDownloaded
-                        // fires before that work finishes, so listeners may find no preview yet.
+                        // The preview is generated off the completion callback; ImageDownloaded
+                        // fires once it is cached, so listeners find it.
                         ThreadPool.QueueUserWorkItem(o => ProcessDownloadedImage(downloadedImage, url, jobId));
-
-                        this.OnImageDownloaded(EventArgs.Empty);
                     }
 
                 }
@@ -149,6 +147,7 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
         private void ProcessDownloadedImage(byte[] downloadedImage, string url, long jobId)
         {
             InsertImageToCache(url, downloadedImage, jobId);
+            this.OnImageDownloaded(EventArgs.Empty);
         }
 
         /// <summary>
