@@ -314,6 +314,9 @@ namespace DispatchServer
             _server.Print("job created by {0}: {1} '{2}' (offline id {3}{4})", User.Email, job.Id, job.Name, created.OfflineId,
                 created.TemplateId > 0 ? ", from template " + created.TemplateId : string.Empty);
             answer.Add(new MessageOfflineJobId(created.OfflineId, job.Id));
+            // A job made from a template has no copy on the phone: it is sent like a dispatched one.
+            if (created.TemplateId > 0)
+                answer.AddRange(JobMessages(new List<Job> { job }));
         }
 
         void StatusChange(MessageJobStatusChangeV9 change)

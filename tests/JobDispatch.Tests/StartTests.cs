@@ -189,6 +189,21 @@ namespace JobDispatch.Tests
             }
         }
 
+        [Fact]
+        public void AboutShowsTheAppNameVersionAndDeviceId()
+        {
+            using (var device = new DeviceSession())
+            {
+                OpenSignIn(device);
+                device.Send("tap AboutLink");
+
+                var screen = device.WaitForScreen("activity: fleetwork.activity.aboutactivity");
+                Assert.Contains("AppName TextView \"Cyradex FleetWork\"", screen);
+                Assert.Contains("AppVersion TextView \"1.0.0\"", screen);
+                Assert.Matches("IdValue TextView \"\\d{15}\"", screen);
+            }
+        }
+
         private static void OpenSignIn(DeviceSession device)
         {
             device.WaitForScreen("activity: drametec.activity.welcomeactivity");

@@ -120,7 +120,14 @@ namespace JobDispatch.Client.Android.AddressList
         {
             // Keep the chosen address so NavigateToAddress and the dialog handler both see it.
             _address = _adapter.GetItem(args.Position);
-            NavigateToAddress();
+            CustomAlertDialog.Instance(this, new CustomAlertDialogModel
+            {
+                Title = _address.Name,
+                Tag = "CreateJobOrNavigate",
+                Cancelable = true,
+                PositiveButtonTitle = Resources.GetString(Resource.String.Dialog_Address_Navigate),
+                NegativeButtonTitle = Resources.GetString(Resource.String.Dialog_Address_CreateJob)
+            }).Show(SupportFragmentManager, "CreateJobOrNavigate");
         }
 
         private void NavigateToAddress()
