@@ -242,8 +242,9 @@ namespace Device
             {
                 return "no notifications";
             }
-            return string.Join("\n", notifications.Select((n, i) => string.Format("[{0}] {1}{2}", i, n.Notification,
-                (n.Notification.Flags & NotificationFlags.OngoingEvent) != 0 ? " (ongoing)" : "")));
+            return string.Join("\n", notifications.Select((n, i) => string.Format("[{0}] {1}{2}{3}{4}", i, n.Notification,
+                (n.Notification.Flags & NotificationFlags.OngoingEvent) != 0 ? " (ongoing)" : "",
+                n.Notification.Sound != null ? " (sound)" : "", n.Notification.Vibrate != null ? " (vibrates)" : "")));
         }
 
         static string Notification(int position, bool dismiss)

@@ -16,7 +16,7 @@ namespace DispatchServer
             "commands:\n" +
             "  users                                   users, online or not, their status\n" +
             "  jobs [USER]                             jobs and tasks with their status\n" +
-            "  addjob USER NAME [@LAT,LON][; TASK [@LAT,LON]]...   add a job with tasks, push it\n" +
+            "  addjob [new] USER NAME [@LAT,LON][; TASK [@LAT,LON]]...   add a job with tasks (new: to accept first), push it\n" +
             "  deletejob ID                            delete a job (or task), push it\n" +
             "  message JOBID TEXT                      send a message on a job\n" +
             "  attach JOBID FILE [TEXT]                send a message with a file\n" +
@@ -125,9 +125,9 @@ namespace DispatchServer
         }
 
         /// <summary>"NAME @LAT,LON" → the name and the coordinates.</summary>
-        static Job ParseStop(string text)
+        static Job ParseStop(string text, int statusId)
         {
-            var job = new Job { Name = text.Trim(), StatusId = 2, LastUpdateDate = DateTime.UtcNow };
+            var job = new Job { Name = text.Trim(), StatusId = statusId, LastUpdateDate = DateTime.UtcNow };
             var at = job.Name.LastIndexOf('@');
             if (at >= 0)
             {
@@ -149,22 +149,24 @@ namespace DispatchServer
 
         void AddJob(string text)
         {
-            var parts = Split(text, 2);
+            // A new job waits for the driver to accept it (status new), else it is assigned.
+            var statusId = text.StartsWith("new ") ? 1 : 2;
+            var parts = Split(statusId == 1 ? text.Substring(4) : text, 2);
             if (parts.Length < 2)
-                throw new ArgumentException("usage: addjob USER NAME [@LAT,LON][; TASK [@LAT,LON]]...");
+                throw new ArgumentException("usage: addjob [new] USER NAME [@LAT,LON][; TASK [@LAT,LON]]...");
             var user = RequireUser(parts[0]);
             var stops = parts[1].Split(';');
             var added = new List<Job>();
             lock (_server.Lock)
             {
-                var job = ParseStop(stops[0]);
+                var job = ParseStop(stops[0], statusId);
                 job.Id = Data.NextJobId();
                 job.UserId = user.Id;
                 Data.Jobs.Add(job);
                 added.Add(job);
                 for (var i = 1; i < stops.Length; i++)
                 {
-                    var task = ParseStop(stops[i]);
+                    var task = ParseStop(stops[i], statusId);
                     task.Id = Data.NextJobId();
                     task.UserId = user.Id;
                     task.ParentId = job.Id;

@@ -403,16 +403,17 @@ namespace DispatchServer
             {
                 var task = Data.FindJob(arrived.JobId);
                 var barcode = Data.Barcodes.FirstOrDefault(b => b.JobId == arrived.JobId && b.Value == arrived.BarcodeValue);
-                var scanned = arrived.ScanDate.Ticks > 0 ? DateTime.SpecifyKind(arrived.ScanDate, DateTimeKind.Utc) : DateTime.UtcNow;
+                // The app sends a delivery's whole list, the barcodes not scanned yet without a date.
+                var scanned = arrived.ScanDate.Ticks > 0 ? DateTime.SpecifyKind(arrived.ScanDate, DateTimeKind.Utc) : (DateTime?)null;
                 if (barcode == null)
                 {
                     barcode = new Barcode { Id = Data.Barcodes.Select(b => b.Id).DefaultIfEmpty(0).Max() + 1, JobId = arrived.JobId, Value = arrived.BarcodeValue };
                     Data.Barcodes.Add(barcode);
                     _server.Print("barcode: {0} collected {1} on task {2}{3}", User.Email, arrived.BarcodeValue, arrived.JobId, task == null ? " (unknown task)" : string.Empty);
                 }
-                else
+                else if (scanned.HasValue && !barcode.Scanned.HasValue)
                     _server.Print("barcode: {0} scanned {1} on task {2}", User.Email, arrived.BarcodeValue, arrived.JobId);
-                barcode.Scanned = scanned;
+                barcode.Scanned = scanned ?? barcode.Scanned;
             }
         }
 

@@ -70,6 +70,12 @@ namespace JobDispatch.Client.Android.AddressList
             _getResult = Intent.GetBooleanExtra("GetResult", false);
         }
 
+        protected override void OnDestroy()
+        {
+            _addressService.OnRefresh -= RefreshActivity;
+            base.OnDestroy();
+        }
+
         protected override void OnResume()
         {
             base.OnResume();

@@ -113,7 +113,7 @@ namespace JobDispatch.Client.Android.ReportProblem
                 var descriptionEditText = FindViewById<EditText>(Resource.Id.descriptionEditText);
                 var message = new MailMessage
                 {
-                    From = new MailAddress(_appSettings.SmtpFromAddress, _appSettings.SmtpToDisplayName),
+                    From = new MailAddress(_appSettings.SmtpFromAddress, _appSettings.SmtpFromDisplayName),
                     Subject = _appSettings.LogEmailSubject + " - " + Configuration.Instance.LastLoginName, 
                     Body = _appSettings.LogEmailBody + "\n\nDescription:\n==================\n\n" + descriptionEditText.Text 
                 };

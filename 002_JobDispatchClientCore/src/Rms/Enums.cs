@@ -62,15 +62,16 @@ namespace Rms.Models.Enums
     }
 
     /// <summary>
-    /// The availability the driver shows to the dispatcher.
+    /// The availability the driver shows to the dispatcher. Away is the drawer's "not available",
+    /// the status whose reminder tells the driver that they are still away.
     /// </summary>
     public enum UserStatusTypeEnum
     {
         LoggedIn = 1,
         Busy = 2,
         NotAvailable = 3,
-        Offline = 4,
-        AwayStatus = 5
+        AwayStatus = 3,
+        Offline = 4
     }
 
     /// <summary>

@@ -29,15 +29,24 @@ namespace JobDispatch.Client.Core.Services
         #endregion
 
         #region Public Properties
-        public event System.Action OnRefresh;
+        /// <summary>
+        /// Static, so a screen's handler hears the downloads of the instance the server link stores with.
+        /// </summary>
+        private static System.Action _onRefresh;
+
+        public event System.Action OnRefresh
+        {
+            add { _onRefresh += value; }
+            remove { _onRefresh -= value; }
+        }
 
         protected virtual void Refresh()
         {
             // Raised from DownloadAddress after the await, so handlers may run after
             // InsertAddresses has returned and released the lock.
-            if (OnRefresh != null)
+            if (_onRefresh != null)
             {
-                OnRefresh();
+                _onRefresh();
             }
         }
         #endregion

@@ -145,6 +145,10 @@ namespace Android.App
         public static void SetNetwork(bool up)
         {
             _networkUp = up;
+            if (!up)
+            {
+                CutConnections();
+            }
             SavePhone();
             SendConnectivityChange();
         }

@@ -280,7 +280,7 @@ namespace Android.Views
             });
         }
 
-        /// <summary>The view of the front screen (newest dialog first) with that id name, or else that text.</summary>
+        /// <summary>The view of the front screen (newest dialog first) with that id name, or else that text, or for "-" (as the dump names it) the text field without an id.</summary>
         public static View Find(string name, bool mustBeEnabled)
         {
             var view = AndroidHost.RunOnUiThread(() =>
@@ -288,7 +288,8 @@ namespace Android.Views
                 var shown = Shown().ToList();
                 var context = AndroidHost.CurrentActivity as Context;
                 return shown.FirstOrDefault(v => v.Id != View.NoId && IdName(v.Context ?? context, v.Id) == name)
-                       ?? shown.OfType<TextView>().FirstOrDefault(v => string.Equals(v.Text, name, StringComparison.OrdinalIgnoreCase));
+                       ?? shown.OfType<TextView>().FirstOrDefault(v => string.Equals(v.Text, name, StringComparison.OrdinalIgnoreCase))
+                       ?? (name == "-" ? shown.OfType<EditText>().FirstOrDefault(v => v.Id == View.NoId) : null);
             });
             if (view == null)
             {

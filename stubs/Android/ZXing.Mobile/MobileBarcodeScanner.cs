@@ -2,7 +2,8 @@
 // waits; the Device's `scan VALUE` holds a barcode of VALUE in front of the camera: the value is
 // printed as a barcode (Code 128, or QR when it does not fit Code 128) and the frame is decoded by
 // ZXing.Net, whose result Scan returns. While open, the scanner is a window over the screen (see
-// Android.Views.ShownWindows); Back (Cancel) gives a null result, as the library does.
+// Android.Views.ShownWindows); Back (Cancel) gives a null result, as the library does. As the library's
+// full-screen ZxingActivity, it pauses and stops the app's screen, which resumes after the result.
 using System.Collections.Generic;
 using Android.Views;
 using System.Linq;
@@ -18,6 +19,7 @@ namespace ZXing.Mobile
         private static MobileBarcodeScanner _scanning;
         private TaskCompletionSource<Result> _result;
         private MobileBarcodeScanningOptions _options;
+        internal ZxingActivity Screen { get; set; }
 
         public bool UseCustomOverlay { get; set; }
 
@@ -57,6 +59,8 @@ namespace ZXing.Mobile
                 _result = new TaskCompletionSource<Result>(TaskCreationOptions.RunContinuationsAsynchronously);
                 _scanning = this;
                 ShownWindows.Add(this);
+                Android.App.Application.Context.StartActivity(new Android.Content.Intent(Android.App.Application.Context, typeof(ZxingActivity))
+                    .AddFlags(Android.Content.ActivityFlags.NewTask));
                 return _result.Task;
             }
         }
@@ -97,6 +101,8 @@ namespace ZXing.Mobile
             }
             ShownWindows.Remove(this);
             pending?.TrySetResult(result);
+            Screen?.Finish();
+            Screen = null;
         }
 
         View IShownWindow.ContentView => null;
@@ -149,6 +155,23 @@ namespace ZXing.Mobile
             {
                 return null;
             }
+        }
+    }
+
+    /// <summary>The scanner's camera screen; the open scanner finishes it with its result.</summary>
+    [Android.App.Activity(Label = "Scanner")]
+    public class ZxingActivity : Android.App.Activity
+    {
+        protected override void OnCreate(Android.OS.Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            var scanner = MobileBarcodeScanner.Scanning;
+            if (scanner == null)
+            {
+                Finish();
+                return;
+            }
+            scanner.Screen = this;
         }
     }
 }
