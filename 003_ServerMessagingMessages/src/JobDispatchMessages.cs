@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using Server.Messaging.Messages.Base;
@@ -315,26 +316,22 @@ namespace Server.Messaging.Messages
     }
 
     /// <summary>
-    /// A batch of GPS positions. The list is copied, since the caller clears its own afterwards.
+    /// A message whose whole body is one list (a UInt16 count, then the items), written by
+    /// JobDispatchDataSerializer.Write and read back by the stream reader the subclass names.
     /// </summary>
-    public class MessageWorkforcePositionsV8 : MessageRequestBase
+    public abstract class MessageListBase<T> : MessageRequestBase
     {
-        public List<WorkforcePositionV8> Positions { get; private set; }
+        protected List<T> Items { get; private set; }
 
-        public override ushort SerializedType
+        protected MessageListBase(List<T> items)
         {
-            get { return (ushort)MessageType.WorkforcePositionsV7; }
+            Items = items ?? new List<T>();
         }
 
-        public MessageWorkforcePositionsV8(List<WorkforcePositionV8> positions)
-        {
-            Positions = new List<WorkforcePositionV8>(positions ?? new List<WorkforcePositionV8>());
-        }
-
-        public MessageWorkforcePositionsV8(JobDispatchSerializedStream stream)
+        protected MessageListBase(JobDispatchSerializedStream stream, Func<JobDispatchSerializedStream, List<T>> readItems)
             : base(stream)
         {
-            Positions = stream.GetListWorkforcePositionV8();
+            Items = readItems(stream);
         }
 
         public override int Serialize(BinaryWriter b)
@@ -344,7 +341,30 @@ namespace Server.Messaging.Messages
 
         public override int WriteMessageBodyToBinaryWriter(DataSerializer serializer)
         {
-            return ((JobDispatchDataSerializer)serializer).Write(Positions);
+            return ((JobDispatchDataSerializer)serializer).Write(Items);
+        }
+    }
+
+    /// <summary>
+    /// A batch of GPS positions. The list is copied, since the caller clears its own afterwards.
+    /// </summary>
+    public class MessageWorkforcePositionsV8 : MessageListBase<WorkforcePositionV8>
+    {
+        public List<WorkforcePositionV8> Positions { get { return Items; } }
+
+        public override ushort SerializedType
+        {
+            get { return (ushort)MessageType.WorkforcePositionsV7; }
+        }
+
+        public MessageWorkforcePositionsV8(List<WorkforcePositionV8> positions)
+            : base(new List<WorkforcePositionV8>(positions ?? new List<WorkforcePositionV8>()))
+        {
+        }
+
+        public MessageWorkforcePositionsV8(JobDispatchSerializedStream stream)
+            : base(stream, s => s.GetListWorkforcePositionV8())
+        {
         }
     }
 
@@ -495,9 +515,9 @@ namespace Server.Messaging.Messages
     /// Barcodes of tasks (JobId is the task). From the client: scanned barcodes (ScanDate set);
     /// from the server: barcodes a task has to collect (ScanDate 0 ticks when not scanned).
     /// </summary>
-    public class MessageNewBarcodes : MessageRequestBase
+    public class MessageNewBarcodes : MessageListBase<Barcode>
     {
-        public List<Barcode> Barcodes { get; private set; }
+        public List<Barcode> Barcodes { get { return Items; } }
 
         public override ushort SerializedType
         {
@@ -505,33 +525,22 @@ namespace Server.Messaging.Messages
         }
 
         public MessageNewBarcodes(List<Barcode> barcodes)
+            : base(barcodes)
         {
-            Barcodes = barcodes ?? new List<Barcode>();
         }
 
         public MessageNewBarcodes(JobDispatchSerializedStream stream)
-            : base(stream)
+            : base(stream, s => s.GetListBarcode())
         {
-            Barcodes = stream.GetListBarcode();
-        }
-
-        public override int Serialize(BinaryWriter b)
-        {
-            return new JobDispatchDataSerializer(b).SerializeMessage(this);
-        }
-
-        public override int WriteMessageBodyToBinaryWriter(DataSerializer serializer)
-        {
-            return ((JobDispatchDataSerializer)serializer).Write(Barcodes);
         }
     }
 
     /// <summary>
     /// Barcodes removed from their tasks, in either direction.
     /// </summary>
-    public class MessageDeletedCollectBarcodes : MessageRequestBase
+    public class MessageDeletedCollectBarcodes : MessageListBase<Barcode>
     {
-        public List<Barcode> Barcodes { get; private set; }
+        public List<Barcode> Barcodes { get { return Items; } }
 
         public override ushort SerializedType
         {
@@ -539,24 +548,13 @@ namespace Server.Messaging.Messages
         }
 
         public MessageDeletedCollectBarcodes(List<Barcode> barcodes)
+            : base(barcodes)
         {
-            Barcodes = barcodes ?? new List<Barcode>();
         }
 
         public MessageDeletedCollectBarcodes(JobDispatchSerializedStream stream)
-            : base(stream)
+            : base(stream, s => s.GetListBarcode())
         {
-            Barcodes = stream.GetListBarcode();
-        }
-
-        public override int Serialize(BinaryWriter b)
-        {
-            return new JobDispatchDataSerializer(b).SerializeMessage(this);
-        }
-
-        public override int WriteMessageBodyToBinaryWriter(DataSerializer serializer)
-        {
-            return ((JobDispatchDataSerializer)serializer).Write(Barcodes);
         }
     }
 }

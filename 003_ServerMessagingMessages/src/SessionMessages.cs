@@ -399,9 +399,9 @@ namespace Server.Messaging.Messages
     /// <summary>
     /// The user's full set of guided routes; each file is downloaded by its Hash.
     /// </summary>
-    public class MessageGuidedRoutes : MessageRequestBase
+    public class MessageGuidedRoutes : MessageListBase<GuidedRouteInfo>
     {
-        public List<GuidedRouteInfo> GuidedRoutes { get; private set; }
+        public List<GuidedRouteInfo> GuidedRoutes { get { return Items; } }
 
         public override ushort SerializedType
         {
@@ -409,33 +409,22 @@ namespace Server.Messaging.Messages
         }
 
         public MessageGuidedRoutes(List<GuidedRouteInfo> guidedRoutes)
+            : base(guidedRoutes)
         {
-            GuidedRoutes = guidedRoutes ?? new List<GuidedRouteInfo>();
         }
 
         public MessageGuidedRoutes(JobDispatchSerializedStream stream)
-            : base(stream)
+            : base(stream, s => s.GetListGuidedRouteInfo())
         {
-            GuidedRoutes = stream.GetListGuidedRouteInfo();
-        }
-
-        public override int Serialize(BinaryWriter b)
-        {
-            return new JobDispatchDataSerializer(b).SerializeMessage(this);
-        }
-
-        public override int WriteMessageBodyToBinaryWriter(DataSerializer serializer)
-        {
-            return ((JobDispatchDataSerializer)serializer).Write(GuidedRoutes);
         }
     }
 
     /// <summary>
     /// The user's full set of addresses; each address's data is downloaded by its Hash.
     /// </summary>
-    public class MessageAddressInfos : MessageRequestBase
+    public class MessageAddressInfos : MessageListBase<AddressInfo>
     {
-        public List<AddressInfo> Addresses { get; private set; }
+        public List<AddressInfo> Addresses { get { return Items; } }
 
         public override ushort SerializedType
         {
@@ -443,24 +432,13 @@ namespace Server.Messaging.Messages
         }
 
         public MessageAddressInfos(List<AddressInfo> addresses)
+            : base(addresses)
         {
-            Addresses = addresses ?? new List<AddressInfo>();
         }
 
         public MessageAddressInfos(JobDispatchSerializedStream stream)
-            : base(stream)
+            : base(stream, s => s.GetListAddressInfo())
         {
-            Addresses = stream.GetListAddressInfo();
-        }
-
-        public override int Serialize(BinaryWriter b)
-        {
-            return new JobDispatchDataSerializer(b).SerializeMessage(this);
-        }
-
-        public override int WriteMessageBodyToBinaryWriter(DataSerializer serializer)
-        {
-            return ((JobDispatchDataSerializer)serializer).Write(Addresses);
         }
     }
 }

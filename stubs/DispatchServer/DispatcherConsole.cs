@@ -150,8 +150,8 @@ namespace DispatchServer
         void AddJob(string text)
         {
             // A new job waits for the driver to accept it (status new), else it is assigned.
-            var statusId = text.StartsWith("new ") ? 1 : 2;
-            var parts = Split(statusId == 1 ? text.Substring(4) : text, 2);
+            var statusId = text.StartsWith("new ") ? 2 : 3;
+            var parts = Split(statusId == 2 ? text.Substring(4) : text, 2);
             if (parts.Length < 2)
                 throw new ArgumentException("usage: addjob [new] USER NAME [@LAT,LON][; TASK [@LAT,LON]]...");
             var user = RequireUser(parts[0]);

@@ -501,8 +501,8 @@ namespace DispatchServer
         /// <summary>Names of the values of JobStatusEnum.</summary>
         public static string StatusName(int status)
         {
-            var names = new[] { "not assigned", "new", "assigned", "started", "done", "closed", "rejected" };
-            return status >= 0 && status < names.Length ? names[status] : status.ToString();
+            var names = new[] { "not assigned", null, "new", "assigned", "started", "done", "closed", "rejected" };
+            return status >= 0 && status < names.Length && names[status] != null ? names[status] : status.ToString();
         }
 
         /// <summary>Names of the values of UserStatusTypeEnum.</summary>

@@ -260,10 +260,10 @@ namespace JobDispatch.Tests
   ""Companies"": [ { ""Id"": 1, ""Name"": ""Example Freight"" } ],
   ""Users"": [ { ""Id"": 1, ""CompanyId"": 1, ""Email"": ""driver1@example.com"", ""Password"": ""secret"", ""Name"": ""driver1"", ""Permissions"": [1, 2, 3, 4, 5, 6, 7, 8] } ],
   ""Jobs"": [
-    { ""Id"": 301, ""UserId"": 1, ""Name"": ""Later job"", ""StatusId"": 2, ""StartTimeValidation"": true, ""ArrivalDate"": ""2090-01-01T08:00:00Z"",
-      ""Tasks"": [ { ""Id"": 3011, ""SortNumber"": 1, ""Name"": ""Early stop"", ""StatusId"": 2, ""ArrivalDate"": ""2090-01-01T09:00:00Z"" } ] },
-    { ""Id"": 302, ""UserId"": 1, ""Name"": ""Checked job"", ""StatusId"": 2, ""CompleteJobInRadiusValidation"": true,
-      ""Tasks"": [ { ""Id"": 3021, ""SortNumber"": 1, ""Name"": ""Far stop"", ""DestinationText"": ""Graben 7, Vienna"", ""Latitude"": 48.2087, ""Longitude"": 16.3696, ""StatusId"": 3 } ] }
+    { ""Id"": 301, ""UserId"": 1, ""Name"": ""Later job"", ""StatusId"": 3, ""StartTimeValidation"": true, ""ArrivalDate"": ""2090-01-01T08:00:00Z"",
+      ""Tasks"": [ { ""Id"": 3011, ""SortNumber"": 1, ""Name"": ""Early stop"", ""StatusId"": 3, ""ArrivalDate"": ""2090-01-01T09:00:00Z"" } ] },
+    { ""Id"": 302, ""UserId"": 1, ""Name"": ""Checked job"", ""StatusId"": 3, ""CompleteJobInRadiusValidation"": true,
+      ""Tasks"": [ { ""Id"": 3021, ""SortNumber"": 1, ""Name"": ""Far stop"", ""DestinationText"": ""Graben 7, Vienna"", ""Latitude"": 48.2087, ""Longitude"": 16.3696, ""StatusId"": 4 } ] }
   ],
   ""CustomFields"": [ { ""Id"": 1, ""JobId"": 3021, ""TypeId"": 2, ""Name"": ""Seal number"", ""Order"": 1, ""Value"": """", ""Required"": true } ]
 }");

@@ -25,8 +25,11 @@ namespace JobDispatch.Tests
         [Fact]
         public void BarcodeSearchScansListsTheTasksByJobAndOpensTheChosenTask()
         {
-            using (var device = SignedIn())
+            using (var device = new DeviceSession())
             {
+                lock (device.Server.Lock)
+                    device.Server.Data.Jobs.First(j => j.Id == 101).StatusId = 2;
+                SignIn(device);
                 Drawer(device, "Barcode search");
                 device.WaitForScreen("barcode scanner: \"Scan a barcode to find the tasks that hold it.\"");
                 device.Send("scan " + Barcode);
@@ -37,7 +40,7 @@ namespace JobDispatch.Tests
                 Assert.DoesNotContain("BarcodeSearchListEmpty", screen);
 
                 device.Send("item BarcodeSearchListView 2");
-                // The job is not started, so the barcode can't be marked as scanned from here.
+                // The job is not accepted yet, so the barcode can't be marked as scanned from here.
                 screen = device.WaitForScreen("BarcodeSearchAssignToTaskItemText TextView \"Open task\"");
                 Assert.DoesNotContain("BarcodeSearchAssignToTaskItemAnother", screen);
                 device.Send("tap BarcodeSearchAssignToTaskItemText");
@@ -53,7 +56,7 @@ namespace JobDispatch.Tests
             using (var device = new DeviceSession())
             {
                 lock (device.Server.Lock)
-                    device.Server.Data.Jobs.First(j => j.Id == 101).StatusId = 3;
+                    device.Server.Data.Jobs.First(j => j.Id == 101).StatusId = 4;
                 SignIn(device);
                 Drawer(device, "Barcode search");
                 device.Send("scan " + Barcode);
@@ -328,6 +331,7 @@ namespace JobDispatch.Tests
             {
                 Drawer(device, "Exit");
                 device.WaitForScreen("home screen");
+                WaitForServer(device, "user status: driver1@example.com is offline");
                 Assert.Equal("no notifications", device.Send("notifications").Trim());
 
                 device.Send("launch");

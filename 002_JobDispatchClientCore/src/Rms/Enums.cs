@@ -5,36 +5,37 @@ namespace Rms.Models.Enums
 {
     /// <summary>
     /// Status of a job or task. The app's screens name the same statuses differently, so several
-    /// names share one value: a job waits for the driver (1), is accepted (2), runs (3), is done by
-    /// the driver (4), is closed (5) or rejected (6). The Job* names are the changes the driver
+    /// names share one value: a job waits for the driver (2), is accepted (3), runs (4), is done by
+    /// the driver (5), is closed (6) or rejected (7), as the app's own literals take 3 or 4 for an
+    /// accepted or running job and 5 for a done task. The Job* names are the changes the driver
     /// sends, and a job takes the status its change names.
     /// </summary>
     public enum JobStatusEnum
     {
         NotAssigned = 0,
 
-        New = 1,
-        WaitingForConfirmation = 1,
-        JobCreated = 1,
+        New = 2,
+        WaitingForConfirmation = 2,
+        JobCreated = 2,
 
-        Assigned = 2,
-        Confirmed = 2,
-        JobAccepted = 2,
+        Assigned = 3,
+        Confirmed = 3,
+        JobAccepted = 3,
 
-        InProgress = 3,
-        Started = 3,
-        JobStarted = 3,
+        InProgress = 4,
+        Started = 4,
+        JobStarted = 4,
 
-        Done = 4,
-        Completed = 4,
-        CompletedByDriver = 4,
-        JobWasSuccessful = 4,
+        Done = 5,
+        Completed = 5,
+        CompletedByDriver = 5,
+        JobWasSuccessful = 5,
 
-        Closed = 5,
-        ClosedByOperator = 5,
+        Closed = 6,
+        ClosedByOperator = 6,
 
-        Rejected = 6,
-        JobRejected = 6
+        Rejected = 7,
+        JobRejected = 7
     }
 
     /// <summary>

@@ -141,13 +141,28 @@ namespace JobDispatch.Client.Core.Services
 				try
 				{
 					using (var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(2)))
-						await socket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, string.Empty, timeout.Token);
+					{
+						// What is queued already (the offline status on exit) goes out first; a
+						// container counts as sent once it has gone, and the lock waits for any send.
+						while (_userId >= 0 && JobDispatchDatabase.GetFirstNotSentSerializedContainer(_userId) != null)
+							await Task.Delay(50, timeout.Token);
+						await _sendLock.WaitAsync(timeout.Token);
+						try
+						{
+							await socket.CloseOutputAsync(WebSocketCloseStatus.NormalClosure, string.Empty, timeout.Token);
+						}
+						finally
+						{
+							_sendLock.Release();
+						}
+					}
 				}
 				catch (Exception ex)
 				{
 					Log.WarnFormat("Closing the connection failed: {0}", ex.Message);
 				}
-				cancellation.Cancel();
+				// Receive ends when the server answers the close; this only ends a link that doesn't.
+				cancellation.CancelAfter(TimeSpan.FromSeconds(2));
 			});
 		}
 
@@ -291,8 +306,8 @@ namespace JobDispatch.Client.Core.Services
 		}
 
 		/// <summary>
-		/// Sends the user's queued containers, highest priority first, each marked as sent before it
-		/// goes; it waits for the queue to grow when nothing is left.
+		/// Sends the user's queued containers, highest priority first, each marked as sent once it
+		/// has gone; it waits for the queue to grow when nothing is left.
 		/// </summary>
 		async Task SendQueue(ClientWebSocket socket, long userId, CancellationToken cancellationToken)
 		{
@@ -306,11 +321,11 @@ namespace JobDispatch.Client.Core.Services
 						await _queueSignal.WaitAsync(cancellationToken);
 						continue;
 					}
+					Log.InfoFormat("Sending {0}", container);
+					await Send(socket, container.Data, cancellationToken);
 					container.LastSentDate = DateTime.UtcNow;
 					container.SentCount++;
 					JobDispatchDatabase.UpdateSerializedContainer(container);
-					Log.InfoFormat("Sending {0}", container);
-					await Send(socket, container.Data, cancellationToken);
 				}
 			}
 			catch (OperationCanceledException)

@@ -51,14 +51,14 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
                 if (job.TaskOrderValidation)
                 {
                     // Tasks are walked in the order GetTasks returns them until this task is
-                    // reached; any earlier task that is neither deleted nor done adds one
+                    // reached; any earlier task that is neither deleted nor in status 5 adds one
                     // out-of-order message, and the loop stops there.
                     foreach(var jobTask in tasks)
                     {
                         if (jobTask.JobId == task.JobId)
                             break;
 
-                        if (!jobTask.Deleted && jobTask.JobStatusId != (int)Rms.Models.Enums.JobStatusEnum.Done)
+                        if (!jobTask.Deleted && jobTask.JobStatusId != 5)
                         {
                             result.Add(_context.Resources.GetString(Resource.String.ValidationTasksOutOfOrder));
                             break;
@@ -159,7 +159,7 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
                         if (jobTask.JobId == task.JobId)
                             break;
 
-                        if (!jobTask.Deleted && jobTask.JobStatusId != (int)Rms.Models.Enums.JobStatusEnum.Done)
+                        if (!jobTask.Deleted && jobTask.JobStatusId != 5)
                         {
                             result.Add(_context.Resources.GetString(Resource.String.ValidationTasksOutOfOrder));
                             break;
