@@ -23,7 +23,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void JobListShowsTheUsersJobsUnreadCountsAndTheDispatchersNewAndDeletedJobs()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 device.Send("item JobListFilterSpinner 2");
                 Assert.Matches(@"\[0\] Airport transfer[^\n]*\n\s+\[1\] Morning deliveries[^\n]*\n\s+\[2\] Return empties", device.WaitForScreen("[0] Airport transfer"));
@@ -48,7 +48,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void NewJobIsAcceptedStartedInterruptedAndFinishedWithAComment()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 device.Server.Dispatcher.Execute("addjob new driver1@example.com Night shift; Stop one");
                 var screen = OpenJob(device, "Night shift");
@@ -60,20 +60,20 @@ namespace JobDispatch.Tests
                 screen = device.WaitForScreen("| Accepted |");
                 Assert.Contains("jobDetailButtonLeft Button \"Start\"", screen);
                 Assert.DoesNotContain("jobDetailButtonRight", screen);
-                WaitForServer(device, "'Night shift': [^\n]* new -> assigned");
+                device.WaitForServer("'Night shift': [^\n]* new -> assigned");
 
                 device.Send("tap jobDetailButtonLeft");
                 Assert.Contains("title: 1/1 Night shift", device.WaitForScreen(TaskDetail + "\ntitle"));
-                WaitForServer(device, "'Stop one': [^\n]* new -> started");
+                device.WaitForServer("'Stop one': [^\n]* new -> started");
                 device.Send("back");
                 screen = device.WaitForScreen("| In progress |");
                 Assert.Contains("jobDetailButtonLeft Button \"Interrupt\"", screen);
                 Assert.Contains("jobDetailButtonRight Button \"Finish\"", screen);
-                WaitForServer(device, "'Night shift': [^\n]* assigned -> started");
+                device.WaitForServer("'Night shift': [^\n]* assigned -> started");
 
                 device.Send("tap jobDetailButtonLeft");
                 device.WaitForScreen("| Accepted |");
-                WaitForServer(device, "'Night shift': [^\n]* started -> assigned");
+                device.WaitForServer("'Night shift': [^\n]* started -> assigned");
 
                 device.Send("tap jobDetailButtonLeft");
                 device.WaitForScreen(TaskDetail);
@@ -87,7 +87,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void RejectingAJobAsksFirst()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 device.Server.Dispatcher.Execute("addjob new driver1@example.com Reject me");
                 OpenJob(device, "Reject me");
@@ -99,14 +99,14 @@ namespace JobDispatch.Tests
                 device.Send("tap jobDetailButtonLeft");
                 device.Send("dialog Yes");
                 Assert.DoesNotContain("Reject me", device.WaitForScreen(JobList));
-                WaitForServer(device, "'Reject me': [^\n]* new -> rejected");
+                device.WaitForServer("'Reject me': [^\n]* new -> rejected");
             }
         }
 
         [Fact]
         public void StopsAreDoneInTheirOrderAndTheContactIsCalled()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 OpenJob(device, "Morning deliveries");
                 device.Send("item jobDetailList 2");
@@ -123,15 +123,15 @@ namespace JobDispatch.Tests
                 device.WaitForScreen(TaskDetail);
                 device.Send("tap taskRight");
                 device.WaitForScreen("[1] TaskListJobStatusIcon=green_check | Pick up at depot");
-                WaitForServer(device, "'Pick up at depot': [^\n]* assigned -> done");
-                WaitForServer(device, "'Morning deliveries': [^\n]* assigned -> started");
+                device.WaitForServer("'Pick up at depot': [^\n]* assigned -> done");
+                device.WaitForServer("'Morning deliveries': [^\n]* assigned -> started");
 
                 device.Send("item jobDetailList 2");
                 device.WaitForScreen("taskName TextView \"Deliver to bakery \"");
                 device.Send("tap taskLeft");
                 device.Send("dialog No");
                 device.WaitForScreen("taskLeft Button \"Done\"");
-                WaitForServer(device, "'Deliver to bakery': [^\n]* assigned -> started");
+                device.WaitForServer("'Deliver to bakery': [^\n]* assigned -> started");
 
                 device.Send("menu Next stop");
                 device.WaitForScreen("title: 3/3 Morning deliveries");
@@ -144,14 +144,14 @@ namespace JobDispatch.Tests
                 device.Send("tap taskLeft");
                 device.Send("dialog No");
                 device.WaitForScreen("taskLeft Button \"Done\"");
-                WaitForServer(device, "'Deliver to bakery': [^\n]* done -> started");
+                device.WaitForServer("'Deliver to bakery': [^\n]* done -> started");
             }
         }
 
         [Fact]
         public void CustomFieldsAreChosenOrTypedAndSent()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 OpenJob(device, "Morning deliveries");
                 device.Send("item jobDetailList 2");
@@ -165,7 +165,9 @@ namespace JobDispatch.Tests
                 device.Send("type - Karl Huber");
                 device.Send("dialog Apply");
                 Assert.Contains("textboxTaskCustomField TextView \"Karl Huber\"", device.Send("screen"));
-                WaitForServer(device, "field 'Received by' = \"Karl Huber\"", "status 1012");
+                device.WaitForServer("custom field: driver1@example.com set 'Received by' of task 1012 to \"Karl Huber\"");
+                device.Server.Dispatcher.Execute("status 1012");
+                Assert.Contains("field 'Received by' = \"Karl Huber\"", device.ServerOutput);
                 Assert.Contains("field 'Condition' = \"Damaged;Good;Missing\"", device.ServerOutput);
             }
         }
@@ -173,7 +175,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void BarcodesAreCollectedDeletedAndDelivered()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 OpenJob(device, "Morning deliveries");
                 device.Send("item jobDetailList 1");
@@ -181,11 +183,11 @@ namespace JobDispatch.Tests
                 device.Send("tap iconAddScan");
                 device.Send("scan 111222333");
                 device.WaitForScreen("cellPrimaryText TextView \"111222333\"");
-                WaitForServer(device, "barcode: driver1@example.com collected 111222333 on task 1011");
+                device.WaitForServer("barcode: driver1@example.com collected 111222333 on task 1011");
                 device.Send("tap iconDeleteScan");
                 Assert.Contains("title: Delete barcode?\n  message: 111222333", device.Send("screen"));
                 device.Send("dialog OK");
-                WaitForServer(device, "barcode: driver1@example.com deleted 111222333 on task 1011");
+                device.WaitForServer("barcode: driver1@example.com deleted 111222333 on task 1011");
                 Assert.DoesNotContain("111222333", device.Send("screen"));
                 device.Send("tap taskRight");
 
@@ -198,29 +200,29 @@ namespace JobDispatch.Tests
                 device.Send("dialog Cancel");
                 Assert.Contains("title: 1/2\n  icon: ic_barcode_not_found\n  message: Barcode 5901234123457 does not belong to this stop.", Scan(device, "5901234123457"));
                 device.Send("dialog Cancel");
-                WaitForServer(device, "barcode: driver1@example.com scanned 4006381333931 on task 1012");
+                device.WaitForServer("barcode: driver1@example.com scanned 4006381333931 on task 1012");
                 Assert.DoesNotContain("scanned 9780201379624", device.ServerOutput);
                 Assert.Contains("title: 2/2\n  icon: ic_barcode_added\n  message: All barcodes of this stop have been scanned.", Scan(device, "9780201379624"));
                 device.Send("dialog Scan");
                 device.WaitForScreen("[2] TaskListJobStatusIcon=green_check | Deliver to bakery");
-                WaitForServer(device, "barcode: driver1@example.com scanned 9780201379624 on task 1012");
+                device.WaitForServer("barcode: driver1@example.com scanned 9780201379624 on task 1012");
             }
         }
 
         [Fact]
         public void UserStatusIsSentAndTheAwayReminderComesAfterHalfAnHour()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 device.Send("gps 48.2 16.37");
                 SetUserStatus(device, "Busy");
-                WaitForServer(device, "user status: driver1@example.com is busy at 48.2,16.37");
+                device.WaitForServer("user status: driver1@example.com is busy at 48.2,16.37");
                 device.Send("menu home");
                 Assert.Contains("[0] drawerListItemIcon=user_busy | driver1@example.com", device.WaitForScreen("left_drawer ListView"));
                 device.Send("menu home");
 
                 SetUserStatus(device, "Not available");
-                WaitForServer(device, "user status: driver1@example.com is not available");
+                device.WaitForServer("user status: driver1@example.com is not available");
                 device.Send("clock 1790000");
                 Assert.DoesNotContain("status reminder", device.Send("notifications"));
                 device.Send("clock 20000");
@@ -233,10 +235,10 @@ namespace JobDispatch.Tests
         [Fact]
         public void LosingTheNetworkQueuesTheChangesAndRegainingItReconnectsAndSendsThem()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 device.Send("network off");
-                WaitForServer(device, "sync: connection of driver1@example.com closed");
+                device.WaitForServer("sync: connection of driver1@example.com closed");
                 Assert.Contains("Cyradex FleetWork not connected", device.Send("notifications"));
                 OpenJob(device, "Airport transfer");
                 device.Send("tap jobDetailButtonLeft");
@@ -245,8 +247,8 @@ namespace JobDispatch.Tests
                 Assert.DoesNotContain("'Airport transfer': 20", device.ServerOutput);
 
                 device.Send("network on");
-                WaitForServer(device, "'Airport transfer': [^\n]* assigned -> started");
-                WaitForServer(device, "'Load parts': [^\n]* assigned -> started");
+                device.WaitForServer("'Airport transfer': [^\n]* assigned -> started");
+                device.WaitForServer("'Load parts': [^\n]* assigned -> started");
                 Assert.Equal(2, Regex.Matches(device.ServerOutput, "login: driver1@example.com signed in").Count);
                 Assert.Contains("Cyradex FleetWork connected", device.Send("notifications"));
             }
@@ -269,7 +271,7 @@ namespace JobDispatch.Tests
 }");
             try
             {
-                using (var device = SignedIn(data))
+                using (var device = DeviceSession.SignedIn(data, 2))
                 {
                     OpenJob(device, "Later job");
                     device.Send("item jobDetailList 1");
@@ -294,7 +296,7 @@ namespace JobDispatch.Tests
                     device.Send("dialog Apply");
                     device.Send("tap taskLeft");
                     device.WaitForScreen("activity: drametec.activity.addcommentactivity");
-                    WaitForServer(device, "'Far stop': [^\n]* started -> done");
+                    device.WaitForServer("'Far stop': [^\n]* started -> done");
                 }
             }
             finally
@@ -321,27 +323,6 @@ namespace JobDispatch.Tests
             jobs.Sort(new JobComparer());
 
             Assert.Equal(new[] { "new", "later new", "running", "delayed", "accepted", "done", "deleted" }, jobs.Select(job => job.Name));
-        }
-
-        private static DeviceSession SignedIn(string dataFile = null)
-        {
-            var device = new DeviceSession(dataFile);
-            try
-            {
-                device.WaitForScreen("activity: drametec.activity.welcomeactivity");
-                device.Send("menu WelcomeActioBarMenu_Close");
-                device.WaitForScreen("LoginButton Button");
-                device.Send("type EmailEditText driver1@example.com");
-                device.Send("type PwdEditText secret");
-                device.Send("tap LoginButton");
-                device.WaitForScreen("JobListView ListView");
-                return device;
-            }
-            catch
-            {
-                device.Dispose();
-                throw;
-            }
         }
 
         private static string OpenJob(DeviceSession device, string name)
@@ -397,28 +378,6 @@ namespace JobDispatch.Tests
             device.Send("tap iconAddScan");
             device.Send("scan " + value);
             return device.WaitForScreen("icon: ic_barcode_");
-        }
-
-        /// <summary>Waits for the server to print a line matching the pattern (after the dispatcher's command, when given).</summary>
-        private static void WaitForServer(DeviceSession device, string pattern, string command = null)
-        {
-            var watch = Stopwatch.StartNew();
-            while (true)
-            {
-                if (command != null)
-                {
-                    device.Server.Dispatcher.Execute(command);
-                }
-                if (Regex.IsMatch(device.ServerOutput, pattern))
-                {
-                    return;
-                }
-                if (watch.ElapsedMilliseconds > 15000)
-                {
-                    throw new TimeoutException("The server did not print \"" + pattern + "\":\n" + device.ServerOutput);
-                }
-                Thread.Sleep(100);
-            }
         }
     }
 }

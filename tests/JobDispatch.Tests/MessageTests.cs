@@ -19,7 +19,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void MessagesOfAJobArriveWithANotificationAndTheUserAnswers()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 OpenJob(device, "Morning deliveries");
                 device.Server.Dispatcher.Execute("message 101 Please call the bakery");
@@ -34,7 +34,7 @@ namespace JobDispatch.Tests
                 device.Send("tap job_messagelist_send_button");
                 // The user's own message carries no sender name.
                 Assert.Matches(@"\[1\] [^|,]+\| On my way", device.WaitForScreen("On my way"));
-                WaitForServer(device, "message on job 101 from driver1@example.com: \"On my way\"");
+                device.WaitForServer("message on job 101 from driver1@example.com: \"On my way\"");
 
                 device.Send("back");
                 var screen = device.WaitForScreen("activity: drametec.activity.jobdetailactivity");
@@ -45,10 +45,15 @@ namespace JobDispatch.Tests
         [Fact]
         public void APictureFromTheGalleryIsSentInPartsAndPicturesOfTheDispatcherAreFetchedOnce()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 var folder = Folder(device);
-                var picture = Picture(folder, "yard.png", 600, 400);
+                var picture = Picture(folder, "yard.png", 400, 400);
+                // Two full parts of 256 KB: the last part is a full one.
+                using (var file = new FileStream(picture, FileMode.Open))
+                {
+                    file.SetLength(2 * 256 * 1024);
+                }
                 OpenMessages(device, "Morning deliveries");
 
                 Attach(device, "media_selector_dialog_gallery_table_row", picture);
@@ -67,7 +72,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void TheSignaturePadRefusesAnEmptyPadAndReturnsTheDrawnSignatureAsPng()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 OpenMessages(device, "Morning deliveries");
                 device.Send("tap job_messagelist_attachment_button");
@@ -93,7 +98,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void FinishingAJobSendsTheCommentWithItsAttachmentsAndReturnsToTheJobDetail()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 var folder = Folder(device);
                 device.Server.Dispatcher.Execute("addjob driver1@example.com Quick job");
@@ -113,7 +118,7 @@ namespace JobDispatch.Tests
 
                 device.Send("tap sendButton");
                 Assert.Contains("title: Quick job", device.WaitForScreen("activity: drametec.activity.jobdetailactivity"));
-                WaitForServer(device, "started -> done");
+                device.WaitForServer("started -> done");
                 var receipt = ReceivedFile(device, ".jpeg");
                 ReceivedFile(device, ".jpg");
                 lock (device.Server.Lock)
@@ -131,7 +136,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void DocumentsOpenInTheWebViewAndOtherFilesAreDownloadedAndViewed()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 var folder = Folder(device);
                 File.WriteAllText(Path.Combine(folder, "plan.pdf"), "%PDF-1.4\n%%EOF\n");
@@ -158,7 +163,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void CancellingADownloadRemovesThePartialFile()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 var folder = Folder(device);
                 File.WriteAllText(Path.Combine(folder, "manual.txt"), "Chapter 1");
@@ -183,7 +188,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void PicturesOverTheSizeLimitOrOfAnotherTypeAreRefusedWithTheirDialog()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 var folder = Folder(device);
                 var gif = Path.Combine(folder, "map.gif");
@@ -210,45 +215,6 @@ namespace JobDispatch.Tests
                 {
                     Assert.Equal(2, device.Server.Data.Messages.Single(m => m.JobId == 101).AttachmentType);
                 }
-            }
-        }
-
-        [Fact]
-        public void AFileOfWholePartsEndsWithItsLastPartAndIsReassembledByteForByte()
-        {
-            using (var device = SignedIn())
-            {
-                var picture = Picture(Folder(device), "dock.png", 400, 400);
-                // Two full parts of 256 KB: the last part is a full one.
-                using (var file = new FileStream(picture, FileMode.Open))
-                {
-                    file.SetLength(2 * 256 * 1024);
-                }
-                OpenMessages(device, "Morning deliveries");
-
-                Attach(device, "media_selector_dialog_gallery_table_row", picture);
-                Assert.Equal(File.ReadAllBytes(picture), File.ReadAllBytes(ReceivedFile(device, ".png")));
-            }
-        }
-
-        private static DeviceSession SignedIn()
-        {
-            var device = new DeviceSession();
-            try
-            {
-                device.WaitForScreen("activity: drametec.activity.welcomeactivity");
-                device.Send("menu WelcomeActioBarMenu_Close");
-                device.WaitForScreen("LoginButton Button");
-                device.Send("type EmailEditText driver1@example.com");
-                device.Send("type PwdEditText secret");
-                device.Send("tap LoginButton");
-                device.WaitForScreen("JobListView ListView");
-                return device;
-            }
-            catch
-            {
-                device.Dispose();
-                throw;
             }
         }
 
@@ -300,17 +266,6 @@ namespace JobDispatch.Tests
                     new ImageWriter().WriteJpg(pixels, width, height, ColorComponents.RedGreenBlue, file, 90);
             }
             return path;
-        }
-
-        private static void WaitForServer(DeviceSession device, string text)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!device.ServerOutput.Contains(text))
-            {
-                if (watch.ElapsedMilliseconds > 15000)
-                    throw new TimeoutException("The server did not print \"" + text + "\":\n" + device.ServerOutput);
-                Thread.Sleep(100);
-            }
         }
 
         /// <summary>The server's reassembled file of the user's attachment whose name ends so, once complete.</summary>

@@ -38,8 +38,7 @@ namespace JobDispatch.Tests
 
                 var navi = WaitForNavi(device, "widget 3: buttons 1 \"Start\" Green");
                 Assert.Contains("Unload at hangar 2", navi);
-                WaitFor(() => device.ServerOutput.Contains("status: task 1021 'Load parts'") && device.ServerOutput.Contains("started -> done"),
-                    () => "the server saw no Done of task 1021:\n" + device.ServerOutput);
+                device.WaitForServer("status: task 1021 'Load parts': [^\n]* started -> done");
             }
         }
 
@@ -48,7 +47,7 @@ namespace JobDispatch.Tests
         {
             using (var device = new DeviceSession())
             {
-                SignIn(device);
+                device.SignIn();
                 StartLoadPartsAndNavigate(device);
 
                 device.WaitForScreen("ButtonCancel Button \"Skip\"");
@@ -65,22 +64,11 @@ namespace JobDispatch.Tests
             }
         }
 
-        private static void SignIn(DeviceSession device)
-        {
-            device.WaitForScreen("activity: drametec.activity.welcomeactivity");
-            device.Send("menu WelcomeActioBarMenu_Close");
-            device.WaitForScreen("LoginButton Button");
-            device.Send("type EmailEditText driver1@example.com");
-            device.Send("type PwdEditText secret");
-            device.Send("tap LoginButton");
-            device.WaitForScreen("JobListView ListView 3 rows");
-        }
-
         /// <summary>The navigation app is installed and the app started again, so that it binds to it from its start.</summary>
         private static void SignInWithTheNavigationApp(DeviceSession device)
         {
             device.Send("install com.cyradex.truck");
-            SignIn(device);
+            device.SignIn();
             device.Restart();
             WaitForNavi(device, "navigation app: com.cyradex.truck, bound, not running");
         }

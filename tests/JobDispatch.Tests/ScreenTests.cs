@@ -8,6 +8,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using JobDispatch.Tests.Harness;
+using SQLite;
 using Xunit;
 
 namespace JobDispatch.Tests
@@ -29,7 +30,7 @@ namespace JobDispatch.Tests
             {
                 lock (device.Server.Lock)
                     device.Server.Data.Jobs.First(j => j.Id == 101).StatusId = 2;
-                SignIn(device);
+                device.SignIn();
                 Drawer(device, "Barcode search");
                 device.WaitForScreen("barcode scanner: \"Scan a barcode to find the tasks that hold it.\"");
                 device.Send("scan " + Barcode);
@@ -57,7 +58,7 @@ namespace JobDispatch.Tests
             {
                 lock (device.Server.Lock)
                     device.Server.Data.Jobs.First(j => j.Id == 101).StatusId = 4;
-                SignIn(device);
+                device.SignIn();
                 Drawer(device, "Barcode search");
                 device.Send("scan " + Barcode);
                 device.WaitForScreen("Tasks with barcode " + Barcode);
@@ -72,7 +73,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void ACancelledScanAndABarcodeNoTaskHoldsShowTheirMessages()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 Drawer(device, "Barcode search");
                 device.WaitForScreen("barcode scanner:");
@@ -89,7 +90,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void AJobIsCreatedWithItsDatesFromThePickersAndNeedsAName()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 OpenCreateJob(device);
                 device.Send("tap CreateJobLayout_CreateJobButton");
@@ -105,7 +106,7 @@ namespace JobDispatch.Tests
 
                 device.WaitForScreen("toast: The job has been created.");
                 device.WaitForScreen("Yard sweep  | Start | 01.07.2030 - 08:15 | End | 02.07.2030 - 17:45");
-                WaitForServer(device, "job created by driver1@example.com: ");
+                device.WaitForServer("job created by driver1@example.com: ");
                 lock (device.Server.Lock)
                 {
                     var job = device.Server.Data.Jobs.First(j => j.Name == "Yard sweep" && j.ParentId == null);
@@ -118,10 +119,9 @@ namespace JobDispatch.Tests
         [Fact]
         public void AJobIsCreatedFromATemplateFetchedFromTheServer()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 OpenCreateJob(device);
-                WaitForServer(device, "asks for templates", 2);
                 device.WaitForScreen("JobCreate_TemplateSpinner Spinner [0] \"No template\" (2 options)");
                 // The reply is put into the spinner on the screen's next refresh tick.
                 device.Send("wait 1200");
@@ -140,7 +140,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void AddressesAreFetchedAndASavedAddressFillsInTheNewJob()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 Drawer(device, "Addresses");
                 device.WaitForScreen("AddresssListView ListView 0 rows");
@@ -148,18 +148,18 @@ namespace JobDispatch.Tests
                 var screen = device.WaitForScreen("AddresssListView ListView 2 rows");
                 Shows(screen, "[0] RowAddressImage=location_marker | Depot");
                 Shows(screen, "[1] RowAddressImage=location_marker | Bakery Huber");
-                WaitForServer(device, "web: GET /Attachment/Address?hash=a1d0c6e83f027327d8461063f4ac58a6");
-                device.Send("wait 300");
+                device.WaitForServer(@"web: GET /Attachment/Address\?hash=a1d0c6e83f027327d8461063f4ac58a6");
+                WaitFor(() => AddressesStored(device, 2), "the addresses' details in the app's database");
 
                 device.Send("item AddresssListView 0");
                 device.Send("dialog Create job");
                 device.WaitForScreen(CreateJob);
-                WaitFor(() => !device.Send("screen").Contains("Getting job templates"), "the templates");
+                WaitForTemplates(device);
                 Shows(device.Send("screen"), "JobCreate_AddressEditText EditText \"Industriestrasse 10, Vienna\"");
                 device.Send("type JobCreate_JobNameEditText Depot pickup");
                 device.Send("tap CreateJobLayout_CreateJobButton");
                 // The job, then its stop with the address's position.
-                WaitForServer(device, "'Depot pickup'", 2);
+                device.WaitForServer("'Depot pickup'", 2);
                 lock (device.Server.Lock)
                 {
                     var job = device.Server.Data.Jobs.First(j => j.Name == "Depot pickup" && j.ParentId != null);
@@ -172,7 +172,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void GuidedRoutesAreDownloadedIntoTheRoutesFolderAndALongPressDeletesOne()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 var routes = Path.Combine(device.Sdcard, "FleetWork", "Routes");
                 Directory.CreateDirectory(routes);
@@ -203,11 +203,11 @@ namespace JobDispatch.Tests
         [Fact]
         public void SettingsSyncNowShowTheTutorialAndAboutAndSwitchTheLanguage()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 OpenSettings(device);
                 Preference(device, "Synchronize data");
-                WaitForServer(device, "asks for jobs since the start", 2);
+                device.WaitForServer("asks for jobs since the start", 2);
                 WaitFor(() => !device.Send("screen").Contains("dialog:"), "the end of the sync's progress");
 
                 Preference(device, "Tutorial");
@@ -230,7 +230,7 @@ namespace JobDispatch.Tests
         [Fact]
         public void NotificationsFollowTheirSettings()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 OpenSettings(device);
                 Preference(device, "Sound");
@@ -239,19 +239,19 @@ namespace JobDispatch.Tests
                 Shows(notifications, "(1) (vibrates)");
                 Assert.DoesNotContain("(sound)", notifications);
 
-                device.Send("notification 0 dismiss");
                 Preference(device, "Notifications");
                 device.Server.Dispatcher.Execute("message 102 Hangar 2 is closed");
-                WaitForServer(device, "on job 102 sent");
-                device.Send("wait 1000");
-                Assert.DoesNotContain("New message", device.Send("notifications"));
+                device.Send("back");
+                // The job list counts the message once the app has it.
+                device.WaitForScreen("Airport transfer  | 1 |");
+                Assert.DoesNotContain("New message: Airport transfer", device.Send("notifications"));
             }
         }
 
         [Fact]
         public void PositionsAreSentOnlyWhileTrackingIsOn()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 device.Send("gps 48.21 16.38");
                 device.Send("wait 300");
@@ -260,7 +260,7 @@ namespace JobDispatch.Tests
                 device.Send("gps 48.3 16.5");
 
                 // The service sends the kept positions a minute after its start.
-                WaitForServer(device, "positions: ", 1, 90000);
+                device.WaitForServer("positions: ", 1, 90000);
                 lock (device.Server.Lock)
                 {
                     Assert.Contains(device.Server.Data.Positions, p => Math.Abs(p.Latitude - 48.21) < 1e-4);
@@ -282,7 +282,7 @@ namespace JobDispatch.Tests
                 {
                     WaitFor(() => Accepts(port), "the mail receiver on port " + port);
                     UseMailServer(device, port);
-                    SignIn(device);
+                    device.SignIn();
                     OpenSettings(device);
                     Preference(device, "Report a problem");
                     device.WaitForScreen("activity: drametec.activity.reportproblemactivity");
@@ -315,7 +315,7 @@ namespace JobDispatch.Tests
             using (var device = new DeviceSession())
             {
                 UseMailServer(device, FreePort());
-                SignIn(device);
+                device.SignIn();
                 OpenSettings(device);
                 Preference(device, "Report a problem");
                 device.WaitForScreen("activity: drametec.activity.reportproblemactivity");
@@ -327,11 +327,11 @@ namespace JobDispatch.Tests
         [Fact]
         public void ExitFromTheDrawerStopsTheServiceAndClosesTheApp()
         {
-            using (var device = SignedIn())
+            using (var device = DeviceSession.SignedIn())
             {
                 Drawer(device, "Exit");
                 device.WaitForScreen("home screen");
-                WaitForServer(device, "user status: driver1@example.com is offline");
+                device.WaitForServer("user status: driver1@example.com is offline");
                 Assert.Equal("no notifications", device.Send("notifications").Trim());
 
                 device.Send("launch");
@@ -342,32 +342,6 @@ namespace JobDispatch.Tests
         private static void Shows(string screen, string text)
         {
             Assert.True(screen.Contains(text), "\"" + text + "\" is not in:\n" + screen);
-        }
-
-        private static DeviceSession SignedIn()
-        {
-            var device = new DeviceSession();
-            try
-            {
-                SignIn(device);
-                return device;
-            }
-            catch
-            {
-                device.Dispose();
-                throw;
-            }
-        }
-
-        private static void SignIn(DeviceSession device)
-        {
-            device.WaitForScreen("activity: drametec.activity.welcomeactivity");
-            device.Send("menu WelcomeActioBarMenu_Close");
-            device.WaitForScreen("LoginButton Button");
-            device.Send("type EmailEditText driver1@example.com");
-            device.Send("type PwdEditText secret");
-            device.Send("tap LoginButton");
-            device.WaitForScreen("JobListView ListView 3 rows");
         }
 
         /// <summary>Points the app's mail settings at the port and starts the phone again with them.</summary>
@@ -391,7 +365,28 @@ namespace JobDispatch.Tests
         {
             Drawer(device, "Create job");
             device.WaitForScreen(CreateJob);
+            WaitForTemplates(device);
+        }
+
+        /// <summary>Waits until the create-job screen has asked for the templates (the sign-in asked once before) and got them.</summary>
+        private static void WaitForTemplates(DeviceSession device)
+        {
+            device.WaitForServer("asks for templates", 2);
             WaitFor(() => !device.Send("screen").Contains("Getting job templates"), "the templates");
+        }
+
+        /// <summary>Whether the app has stored the details of so many addresses (read from its database beside the sdcard).</summary>
+        private static bool AddressesStored(DeviceSession device, int count)
+        {
+            try
+            {
+                using (var database = new SQLiteConnection(Path.Combine(device.Sdcard + "-data", "files", "JobDispatchDB.db3"), SQLiteOpenFlags.ReadOnly))
+                    return database.ExecuteScalar<int>("select count(*) from Address where NewVersion = 0") == count;
+            }
+            catch (SQLiteException)
+            {
+                return false;
+            }
         }
 
         private static void OpenSettings(DeviceSession device)
@@ -428,18 +423,12 @@ namespace JobDispatch.Tests
             }
         }
 
-        private static void WaitForServer(DeviceSession device, string text, int times = 1, int timeoutMillis = 15000)
-        {
-            WaitFor(() => Regex.Matches(device.ServerOutput, Regex.Escape(text)).Count >= times,
-                times + " x \"" + text + "\" from the server:\n" + device.ServerOutput, timeoutMillis);
-        }
-
-        private static void WaitFor(Func<bool> condition, string what, int timeoutMillis = 15000)
+        private static void WaitFor(Func<bool> condition, string what)
         {
             var watch = Stopwatch.StartNew();
             while (!condition())
             {
-                if (watch.ElapsedMilliseconds > timeoutMillis)
+                if (watch.ElapsedMilliseconds > 15000)
                     throw new TimeoutException("Waited in vain for " + what);
                 Thread.Sleep(100);
             }

@@ -185,7 +185,8 @@ namespace JobDispatch.Tests
                 // A new process: the sticky service comes back, signs in again and syncs.
                 device.Restart();
                 device.WaitForScreen("JobListView ListView 3 rows");
-                Assert.Equal(2, Regex.Matches(device.ServerOutput, "login: driver1@example.com signed in").Count);
+                var output = device.WaitForServer("login: driver1@example.com signed in", 2);
+                Assert.Equal(2, Regex.Matches(output, "login: driver1@example.com signed in").Count);
             }
         }
 

@@ -5,6 +5,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using DispatchServer;
 
@@ -59,6 +60,34 @@ namespace JobDispatch.Tests.Harness
             get { lock (_serverWriter) return _serverOutput.ToString(); }
         }
 
+        /// <summary>A phone on its first start with the sample driver signed in: the job list shows its rows.</summary>
+        public static DeviceSession SignedIn(string dataFile = null, int jobs = 3)
+        {
+            var device = new DeviceSession(dataFile);
+            try
+            {
+                device.SignIn(jobs);
+                return device;
+            }
+            catch
+            {
+                device.Dispose();
+                throw;
+            }
+        }
+
+        /// <summary>Closes the first start's tutorial and signs the sample driver in, until the job list shows its rows.</summary>
+        public void SignIn(int jobs = 3)
+        {
+            WaitForScreen("activity: drametec.activity.welcomeactivity");
+            Send("menu WelcomeActioBarMenu_Close");
+            WaitForScreen("LoginButton Button");
+            Send("type EmailEditText driver1@example.com");
+            Send("type PwdEditText secret");
+            Send("tap LoginButton");
+            WaitForScreen("JobListView ListView " + jobs + " rows");
+        }
+
         /// <summary>Types one command on the Device; its answer (without the end marker). An app crash fails the test.</summary>
         public string Send(string command)
         {
@@ -90,6 +119,26 @@ namespace JobDispatch.Tests.Harness
                     throw new TimeoutException("The screen did not show \"" + text + "\":\n" + screen);
                 }
                 Send("wait 200");
+            }
+        }
+
+        /// <summary>Waits until the server stand-in has printed lines matching the pattern (a regular expression) so many
+        /// times; what it printed by then. Fails with what it printed after the timeout.</summary>
+        public string WaitForServer(string pattern, int times = 1, int timeoutMillis = 15000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (true)
+            {
+                var output = ServerOutput;
+                if (Regex.Matches(output, pattern).Count >= times)
+                {
+                    return output;
+                }
+                if (watch.ElapsedMilliseconds > timeoutMillis)
+                {
+                    throw new TimeoutException(string.Format("The server did not print \"{0}\" {1} time(s):\n{2}", pattern, times, output));
+                }
+                Thread.Sleep(100);
             }
         }
 
