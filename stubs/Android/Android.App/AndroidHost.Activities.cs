@@ -37,12 +37,6 @@ namespace Android.App
             }
         }
 
-        /// <summary>The back stack, bottom first.</summary>
-        public static IList<Activity> Activities
-        {
-            get { lock (Stack) return Stack.ToList(); }
-        }
-
         /// <summary>The user presses Back: the newest shown dialog takes it, else the front activity's OnBackPressed runs.</summary>
         public static void Back()
         {

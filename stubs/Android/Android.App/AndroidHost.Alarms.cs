@@ -15,18 +15,6 @@ namespace Android.App
         private static Thread _alarmThread;
         private static int _alarmGeneration;
 
-        /// <summary>The alarms set now: when each next fires (ms on the phone's elapsed-time clock) and what it sends.</summary>
-        public static IList<(long DueElapsedMillis, long IntervalMillis, string Intent)> Alarms
-        {
-            get
-            {
-                lock (AlarmSync)
-                {
-                    return AlarmList.Select(a => (ElapsedDue(a), a.Interval, a.Operation.Intent.ToString())).ToList();
-                }
-            }
-        }
-
         internal static void SetAlarm(AlarmType type, long triggerAtMillis, long intervalMillis, PendingIntent operation)
         {
             lock (AlarmSync)

@@ -17,12 +17,6 @@ namespace Android.App
         private static readonly Dictionary<IServiceConnection, (ServiceRecord Record, Bind Flags)> Bindings =
             new Dictionary<IServiceConnection, (ServiceRecord, Bind)>();
 
-        /// <summary>The app's services that are running now.</summary>
-        public static IList<Service> RunningServices
-        {
-            get { lock (ServiceRecords) return ServiceRecords.Values.Where(r => r.Instance != null).Select(r => r.Instance).ToList(); }
-        }
-
         private static Type ResolveService(Intent intent)
         {
             var types = AppAssembly?.GetTypes() ?? new Type[0];

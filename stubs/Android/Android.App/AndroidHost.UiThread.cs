@@ -10,16 +10,8 @@ namespace Android.App
 {
     public static partial class AndroidHost
     {
-        private static readonly List<Exception> CrashList = new List<Exception>();
-
         /// <summary>Answers the Geocoder's reverse look-ups (address lines per place), or null when the phone has no geocoder.</summary>
         public static Func<double, double, IEnumerable<IEnumerable<string>>> ReverseGeocoder { get; set; }
-
-        /// <summary>Exceptions that escaped the app on the UI thread (on Android each would end the app).</summary>
-        public static IList<Exception> Crashes
-        {
-            get { lock (CrashList) return CrashList.ToArray(); }
-        }
 
         /// <summary>Raised for each exception that escapes the app on the UI thread.</summary>
         public static event Action<Exception> Crashed;
@@ -33,7 +25,6 @@ namespace Android.App
 
         internal static void OnUncaughtException(Exception exception)
         {
-            lock (CrashList) CrashList.Add(exception);
             var handlers = Crashed;
             if (handlers == null)
             {

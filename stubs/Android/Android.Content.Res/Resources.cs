@@ -21,9 +21,6 @@ namespace Android.Content.Res
 
         public DisplayMetrics DisplayMetrics { get; private set; } = new DisplayMetrics();
 
-        /// <summary>Stand-in only: the app's Resources folder (layout/, values/, menu/, …), or null.</summary>
-        public string ResourcesDirectory => _table.Directory;
-
         private string Language => Configuration.Locale?.Language;
 
         public void UpdateConfiguration(Configuration config, DisplayMetrics metrics)

@@ -19,11 +19,6 @@ namespace Android.Content
         void OnCancel(IDialogInterface dialog);
     }
 
-    public interface IDialogInterfaceOnDismissListener
-    {
-        void OnDismiss(IDialogInterface dialog);
-    }
-
     public class DialogClickEventArgs : EventArgs
     {
         public DialogClickEventArgs(int which)

@@ -22,11 +22,6 @@ namespace Android.Graphics
 
         public bool IsRecycled => Pixels == null;
 
-        public static Bitmap CreateBitmap(int width, int height, Config config)
-        {
-            return new Bitmap(width, height, new byte[width * height * 4]);
-        }
-
         /// <summary>Scales with the nearest source pixel, or with bilinear filtering when filter is set.</summary>
         public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
         {
@@ -98,7 +93,6 @@ namespace Android.Graphics
         {
             public static readonly CompressFormat Jpeg = new CompressFormat("JPEG");
             public static readonly CompressFormat Png = new CompressFormat("PNG");
-            public static readonly CompressFormat Webp = new CompressFormat("WEBP");
 
             private readonly string _name;
 
@@ -115,8 +109,6 @@ namespace Android.Graphics
 
         public sealed class Config
         {
-            public static readonly Config Argb8888 = new Config();
-
             private Config()
             {
             }

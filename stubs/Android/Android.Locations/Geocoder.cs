@@ -13,8 +13,6 @@ namespace Android.Locations
         {
         }
 
-        public static bool IsPresent => AndroidHost.ReverseGeocoder != null;
-
         public IList<Address> GetFromLocation(double latitude, double longitude, int maxResults)
         {
             if (latitude < -90 || latitude > 90)

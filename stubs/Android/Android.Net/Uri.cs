@@ -51,20 +51,6 @@ namespace Android.Net
             }
         }
 
-        public string Authority
-        {
-            get
-            {
-                var rest = Scheme == null ? _text : _text.Substring(Scheme.Length + 1);
-                if (!rest.StartsWith("//"))
-                {
-                    return null;
-                }
-                var slash = rest.IndexOf('/', 2);
-                return slash < 0 ? rest.Substring(2) : rest.Substring(2, slash - 2);
-            }
-        }
-
         public string LastPathSegment
         {
             get

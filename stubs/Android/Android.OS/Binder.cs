@@ -26,11 +26,6 @@ namespace Android.OS
         }
 
         public bool IsBinderAlive => true;
-
-        protected virtual bool OnTransact(int code, Parcel data, Parcel reply, int flags)
-        {
-            return false;
-        }
     }
 
     public sealed class Parcel : Java.Lang.Object

@@ -14,11 +14,6 @@ namespace Android.OS
             return SinceBoot.ElapsedMilliseconds + System.Threading.Interlocked.Read(ref _advanced);
         }
 
-        public static long UptimeMillis()
-        {
-            return ElapsedRealtime();
-        }
-
         /// <summary>Wall-clock time of the phone in ms since 1970, moved along with the advanced clock.</summary>
         internal static long CurrentTimeMillis()
         {

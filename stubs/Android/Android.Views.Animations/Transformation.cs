@@ -3,6 +3,5 @@ namespace Android.Views.Animations
 {
     public class Transformation : Java.Lang.Object
     {
-        public float Alpha { get; set; } = 1f;
     }
 }

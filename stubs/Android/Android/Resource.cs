@@ -11,7 +11,6 @@ namespace Android
             public const int Home = 16908332;
             public const int List = 16908298;
             public const int Text1 = 16908308;
-            public const int Text2 = 16908309;
         }
 
         public sealed class Layout

@@ -14,8 +14,6 @@ namespace Java.Lang
             _value = value;
         }
 
-        public long LongValue() => _value;
-
         public override string ToString() => _value.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
 }

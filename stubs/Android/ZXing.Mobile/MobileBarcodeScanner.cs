@@ -40,11 +40,6 @@ namespace ZXing.Mobile
             IsTorchOn = !IsTorchOn;
         }
 
-        public void Torch(bool on)
-        {
-            IsTorchOn = on;
-        }
-
         public Task<Result> Scan()
         {
             return Scan(new MobileBarcodeScanningOptions());
