@@ -33,7 +33,7 @@ namespace JobDispatch.Tests
 
                 device.Server.Dispatcher.Execute("addjob driver1@example.com Evening run; Shop A");
                 device.WaitForScreen("] Evening run  |");
-                OpenJob(device, "Morning deliveries");
+                device.OpenJob("Morning deliveries");
                 device.Send("notification " + Notification(device, "New jobs: You have new jobs. (1)"));
                 device.WaitForScreen(JobList);
                 Assert.DoesNotContain("New jobs", device.Send("notifications"));
@@ -51,7 +51,7 @@ namespace JobDispatch.Tests
             using (var device = DeviceSession.SignedIn())
             {
                 device.Server.Dispatcher.Execute("addjob new driver1@example.com Night shift; Stop one");
-                var screen = OpenJob(device, "Night shift");
+                var screen = device.OpenJob("Night shift");
                 Assert.Contains("[0] Status | Assigned |", screen);
                 Assert.Contains("jobDetailButtonLeft Button \"Reject\"", screen);
                 Assert.Contains("jobDetailButtonRight Button \"Accept\"", screen);
@@ -90,7 +90,7 @@ namespace JobDispatch.Tests
             using (var device = DeviceSession.SignedIn())
             {
                 device.Server.Dispatcher.Execute("addjob new driver1@example.com Reject me");
-                OpenJob(device, "Reject me");
+                device.OpenJob("Reject me");
                 device.Send("tap jobDetailButtonLeft");
                 Assert.Contains("message: Do you really want to reject this job?", device.Send("screen"));
                 device.Send("dialog No");
@@ -108,7 +108,7 @@ namespace JobDispatch.Tests
         {
             using (var device = DeviceSession.SignedIn())
             {
-                OpenJob(device, "Morning deliveries");
+                device.OpenJob("Morning deliveries");
                 device.Send("item jobDetailList 2");
                 device.WaitForScreen("taskName TextView \"Deliver to bakery \"");
                 device.Send("tap taskLeft");
@@ -153,7 +153,7 @@ namespace JobDispatch.Tests
         {
             using (var device = DeviceSession.SignedIn())
             {
-                OpenJob(device, "Morning deliveries");
+                device.OpenJob("Morning deliveries");
                 device.Send("item jobDetailList 2");
                 var screen = device.WaitForScreen("customFieldLabel TextView \"Delivery note\"");
                 Assert.Contains("customFieldText TextView \"Fragile: bread trays\"", screen);
@@ -177,7 +177,7 @@ namespace JobDispatch.Tests
         {
             using (var device = DeviceSession.SignedIn())
             {
-                OpenJob(device, "Morning deliveries");
+                device.OpenJob("Morning deliveries");
                 device.Send("item jobDetailList 1");
                 device.WaitForScreen("taskName TextView \"Pick up at depot \"");
                 device.Send("tap iconAddScan");
@@ -226,7 +226,7 @@ namespace JobDispatch.Tests
                 device.Send("clock 1790000");
                 Assert.DoesNotContain("status reminder", device.Send("notifications"));
                 device.Send("clock 20000");
-                OpenJob(device, "Airport transfer");
+                device.OpenJob("Airport transfer");
                 device.Send("notification " + Notification(device, "Cyradex FleetWork: status reminder: You are still away. Tap to change your status."));
                 device.WaitForScreen(JobList);
             }
@@ -240,7 +240,7 @@ namespace JobDispatch.Tests
                 device.Send("network off");
                 device.WaitForServer("sync: connection of driver1@example.com closed");
                 Assert.Contains("Cyradex FleetWork not connected", device.Send("notifications"));
-                OpenJob(device, "Airport transfer");
+                device.OpenJob("Airport transfer");
                 device.Send("tap jobDetailButtonLeft");
                 device.WaitForScreen(TaskDetail);
                 Thread.Sleep(500);
@@ -273,7 +273,7 @@ namespace JobDispatch.Tests
             {
                 using (var device = DeviceSession.SignedIn(data, 2))
                 {
-                    OpenJob(device, "Later job");
+                    device.OpenJob("Later job");
                     device.Send("item jobDetailList 1");
                     device.WaitForScreen(TaskDetail);
                     device.Send("tap taskLeft");
@@ -283,7 +283,7 @@ namespace JobDispatch.Tests
                     device.Send("back");
 
                     device.Send("gps 48.25 16.40");
-                    OpenJob(device, "Checked job");
+                    device.OpenJob("Checked job");
                     device.Send("item jobDetailList 1");
                     device.WaitForScreen("taskLeft Button \"Done\"");
                     device.Send("tap taskLeft");
@@ -323,17 +323,6 @@ namespace JobDispatch.Tests
             jobs.Sort(new JobComparer());
 
             Assert.Equal(new[] { "new", "later new", "running", "delayed", "accepted", "done", "deleted" }, jobs.Select(job => job.Name));
-        }
-
-        private static string OpenJob(DeviceSession device, string name)
-        {
-            if (!device.Send("screen").Contains(JobList))
-            {
-                device.Send("back");
-            }
-            var row = Regex.Match(device.WaitForScreen("] " + name + " "), @"\[(\d+)\] " + name + " ").Groups[1].Value;
-            device.Send("item JobListView " + row);
-            return device.WaitForScreen("title: " + name);
         }
 
         private static string Notification(DeviceSession device, string text)

@@ -21,7 +21,7 @@ namespace JobDispatch.Tests
         {
             using (var device = DeviceSession.SignedIn())
             {
-                OpenJob(device, "Morning deliveries");
+                device.OpenJob("Morning deliveries");
                 device.Server.Dispatcher.Execute("message 101 Please call the bakery");
                 device.WaitForScreen("newMessagesCount TextView \"1\"");
                 Assert.Contains("New message: Morning deliveries (1)", device.Send("notifications"));
@@ -102,7 +102,7 @@ namespace JobDispatch.Tests
             {
                 var folder = Folder(device);
                 device.Server.Dispatcher.Execute("addjob driver1@example.com Quick job");
-                OpenJob(device, "Quick job");
+                device.OpenJob("Quick job");
                 device.Send("tap " + ButtonWith(device.Send("screen"), "Start"));
                 device.Send("tap " + ButtonWith(device.WaitForScreen("Button \"Finish\""), "Finish"));
                 device.WaitForScreen("activity: drametec.activity.addcommentactivity");
@@ -218,16 +218,9 @@ namespace JobDispatch.Tests
             }
         }
 
-        private static void OpenJob(DeviceSession device, string name)
-        {
-            var row = Regex.Match(device.WaitForScreen("] " + name), @"\[(\d+)\] " + name).Groups[1].Value;
-            device.Send("item JobListView " + row);
-            device.WaitForScreen("activity: drametec.activity.jobdetailactivity");
-        }
-
         private static void OpenMessages(DeviceSession device, string job)
         {
-            OpenJob(device, job);
+            device.OpenJob(job);
             device.Send("tap indicatorBtn");
             device.WaitForScreen(MessageList);
         }

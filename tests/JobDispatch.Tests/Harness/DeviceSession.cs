@@ -88,6 +88,18 @@ namespace JobDispatch.Tests.Harness
             WaitForScreen("JobListView ListView " + jobs + " rows");
         }
 
+        /// <summary>Opens the job of that name from the job list (going back to the list first if needed); the job detail seen.</summary>
+        public string OpenJob(string name)
+        {
+            if (!Send("screen").Contains("activity: fleetwork.activity.joblistactivity"))
+            {
+                Send("back");
+            }
+            var row = Regex.Match(WaitForScreen("] " + name + " "), @"\[(\d+)\] " + name + " ").Groups[1].Value;
+            Send("item JobListView " + row);
+            return WaitForScreen("title: " + name);
+        }
+
         /// <summary>Types one command on the Device; its answer (without the end marker). An app crash fails the test.</summary>
         public string Send(string command)
         {
