@@ -149,8 +149,8 @@ namespace JobDispatch.Client.Android.AppService
             _cachedJobNames = new Dictionary<long, string>();
         }
 
-        // This may run more than once for the same service instance. Each call makes a new
-        // CommunicationService and a new wake lock. The background thread and the receivers are
+        // This may run more than once for the same service instance. Each call replaces the
+        // CommunicationService and takes the wake lock if it is not held. The background thread and the receivers are
         // guarded so they are created only once.
         public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
         {
@@ -158,8 +158,38 @@ namespace JobDispatch.Client.Android.AppService
 
             // A full wake lock keeps the CPU and screen on while the service runs.
             // StopServiceInBackground releases it.
-            _wakeLock = _powerManager.NewWakeLock(WakeLockFlags.Full, "MyWakelockTag");
-            _wakeLock.Acquire();
+            if (_wakeLock == null || !_wakeLock.IsHeld)
+            {
+                _wakeLock = _powerManager.NewWakeLock(WakeLockFlags.Full, "MyWakelockTag");
+                _wakeLock.Acquire();
+            }
+
+            // Unhook and disconnect the earlier communication service before replacing it
+            if (_communicationService != null)
+            {
+                try
+                {
+                    _communicationService.OnConnect -= OnConnect;
+                    _communicationService.OnUnauthorized -= OnUnauthorized;
+                    _communicationService.OnJobs -= OnJobs;
+                    _communicationService.OnJobTemplate -= OnJobTemplate;
+                    _communicationService.OnJobsSyncDone -= OnJobsSyncDone;
+                    _communicationService.OnMessages -= OnMessages;
+                    _communicationService.OnDisconnect -= OnDisconnect;
+                    _communicationService.OnBarcode -= OnBarcode;
+                    _communicationService.OnProfile -= OnProfile;
+                    _communicationService.OnCustomFields -= OnCustomField;
+                    _communicationService.OnGuidedRoute -= OnGuidedRoute;
+                    _communicationService.OnError -= OnWebSocketError;
+                    _communicationService.OnOfflineJob -= OnOfflineJob;
+                    _communicationService.OnAddress -= OnAddress;
+                    _communicationService.Disconnect();
+                }
+                catch (Exception ex)
+                {
+                    Log.Error("Disconnecting from the communication service failed.", ex);
+                }
+            }
 
             // Create the instance of the communication service
             _communicationService = new CommunicationService();
