@@ -102,6 +102,9 @@ namespace JobDispatch.Tests
                 Pick(device, "JobCreate_StartTimeEditText", "08:15");
                 Pick(device, "JobCreate_EndDateEditText", "2030-07-02");
                 Pick(device, "JobCreate_EndTimeEditText", "17:45");
+                // A date picked again keeps the time picked before it.
+                Pick(device, "JobCreate_StartDateEditText", "2030-07-01");
+                Pick(device, "JobCreate_EndDateEditText", "2030-07-02");
                 device.Send("tap CreateJobLayout_CreateJobButton");
 
                 device.WaitForScreen("toast: The job has been created.");
@@ -134,6 +137,13 @@ namespace JobDispatch.Tests
                 device.WaitForScreen("] Standard delivery  | Start");
                 Assert.Contains("'Standard delivery' (offline id ", device.ServerOutput);
                 Assert.Contains(", from template 900)", device.ServerOutput);
+                lock (device.Server.Lock)
+                {
+                    // The job takes the template's dates, as the screen shows them.
+                    var job = device.Server.Data.Jobs.First(j => j.Name == "Standard delivery" && j.ParentId == null);
+                    Assert.Equal(new DateTime(2030, 8, 1, 9, 30, 0, DateTimeKind.Utc), job.ArrivalDate.Value.ToUniversalTime());
+                    Assert.Equal(new DateTime(2030, 8, 1, 16, 0, 0, DateTimeKind.Utc), job.DepartureDate.Value.ToUniversalTime());
+                }
             }
         }
 

@@ -167,6 +167,9 @@ namespace JobDispatch.Client.Android.Base
                 _startTimeEditText.Text = bundle.GetString("_startTimeEditText", string.Empty);
                 _endDateEditText.Text = bundle.GetString("_endDateEditText", string.Empty);
                 _endTimeEditText.Text = bundle.GetString("_endTimeEditText", string.Empty);
+                _startDate = new DateTime(bundle.GetLong("_startDate", _startDate.Ticks));
+                var endTicks = bundle.GetLong("_endDate", -1);
+                if (endTicks != -1) _endDate = new DateTime(endTicks);
 
                 // -1 marks that no template id was saved. OnSaveInstanceState writes one only when
                 // a template object is held.
@@ -247,6 +250,8 @@ namespace JobDispatch.Client.Android.Base
             outState.PutString("_startTimeEditText", _startTimeEditText.Text);
             outState.PutString("_endDateEditText", _endDateEditText.Text);
             outState.PutString("_endTimeEditText", _endTimeEditText.Text);
+            outState.PutLong("_startDate", _startDate.Ticks);
+            if (_endDate != null) outState.PutLong("_endDate", _endDate.Value.Ticks);
 
             outState.PutInt("_jobTemplateSpinner", _jobTemplateSpinner.SelectedItemPosition);
             if (_jobTemplate != null)
@@ -270,7 +275,7 @@ namespace JobDispatch.Client.Android.Base
                                                              // The picker reports zero-based months, so a month
                                                              // of 0 from the dialog becomes January here.
                                                              var selectedDate = new DateTime(year, month + 1, day);
-                                                             _startDate = selectedDate;
+                                                             _startDate = selectedDate + _startDate.TimeOfDay;
                                                              RunOnUiThread(() => _startDateEditText.Text = selectedDate.ToShortDateString());
                                                          };
                 var newDateDialog = new DatePickerFragment(dateDelegate);
@@ -298,10 +303,10 @@ namespace JobDispatch.Client.Android.Base
             {
                 ActualizeDateDelegate dateDelegate = delegate(int year, int month, int day)
                                                          {
-                                                             // Picking a date sets _endDate to midnight of that
-                                                             // day and drops any time chosen earlier.
+                                                             // Picking a date keeps the time of day chosen earlier,
+                                                             // or midnight when none was chosen.
                                                              var selectedDate = new DateTime(year, month + 1, day);
-                                                             _endDate = selectedDate;
+                                                             _endDate = selectedDate + (_endDate == null ? TimeSpan.Zero : _endDate.Value.TimeOfDay);
                                                              RunOnUiThread(() => _endDateEditText.Text = selectedDate.ToShortDateString());
                                                          };
                 var newDateDialog = new DatePickerFragment(dateDelegate);
@@ -313,8 +318,7 @@ namespace JobDispatch.Client.Android.Base
                                                          {
                                                              var selected = new DateTime(0).Date + new TimeSpan(hour, minute, 0);
                                                              // If a time is chosen before any end date, today's
-                                                             // date is used. A later date pick then replaces
-                                                             // _endDate with that date at midnight.
+                                                             // date is used. A later date pick keeps the time.
                                                              if (_endDate != null)
                                                              {
                                                                  _endDate = _endDate.Value.Date + new TimeSpan(hour, minute, 0);
@@ -526,6 +530,7 @@ namespace JobDispatch.Client.Android.Base
         {
             if (_spinnerTouched)
             {
+                _spinnerTouched = false;
                 // Choosing the placeholder also lands here and takes the else branch, which clears
                 // the form.
                 _jobTemplate = _templateSpinnerAdapter[position];
@@ -536,9 +541,11 @@ namespace JobDispatch.Client.Android.Base
                     _jobAddressEditText.Text = _jobTemplate.DestinationText;
                     _contactNameEditText.Text = _jobTemplate.ContactName;
                     _contactPhoneEditText.Text = _jobTemplate.ContactPhone;
-                    // Only the text fields change here; _startDate and _endDate keep the values
-                    // they already had.
+                    // The text fields and _startDate and _endDate are all set from the template
+                    // here.
                     DateTime actDate = GetActualDate();
+                    _startDate = _jobTemplate.ArrivalDate ?? actDate;
+                    _endDate = _jobTemplate.DepartureDate ?? actDate;
                     // A template without an arrival or departure date falls back to the current
                     // time.
                     if (_jobTemplate.ArrivalDate != null)
@@ -573,6 +580,8 @@ namespace JobDispatch.Client.Android.Base
                     _contactNameEditText.Text = string.Empty;
                     _contactPhoneEditText.Text = string.Empty;
                     DateTime actDate = GetActualDate();
+                    _startDate = actDate;
+                    _endDate = actDate;
                     _startDateEditText.Text = actDate.ToShortDateString();
                     _startTimeEditText.Text = actDate.ToShortTimeString();
                     _endDateEditText.Text = actDate.ToShortDateString();
