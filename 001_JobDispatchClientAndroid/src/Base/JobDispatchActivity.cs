@@ -586,7 +586,7 @@ namespace JobDispatch.Client.Android.Base
         /// </summary>
         private void BindService()
         {
-            if (!IsBounded)
+            if (!IsBounded && ServiceConnection == null)
             {
                 var intent = new Intent(this, typeof (JobDispatchAppService));
                 ServiceConnection = new JobDispatchAppServiceConnection(this);
@@ -906,6 +906,7 @@ namespace JobDispatch.Client.Android.Base
             {
                 // Accepted images are copied into the app's picture folder under a new GUID name,
                 // so the attachment does not depend on the original content URI.
+                CreateDirectoryForPictures();
                 _attachmentFile = new JFile(_attachmentDir, string.Format("FleetWorkAttachment_{0}{1}", Guid.NewGuid(), fileExtension));
                 UserConfiguration.Instance.LastPicture = _attachmentFile.AbsolutePath;
 
