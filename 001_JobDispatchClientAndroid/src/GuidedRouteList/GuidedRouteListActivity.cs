@@ -88,6 +88,13 @@ namespace JobDispatch.Client.Android.GuidedRouteList
             RefreshActivity();
         }
 
+        protected override void OnDestroy()
+        {
+            _guidedRouteService.OnRefresh -= RefreshActivity;
+
+            base.OnDestroy();
+        }
+
         public override void OnModifiedGuidedRoutes()
         {
             base.OnModifiedGuidedRoutes();
@@ -242,16 +249,16 @@ namespace JobDispatch.Client.Android.GuidedRouteList
                     }
                 }
 
-                _adapter.Clear();
-                
-                // Server and local entries are merged into a single list ordered by file name.
-                if (guidedRoutes.Any())
-                    _adapter.AddGuidedRouteContents(guidedRoutes.OrderBy(r => r.FileName).ToList());
-
-                _adapter.NotifyDataSetChanged();
-
                 RunOnUiThread(() =>
                 {
+                    _adapter.Clear();
+
+                    // Server and local entries are merged into a single list ordered by file name.
+                    if (guidedRoutes.Any())
+                        _adapter.AddGuidedRouteContents(guidedRoutes.OrderBy(r => r.FileName).ToList());
+
+                    _adapter.NotifyDataSetChanged();
+
                     _guidedRouteList.InvalidateViews();
                     _guidedRouteList.RefreshDrawableState();
                 });
