@@ -49,6 +49,11 @@ namespace Android.Support.V4.App
             FragmentManager?.BeginTransaction().Remove(this).CommitAllowingStateLoss();
         }
 
+        public void DismissAllowingStateLoss()
+        {
+            Dismiss();
+        }
+
         public virtual void OnCancel(IDialogInterface dialog)
         {
         }

@@ -33,6 +33,13 @@ namespace JobDispatch.Client.Android.Infrastructure.CustomDialogs
 
         public override Dialog OnCreateDialog(Bundle savedInstanceState)
         {
+            if (_customAlertDialogModel == null)
+            {
+                DismissAllowingStateLoss();
+                return new AlertDialog.Builder(Activity).Create();
+            }
+            _activity = Activity as JobDispatchActivity ?? _activity;
+            _selectorDialogBuilder = new AlertDialog.Builder(Activity);
             _selectorDialogBuilder.SetMessage(_customAlertDialogModel.Message);
             _selectorDialogBuilder.SetCancelable(_customAlertDialogModel.Cancelable);
 
