@@ -10,8 +10,8 @@ namespace JobDispatch.Client.Android.Infrastructure.CustomDialogs
     using JobDispatch.Client.Android.Base;
 
     /// <summary>
-    /// The model list, adapter, builder, activity and title are static, so the latest Instance call
-    /// sets them for every CustomSelectorDialog.
+    /// The model list, adapter, builder, activity and title are static. The latest Instance call
+    /// sets the model list and title for every CustomSelectorDialog; the rest is rebuilt when the dialog is created.
     /// </summary>
     public class CustomSelectorDialog : DialogFragment, IDialogInterfaceOnClickListener
     {
@@ -39,6 +39,9 @@ namespace JobDispatch.Client.Android.Infrastructure.CustomDialogs
         {
             // This class handles item clicks. The position passed to OnClick indexes the static
             // model list.
+            _activity = (JobDispatchActivity)Activity;
+            _customAdapter = new CustomSelectorDialogAdapter(_activity, _customSelectorDialogModel);
+            _selectorDialogBuilder = new AlertDialog.Builder(_activity);
             _selectorDialogBuilder.SetAdapter(_customAdapter, this);
             _selectorDialogBuilder.SetNeutralButton(_activity.Resources.GetString(Resource.String.generic_alert_neutral_button_title), (sender, args) => Dismiss());
             _customSelectorDialog = _selectorDialogBuilder.Create();
@@ -52,6 +55,18 @@ namespace JobDispatch.Client.Android.Infrastructure.CustomDialogs
             }
             
             return _customSelectorDialog;
+        }
+
+        public override void OnDestroyView()
+        {
+            if (_customSelectorDialog != null && _customSelectorDialog == Dialog)
+            {
+                _customSelectorDialog = null;
+                _selectorDialogBuilder = null;
+                _customAdapter = null;
+                _activity = null;
+            }
+            base.OnDestroyView();
         }
 
         /// <summary>
