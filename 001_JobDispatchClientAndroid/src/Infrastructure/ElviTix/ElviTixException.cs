@@ -21,10 +21,11 @@ namespace JobDispatch.Client.Android.Infrastructure.ElviTix
                 var javaException = exception.GetBaseException() as Java.Lang.Exception;
                 if (javaException != null)
                 {
-                    // JavaCast throws when the Java object is not a NavigationException, so any
-                    // non-navigation Java error escapes from this method instead of being turned
-                    // into text.
-                    var navExceptionCode = javaException.JavaCast<NavigationException>();
+                    // JavaCast throws when the Java object is not a NavigationException, so the
+                    // type is checked first and any other Java error keeps its ToString text.
+                    var navExceptionCode = JNIEnv.IsInstanceOf(javaException.Handle, Java.Lang.Class.FromType(typeof(NavigationException)).Handle)
+                        ? javaException.JavaCast<NavigationException>()
+                        : null;
                     if (navExceptionCode != null)
                     {
                         switch (navExceptionCode.Code)
