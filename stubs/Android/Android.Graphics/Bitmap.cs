@@ -20,6 +20,9 @@ namespace Android.Graphics
 
         public int Height { get; }
 
+        /// <summary>Four bytes a pixel, as the stand-in keeps its pixels.</summary>
+        public int ByteCount => Width * Height * 4;
+
         public bool IsRecycled => Pixels == null;
 
         /// <summary>Scales with the nearest source pixel, or with bilinear filtering when filter is set.</summary>

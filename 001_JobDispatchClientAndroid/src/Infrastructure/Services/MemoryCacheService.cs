@@ -34,11 +34,24 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
 
         private MemoryCacheService()
         {
-            // The sketch LruCache counts entries, not bytes, unless sizeOf is overridden; nothing
-            // here overrides it, so this number acts as a maximum entry count. For a 256 MB heap
-            // it is 65536.
+            // The sketch LruCache counts entries, not bytes, unless sizeOf is overridden; here it
+            // is overridden to report each bitmap's size in kB, so this number acts as a maximum
+            // in kB. For a 256 MB heap it is 65536.
             var cacheSize = MaxMemory / DivisorAvailableMemory;
-            _memoryCache = new LruCache(cacheSize);
+            _memoryCache = new BitmapLruCache(cacheSize);
+        }
+
+        private class BitmapLruCache : LruCache
+        {
+            public BitmapLruCache(int maxSize) : base(maxSize)
+            {
+            }
+
+            protected override int SizeOf(Java.Lang.Object key, Java.Lang.Object value)
+            {
+                var bitmap = value as Bitmap;
+                return bitmap == null ? 1 : Math.Max(1, bitmap.ByteCount / 1024);
+            }
         }
 
         public void ClearCache()
