@@ -43,8 +43,17 @@ namespace JobDispatch.Client.Android.JobMessageList
 			_jobId = jobId;
 			_imagesService = ImageService.Instance;
 			// Each finished download redraws the whole list on the UI thread so waiting rows pick
-			// up their image. The handler is added per adapter and never removed.
-			_imagesService.ImageDownloaded += (sender, e) => _activity.RunOnUiThread(NotifyDataSetChanged);
+			// up their image. The handler holds the adapter only weakly, so a discarded adapter and
+			// its activity can be collected.
+			var weakSelf = new WeakReference<JobMessageListAdapter>(this);
+			_imagesService.ImageDownloaded += (sender, e) =>
+			{
+				JobMessageListAdapter self;
+				if (weakSelf.TryGetTarget(out self))
+				{
+					self._activity.RunOnUiThread(self.NotifyDataSetChanged);
+				}
+			};
 			// Messages are treated as the user's own by comparing this name with JobMessage.User.
 			_userName = new UserService().GetUser(Configuration.Instance.LastLoginId).Name;
 		}
