@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using JobDispatch.Tests.Harness;
 using Xunit;
 
@@ -61,6 +62,41 @@ namespace JobDispatch.Tests
                 screen = device.WaitForScreen("app: maps");
                 Assert.Contains("dat=geo:0,0?q=Industriestrasse%2010%2C%20Vienna", screen);
                 Assert.Contains("route: none", device.Send("navi"));
+            }
+        }
+
+        [Fact]
+        public void AStopClosedByTheOperatorShowsClosedOnTheSidebarAndItsButtonLeavesItClosed()
+        {
+            var data = Path.Combine(Path.GetTempPath(), "navigationtests-" + Guid.NewGuid().ToString("N") + ".json");
+            File.WriteAllText(data, @"{
+  ""Companies"": [ { ""Id"": 1, ""Name"": ""Example Freight"" } ],
+  ""Users"": [ { ""Id"": 1, ""CompanyId"": 1, ""Email"": ""driver1@example.com"", ""Password"": ""secret"", ""Name"": ""driver1"", ""Permissions"": [1, 2, 3, 4, 5, 6, 7, 8] } ],
+  ""Jobs"": [ { ""Id"": 401, ""UserId"": 1, ""Name"": ""Closed stop job"", ""StatusId"": 4,
+    ""Tasks"": [ { ""Id"": 4011, ""SortNumber"": 1, ""Name"": ""Closed stop"", ""DestinationText"": ""Graben 7, Vienna"", ""Latitude"": 48.2087, ""Longitude"": 16.3696, ""StatusId"": 6 } ] } ]
+}");
+            try
+            {
+                using (var device = new DeviceSession(data))
+                {
+                    device.Send("install com.cyradex.truck");
+                    device.SignIn(1);
+                    device.Restart();
+                    WaitForNavi(device, "navigation app: com.cyradex.truck, bound, not running");
+                    device.OpenJob("Closed stop job");
+                    device.Send("item jobDetailList 1");
+                    device.WaitForScreen("labelTaskAddressText TextView \"Graben 7, Vienna\"");
+                    device.Send("tap labelTaskAddress");
+
+                    WaitForNavi(device, "widget 3: buttons 1 \"Closed\" Grey");
+                    device.Send("navi press 3 1");
+                    device.Send("wait 2000");
+                    Assert.DoesNotContain("'Closed stop': ", device.ServerOutput);
+                }
+            }
+            finally
+            {
+                File.Delete(data);
             }
         }
 

@@ -300,7 +300,7 @@ namespace JobDispatch.Client.Android.NavigationSidebar
                         if (task.JobStatusId == (int)JobStatusEnum.ClosedByOperator)
                         {
                             widget1Color = Color.Grey;
-                            button1ClickType = SidebarWidgetOnClickType.TaskStart;
+                            button1ClickType = SidebarWidgetOnClickType.None;
                             widget1Text = _context.Resources.GetString(Resource.String.Closed);
                         }
                     }
