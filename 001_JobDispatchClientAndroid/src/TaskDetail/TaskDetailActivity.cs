@@ -208,12 +208,13 @@ namespace JobDispatch.Client.Android.TaskDetail
 
         /// <summary>
         /// When a job created offline receives its server id, the task is reloaded under that id,
-        /// but only if it is the one shown. _taskId is not changed here.
+        /// but only if it is the one shown. _taskId follows the server id.
         /// </summary>
         public override void OnModifiedOfflineJob(long offlineJobId, long serverJobId)
         {
             if (_theTask != null && _theTask.JobId == offlineJobId)
             {
+                _taskId = serverJobId;
                 _theTask = _jobService.GetJob(serverJobId, UserId);
                 RefreshActivity();
             }
@@ -749,6 +750,7 @@ namespace JobDispatch.Client.Android.TaskDetail
             // something to navigate to.
             addressIndicatorView.Visibility = ViewStates.Gone;
             addressLabelView.Clickable = false;
+            addressTextView.Text = string.Empty;
 
             if (_theTask != null && !_theTask.Deleted && _theParentJob != null && !_theParentJob.Deleted && _theParentJob.JobStatusId != (int)Rms.Models.Enums.JobStatusEnum.Done)
             {
