@@ -51,9 +51,9 @@ namespace JobDispatch.Client.Android.Welcome
 		    var drawable = (global::Android.Graphics.Drawables.BitmapDrawable)posterImageView.Drawable;
 		    if (drawable != null && drawable.Bitmap != null) 
             {
-			    // Frees the page bitmap as soon as the page leaves the pager; the view must not be
+			    // Releases the page's reference to the bitmap as soon as the page leaves the pager; the view must not be
 			    // reused after this.
-			    drawable.Bitmap.Recycle();
+			    posterImageView.SetImageDrawable(null);
 		    }
             container.RemoveView(view);
         }
@@ -111,6 +111,12 @@ namespace JobDispatch.Client.Android.Welcome
             {
                 _mPageNumber = savedInstanceState.GetInt(KeyContent);
             }
+        }
+
+        public override void OnSaveInstanceState(Bundle outState)
+        {
+            base.OnSaveInstanceState(outState);
+            outState.PutInt(KeyContent, _mPageNumber);
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
