@@ -158,10 +158,15 @@ namespace JobDispatch.Client.Core.Data
 		{
 			lock (_locker) {
 				_db.BeginTransaction ();
-				foreach (T item in items) {
-					InsertItem<T> (item);
+				try {
+					foreach (T item in items) {
+						InsertItem<T> (item);
+					}
+					_db.Commit ();
+				} catch {
+					_db.Rollback ();
+					throw;
 				}
-				_db.Commit ();
 			}
 		}
 
