@@ -45,8 +45,8 @@ namespace JobDispatch.Client.Core.Services
 
             try
             {
-                // If this throws, _routeDirectory may still be null, and the logging in the catch
-                // would then dereference it.
+                // If this throws, _routeDirectory may still be null, so the logging in the catch
+                // checks it first.
                 _routeDirectory = new DirectoryInfo(Path.Combine(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, _appSettings.DataFolder, "Routes"));
 
                 if (!Directory.Exists(_routeDirectory.FullName))
@@ -56,7 +56,7 @@ namespace JobDispatch.Client.Core.Services
             }
             catch (System.Exception ex)
             {
-                Log.Error(string.Format("Synchronize - Couldn't access the directory {0}; {1}", _routeDirectory.FullName, ex));
+                Log.Error(string.Format("Synchronize - Couldn't access the directory {0}; {1}", _routeDirectory != null ? _routeDirectory.FullName : null, ex));
             }
         }
 
@@ -230,14 +230,12 @@ namespace JobDispatch.Client.Core.Services
 
                     if (localOfgFile == null || guidedRoute.NewVersion)
                     {
-                        // DownloadRoute is async void and is not awaited. The flag reset and the
-                        // file time read below can run before the file has been written.
+                        // DownloadRoute is async void and is not awaited. It resets the flag and
+                        // stores the file time itself once the file has been written.
                         DownloadRoute(guidedRoute);
-                        guidedRoute.NewVersion = false;
+                        continue;
                     }
 
-                    // For a file that does not exist yet, FileInfo returns a placeholder creation
-                    // time instead of throwing.
                     guidedRoute.FileCreationTime = new FileInfo(guidedRoute.FilePath).CreationTimeUtc.ToUniversalTime();
 
                     JobDispatchDatabase.UpdateGuidedRoute(guidedRoute);
@@ -271,6 +269,9 @@ namespace JobDispatch.Client.Core.Services
                                 {
                                     DeleteOfgFile(guidedRoute.FilePath);
                                     File.WriteAllText(guidedRoute.FilePath, data);
+                                    guidedRoute.NewVersion = false;
+                                    guidedRoute.FileCreationTime = new FileInfo(guidedRoute.FilePath).CreationTimeUtc.ToUniversalTime();
+                                    JobDispatchDatabase.UpdateGuidedRoute(guidedRoute);
                                 }
                                 catch (System.Exception ex)
                                 {
