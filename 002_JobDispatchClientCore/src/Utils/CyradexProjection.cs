@@ -86,11 +86,11 @@ namespace JobDispatch.Client.Core.Utils
         #endregion
 
         /// <summary>
-        /// Valid here means only that the conversion did not throw.
+        /// Valid here means the value lies within the Cyradex latitude range and the conversion did not throw.
         /// </summary>
         public static bool IsValidCyradexLatitude(Int32 cyradexLatitude)
         {
-            bool retVal = true;
+            bool retVal = cyradexLatitude >= MIN_CYRADEX_LATITUDE && cyradexLatitude <= MAX_CYRADEX_LATITUDE;
 
             try
             {
@@ -106,7 +106,7 @@ namespace JobDispatch.Client.Core.Utils
 
         public static bool IsValidCyradexLongitude(Int32 cyradexLongitude)
         {
-            bool retVal = true;
+            bool retVal = cyradexLongitude >= MIN_CYRADEX_LONGITUDE && cyradexLongitude <= MAX_CYRADEX_LONGITUDE;
 
             try
             {
