@@ -58,8 +58,8 @@ namespace JobDispatch.Client.Core.Utils
             Bitmap scaledBitmap;
             int width, height;
 
-            // When the image is too wide, width alone sets the scale and the aspect ratio is kept,
-            // so 800x600 in a 400x400 box gives 400x300.
+            // When the image is too wide, width sets the scale unless the height would still overflow,
+            // and the aspect ratio is kept, so 800x600 in a 400x400 box gives 400x300.
             if (reqWidth >= currentWidth)
             {
                 if (reqHeight >= currentHeight)
@@ -79,6 +79,11 @@ namespace JobDispatch.Client.Core.Utils
             {
                 width = reqWidth;
                 height = currentHeight * reqWidth / currentWidth;
+                if (height > reqHeight)
+                {
+                    height = reqHeight;
+                    width = currentWidth * reqHeight / currentHeight;
+                }
                 scaledBitmap = Bitmap.CreateScaledBitmap(reducedBitmap, width, height, false);
             }
 
