@@ -569,7 +569,7 @@ namespace Server.Messaging.Messages.Base
             {
                 using (var writer = new BinaryWriter(stream))
                 {
-                    var serializer = new DataSerializer(writer);
+                    DataSerializer serializer = new JobDispatchDataSerializer(writer);
                     return serializer.WriteMessageHeaderToBinaryWriter(messageBase) +
                            serializer.WriteMessageBodyToBinaryWriter(messageBase);
                 }
