@@ -156,19 +156,19 @@ namespace JobDispatch.Client.Android.AddressList
             var userId = Configuration.Instance.LastLoginId;
             if (userId > 0)
             {
-                _adapter.Clear();
-
                 var addresses = _addressService.GetAddresses(userId);
-
-                if (addresses != null && addresses.Any())
-                    _adapter.AddAddressContents(addresses);
-
-                _adapter.NotifyDataSetChanged();
 
                 // RunOnUiThread runs at once when already on the UI thread, so callers on any
                 // thread may use this.
                 RunOnUiThread(() =>
                 {
+                    _adapter.Clear();
+
+                    if (addresses != null && addresses.Any())
+                        _adapter.AddAddressContents(addresses);
+
+                    _adapter.NotifyDataSetChanged();
+
                     _addressList.InvalidateViews();
                     _addressList.RefreshDrawableState();
                 });
