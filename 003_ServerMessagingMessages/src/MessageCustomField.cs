@@ -21,7 +21,7 @@ namespace Server.Messaging.Messages
         /// </summary>
         public override ushort SerializedType
         {
-            get { return 7421; }
+            get { return (ushort)MessageType.MessageCustomField; }
         }
 
         public MessageCustomField()

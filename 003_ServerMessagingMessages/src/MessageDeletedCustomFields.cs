@@ -13,7 +13,7 @@ namespace Server.Messaging.Messages
 
         public override ushort SerializedType
         {
-            get { return 7422; }
+            get { return (ushort)MessageType.MessageDeletedCustomFields; }
         }
 
         public MessageDeletedCustomFields()

@@ -11,7 +11,7 @@ namespace Server.Messaging.Messages
     {
         public override ushort SerializedType
         {
-            get { return 7428; }
+            get { return (ushort)MessageType.MessageGetGuidedRoutes; }
         }
 
         public MessageGetGuidedRoutes()

@@ -11,7 +11,7 @@ namespace Server.Messaging.Messages
     {
         public override ushort SerializedType
         {
-            get { return 7426; }
+            get { return (ushort)MessageType.MessageGetTemplates; }
         }
 
         public MessageGetJobTemplates()

@@ -30,7 +30,7 @@ namespace Server.Messaging.Messages
         /// </summary>
         public override ushort SerializedType
         {
-            get { return 7425; }
+            get { return (ushort)MessageType.MessageUserStatus; }
         }
 
         public MessageUserStatusV9()

@@ -1226,7 +1226,7 @@ namespace Server.Messaging.Messages
 
         public override ushort SerializedType
         {
-            get { return 7401; }
+            get { return (ushort)MessageType.MessageJob; }
         }
 
         public MessageJob() { }
