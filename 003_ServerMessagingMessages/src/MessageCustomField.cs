@@ -68,17 +68,17 @@ namespace Server.Messaging.Messages
         /// </summary>
         public override int WriteMessageBodyToBinaryWriter(DataSerializer serializer)
         {
-            JobDispatchDataSerializer b = (JobDispatchDataSerializer)serializer;
+            var s = (JobDispatchDataSerializer)serializer;
             int len = 0;
 
-            len += b.Write(Id);
-            len += b.Write(JobId);
-            len += b.Write(CustomFieldTypeId);
-            len += b.WriteUnicodeString(Name);
-            len += b.Write(Order);
-            len += b.WriteUnicodeString(Value);
-            len += b.Write(Required);
-            len += b.WriteUnicodeString(AttachmentUniqueId);
+            len += s.Write(Id);
+            len += s.Write(JobId);
+            len += s.Write(CustomFieldTypeId);
+            len += s.WriteUnicodeString(Name);
+            len += s.Write(Order);
+            len += s.WriteUnicodeString(Value);
+            len += s.Write(Required);
+            len += s.WriteUnicodeString(AttachmentUniqueId);
 
             return len;
         }

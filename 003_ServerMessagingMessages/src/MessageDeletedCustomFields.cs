@@ -40,12 +40,12 @@ namespace Server.Messaging.Messages
 
         public override int WriteMessageBodyToBinaryWriter(DataSerializer serializer)
         {
-            JobDispatchDataSerializer b = (JobDispatchDataSerializer)serializer;
+            var s = (JobDispatchDataSerializer)serializer;
             int len = 0;
 
             // The whole array goes out in one write, and GetLongArray reads it back in one call,
             // so both must agree on its length prefix.
-            len += b.Write(DeletedCustomFields);
+            len += s.Write(DeletedCustomFields);
 
             return len;
         }

@@ -82,19 +82,19 @@ namespace Server.Messaging.Messages
         /// </summary>
         public override int WriteMessageBodyToBinaryWriter(DataSerializer serializer)
         {
-            JobDispatchDataSerializer b = (JobDispatchDataSerializer)serializer;
+            var s = (JobDispatchDataSerializer)serializer;
             int len = 0;
 
-            len += b.Write(UserStatusType);
-            len += b.Write(StatusChangeDate);
-            len += b.Write(Latitude);
-            len += b.Write(Longitude);
-            len += b.Write(Timestamp);
-            len += b.Write(Accuracy);
-            len += b.Write(Speed);
-            len += b.Write(Bearing);
-            len += b.Write(Provider);
-            len += b.WriteUnicodeString(Address);
+            len += s.Write(UserStatusType);
+            len += s.Write(StatusChangeDate);
+            len += s.Write(Latitude);
+            len += s.Write(Longitude);
+            len += s.Write(Timestamp);
+            len += s.Write(Accuracy);
+            len += s.Write(Speed);
+            len += s.Write(Bearing);
+            len += s.Write(Provider);
+            len += s.WriteUnicodeString(Address);
             
             return len;
         }

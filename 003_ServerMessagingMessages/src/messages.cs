@@ -1124,7 +1124,7 @@ namespace Server.Messaging.Messages
             var numOfMessages = stream.GetUInt16();
             var containerFlags = stream.GetByte();
 
-            var list = new MessageContainer(numOfMessages) { UniqueId = id, ContainerFlags = (ContainerFlags)containerFlags };
+            var container = new MessageContainer(numOfMessages) { UniqueId = id, ContainerFlags = (ContainerFlags)containerFlags };
             // Any message that fails to decode discards the whole container rather than returning
             // the messages decoded so far.
             for (var i = 0; i < numOfMessages; i++)
@@ -1134,9 +1134,9 @@ namespace Server.Messaging.Messages
                 {
                     return null; // corrupt data...
                 }
-                list.Messages.Add(message);
+                container.Messages.Add(message);
             }
-            return list;
+            return container;
         }
     }
     #endregion
