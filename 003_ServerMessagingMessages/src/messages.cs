@@ -493,15 +493,14 @@ namespace Server.Messaging.Messages.Base
         /// </summary>
         private int WriteGenericDictionary<T>(T item)
         {
-            var typeName = string.Format("{0}{1}", ((Type)item.GetType().GetGenericArguments()[0]).Name,
-                                                    ((Type)item.GetType().GetGenericArguments()[1]).Name);
-            var kind = typeName;
-            switch (kind)
+            var typeName = string.Format("{0}{1}", item.GetType().GetGenericArguments()[0].Name,
+                                                    item.GetType().GetGenericArguments()[1].Name);
+            switch (typeName)
             {
                 case "Int32Int32":
                     return WriteDictionaryInt32Int32((Dictionary<int, int>)(object)item);
                 default:
-                    throw new NotImplementedException(string.Format("There is no implementation for serializing (Dictionary<{0},{1}>", ((Type)item.GetType().GetGenericArguments()[0]).Name, ((Type)item.GetType().GetGenericArguments()[1]).Name));
+                    throw new NotImplementedException(string.Format("There is no implementation for serializing (Dictionary<{0},{1}>", item.GetType().GetGenericArguments()[0].Name, item.GetType().GetGenericArguments()[1].Name));
 
             }
         }
@@ -516,7 +515,7 @@ namespace Server.Messaging.Messages.Base
                 case "Guid":
                     return WriteListGuid((List<Guid>)(object)item);
             }
-            throw new NotImplementedException(string.Format("There is no implementation for serializing List<{0}>", ((Type)item.GetType().GetGenericArguments()[0]).Name));
+            throw new NotImplementedException(string.Format("There is no implementation for serializing List<{0}>", item.GetType().GetGenericArguments()[0].Name));
         }
 
         #region serialize entire messages
@@ -752,7 +751,7 @@ namespace Server.Messaging.Messages
                 length += Write(item.Accuracy);
                 length += Write(item.Speed);
                 length += Write(item.Bearing);
-                length += Write((int)item.Provider);
+                length += Write(item.Provider);
                 length += Write(item.SessionId);
                 length += WriteLongArray(item.JobIds);
             }
@@ -1042,8 +1041,7 @@ namespace Server.Messaging.Messages
                 var serializer = new DataSerializer(b);
                 // Written through Write so the Guid gets the same 4-byte length prefix that
                 // WriteByteArray uses.
-                var ln = serializer.Write(uid);
-                length += ln;
+                length += serializer.Write(uid);
 
                 //Number of Messages within the container...
                 b.Write((ushort)Messages.Count);
@@ -1292,8 +1290,7 @@ namespace Server.Messaging.Messages
 
         public override int Serialize(BinaryWriter b)
         {
-            var s = new JobDispatchDataSerializer(b);
-            return s.SerializeMessage(this);
+            return new JobDispatchDataSerializer(b).SerializeMessage(this);
         }
 
         /// <summary>
