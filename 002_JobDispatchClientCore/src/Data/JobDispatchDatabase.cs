@@ -1095,8 +1095,8 @@ namespace JobDispatch.Client.Core.Data
 		public static long DeleteCustomFields (long taskId)
 		{
 			lock (_locker) {
-				long updatedCount = _db.Execute ("delete from CustomField where JobId = ?1", taskId);
-				return updatedCount;
+				long deletedCount = _db.Execute ("delete from CustomField where JobId = ?1", taskId);
+				return deletedCount;
 			}
 		}
 
@@ -1124,12 +1124,12 @@ namespace JobDispatch.Client.Core.Data
 		{
 			lock (_locker) {
 
-				var customFields = from f in _db.Table<GuidedRoute> ()
+				var guidedRoutes = from f in _db.Table<GuidedRoute> ()
 					where f.UserId == userId
 					orderby f.RouteId
 					select f;
 
-				return customFields.ToList ();
+				return guidedRoutes.ToList ();
 			}
 		}
 
@@ -1234,12 +1234,12 @@ namespace JobDispatch.Client.Core.Data
 		{
 			lock (_locker) {
 
-				var customFields = from f in _db.Table<Address> ()
+				var addresses = from f in _db.Table<Address> ()
 				                   where f.UserId == userId
 				                   orderby f.AddressId
 				                   select f;
 
-				return customFields.ToList ();
+				return addresses.ToList ();
 			}
 		}
 
@@ -1274,10 +1274,10 @@ namespace JobDispatch.Client.Core.Data
 			}
 		}
 
-		public static long DeleteAddress (long routeId)
+		public static long DeleteAddress (long addressId)
 		{
 			lock (_locker) {
-				long deletedCount = _db.Execute ("delete from Address where AddressId = ?1", routeId);
+				long deletedCount = _db.Execute ("delete from Address where AddressId = ?1", addressId);
 				return deletedCount;
 			}
 		}
@@ -1327,14 +1327,14 @@ namespace JobDispatch.Client.Core.Data
 		public static bool MissingMessagingImage (string key)
 		{
 			// Counts cached images with this key whose State equals 2.
-			int status = CountTable<MessagingImagesCache>(i => i.Key == key && (int)i.State == 2);
-			return status > 0;
+			int downloadedCount = CountTable<MessagingImagesCache>(i => i.Key == key && (int)i.State == 2);
+			return downloadedCount > 0;
 		}
 
 		public static bool ExistMessagingImage (string key)
 		{
-			int exists = CountTable<MessagingImagesCache>(i => i.Key == key);
-			return exists > 0;
+			int count = CountTable<MessagingImagesCache>(i => i.Key == key);
+			return count > 0;
 		}
 
 		public static void DeleteMessagingImages(long jobId)
@@ -1353,9 +1353,9 @@ namespace JobDispatch.Client.Core.Data
 		{
 			lock(_locker)
 			{
-				var missedOrDonwloadedImages = GetItems<MessagingImagesCache> (f => f.Timestamp < timestamp);
+				var staleImages = GetItems<MessagingImagesCache> (f => f.Timestamp < timestamp);
 
-				foreach (var item in missedOrDonwloadedImages)
+				foreach (var item in staleImages)
 				{
 					DeleteItem<MessagingImagesCache> (item.Id);
 				}

@@ -227,14 +227,14 @@ namespace JobDispatch.Client.Core.Services
                     // in "/a/" and hash "x1", the request goes to "/a/x1".
                     var uri = new System.Uri(_appSettings.AddressesDownloadUrl + hash);
                     WebClient wc = new WebClient() { Encoding = System.Text.Encoding.UTF8 };
-                    var address = await wc.DownloadStringTaskAsync(uri);
+                    var addressJson = await wc.DownloadStringTaskAsync(uri);
                    
 
-                    if (!string.IsNullOrEmpty(address))
+                    if (!string.IsNullOrEmpty(addressJson))
                     {
                         try
                         {
-                            var deserializedAddress = JsonConvert.DeserializeObject<Business.Model.Address>(address);
+                            var deserializedAddress = JsonConvert.DeserializeObject<Business.Model.Address>(addressJson);
                             if (deserializedAddress != null)
                             {
                                 // The row is found by the Id in the downloaded body, not by the

@@ -23,20 +23,20 @@ namespace JobDispatch.Client.Core.Services
 
             UseDatabase(() =>
             {
-                var dummy = barcode;
+                var existingBarcode = barcode;
                 var res = 1L;
                 // Reports are inserted without the existence check, so the same barcode may be
                 // stored more than once for a report.
                 if (isReport)
                 {
-                    res = JobDispatchDatabase.InsertBarcode(dummy);
+                    res = JobDispatchDatabase.InsertBarcode(existingBarcode);
                 }
                 else
                 {
-                    dummy = JobDispatchDatabase.GetBarcode(barcode.BarcodeId);
+                    existingBarcode = JobDispatchDatabase.GetBarcode(barcode.BarcodeId);
                     // An existing barcode leaves res at 1, so a duplicate is skipped yet the call
                     // still returns true.
-                    if (dummy == null)
+                    if (existingBarcode == null)
                         res = JobDispatchDatabase.InsertBarcode(barcode);
                 }
 
@@ -67,9 +67,9 @@ namespace JobDispatch.Client.Core.Services
             {
                 // Only the first barcode matching this job and value is deleted; other duplicates
                 // remain.
-                var b = JobDispatchDatabase.GetBarcodes(barcode.TaskId, barcode.BarcodeValue).FirstOrDefault();
-                if(b != null)
-                    JobDispatchDatabase.DeleteBarcode(b);
+                var storedBarcode = JobDispatchDatabase.GetBarcodes(barcode.TaskId, barcode.BarcodeValue).FirstOrDefault();
+                if(storedBarcode != null)
+                    JobDispatchDatabase.DeleteBarcode(storedBarcode);
             });
         }
 

@@ -117,19 +117,19 @@ namespace JobDispatch.Client.Core.Services
 				// The original location, which may be null, is serialized here, not the zero
 				// placeholder. The time is taken now, and the timeStamp argument is ignored on
 				// this path.
-				var obj = JsonConvert.SerializeObject(new ChangeJobStatusModel(jobId, userId, jobStatus, location, messageId, attachmentType, attachmentFileName, DateTime.UtcNow.Ticks));
+				var serializedObject = JsonConvert.SerializeObject(new ChangeJobStatusModel(jobId, userId, jobStatus, location, messageId, attachmentType, attachmentFileName, DateTime.UtcNow.Ticks));
 
 				this._offlineMessageService.InsertUpdateMessage(new OfflineMessage()
 				{
 					JobId = jobId,
 					UserId = userId,
 					MessageType = (ushort)MessageType.MessageJobStatusChange,
-					SerializedObject = obj
+					SerializedObject = serializedObject
 				});
 			}
 			else
 			{
-				var changeJobMessage = new MessageContainer(new List<MessageBase>
+				var container = new MessageContainer(new List<MessageBase>
 				{
 					new MessageJobStatusChangeV9(jobId, messageId, (int) jobStatus, timeStamp > -1 ? timeStamp : DateTime.UtcNow.Ticks, actualLocation.Latitude,
 						actualLocation.Longitude, actualLocation.Date.Ticks, actualLocation.Accuracy, actualLocation.Speed, actualLocation.Bearing,
@@ -140,7 +140,7 @@ namespace JobDispatch.Client.Core.Services
 				};
 
 				// Status changes are the only containers queued with high priority.
-				this.InsertContainer(changeJobMessage, (ushort)MessageType.MessageJobStatusChange, userId, ContainerPriority.High);
+				this.InsertContainer(container, (ushort)MessageType.MessageJobStatusChange, userId, ContainerPriority.High);
 			}
 		}
 

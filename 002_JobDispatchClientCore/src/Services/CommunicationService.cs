@@ -510,8 +510,8 @@ namespace JobDispatch.Client.Core.Services
 					}
 					else if (message is MessageAddressInfos)
 					{
-						var list = ((MessageAddressInfos)message).Addresses.Select(a => new Address { AddressId = a.Id, UserId = userId, Name = a.Name, Hash = a.Hash, NewVersion = true }).ToList();
-						new AddressService().InsertAddresses(list, userId);
+						var receivedAddresses = ((MessageAddressInfos)message).Addresses.Select(a => new Address { AddressId = a.Id, UserId = userId, Name = a.Name, Hash = a.Hash, NewVersion = true }).ToList();
+						new AddressService().InsertAddresses(receivedAddresses, userId);
 						addresses = true;
 					}
 					else if (message is MessageOfflineJobId)

@@ -27,20 +27,20 @@ namespace JobDispatch.Client.Core.Services
 
         public List<CustomField> GetCustomFields(long taskId)
         {
-            List<CustomField> cutomFields = null;
+            List<CustomField> customFields = null;
             // The assignment happens inside the UseDatabase callback, so the result stays null if
             // the callback never runs.
-            UseDatabase(() => cutomFields = JobDispatchDatabase.GetCustomFields(taskId));
+            UseDatabase(() => customFields = JobDispatchDatabase.GetCustomFields(taskId));
 
-            return cutomFields;
+            return customFields;
         }
 
         public CustomField GetCustomField(long customFieldId)
         {
-            CustomField cutomField = null;
-            UseDatabase(() => cutomField = JobDispatchDatabase.GetCustomField(customFieldId));
+            CustomField customField = null;
+            UseDatabase(() => customField = JobDispatchDatabase.GetCustomField(customFieldId));
 
-            return cutomField;
+            return customField;
         }
 
         /// <summary>

@@ -156,8 +156,8 @@ namespace JobDispatch.Client.Core.Services
             {
                 // This call runs outside UseDatabase, unlike the update branch. Success is taken
                 // to mean the call returned exactly 1.
-                long id = JobDispatchDatabase.InsertGuidedRoute(guidedRoute);
-                if (id != 1)
+                long insertedCount = JobDispatchDatabase.InsertGuidedRoute(guidedRoute);
+                if (insertedCount != 1)
                 {
                     return false;
                 }
@@ -296,19 +296,19 @@ namespace JobDispatch.Client.Core.Services
             }
         }
 
-        private void DeleteZipFile(string routeZipFileUrl)
+        private void DeleteZipFile(string routeZipFilePath)
         {
-            if (!string.IsNullOrEmpty(routeZipFileUrl) && File.Exists(routeZipFileUrl))
+            if (!string.IsNullOrEmpty(routeZipFilePath) && File.Exists(routeZipFilePath))
             {
-                File.Delete(routeZipFileUrl);
+                File.Delete(routeZipFilePath);
             }
         }
 
-        private void DeleteOfgFile(string routeOfgFileUrl)
+        private void DeleteOfgFile(string routeOfgFilePath)
         {
-            if (!string.IsNullOrEmpty(routeOfgFileUrl) && File.Exists(routeOfgFileUrl))
+            if (!string.IsNullOrEmpty(routeOfgFilePath) && File.Exists(routeOfgFilePath))
             {
-                File.Delete(routeOfgFileUrl);
+                File.Delete(routeOfgFilePath);
             }
         }
 

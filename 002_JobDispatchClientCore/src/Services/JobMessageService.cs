@@ -61,12 +61,12 @@ namespace JobDispatch.Client.Core.Services
                 var unreadJobMessagesCounts = JobDispatchDatabase.GetUnreadJobMessagesCounts(jobIds);
                 foreach (var unreadJobMessagesCount in unreadJobMessagesCounts)
                 {
-                    MessagesCounts jobMessage;
+                    MessagesCounts messagesCounts;
                     // An unread count for a job with no total is only logged, because the first
                     // query should already cover every job with messages.
-                    if (ret.TryGetValue(unreadJobMessagesCount.JobId, out jobMessage))
+                    if (ret.TryGetValue(unreadJobMessagesCount.JobId, out messagesCounts))
                     {
-                        jobMessage.UnreadMessagesCount = unreadJobMessagesCount.UnreadMessagesCount;
+                        messagesCounts.UnreadMessagesCount = unreadJobMessagesCount.UnreadMessagesCount;
                     }
                     else
                     {
@@ -113,8 +113,8 @@ namespace JobDispatch.Client.Core.Services
                 var dbMessage = JobDispatchDatabase.GetJobMessage(message.MessageUniqueId);
                 if (dbMessage == null)
                 {
-                    var id = JobDispatchDatabase.InsertJobMessage(message);
-                    isInserted = id > 0;
+                    var insertedCount = JobDispatchDatabase.InsertJobMessage(message);
+                    isInserted = insertedCount > 0;
                 }
                 else
                 {

@@ -57,11 +57,11 @@ namespace JobDispatch.Client.Core.Services
         /// </summary>
         public bool StartJob(Business.Model.Job job, long userId, CyradexLocation location, string messageId, AttachmentTypeEnum attachmentType, string attachmentFileName)
         {
-            var openedTask = GetOpenedTask(job.JobId, userId);
+            var openedTasks = GetOpenedTask(job.JobId, userId);
             // GetOpenedTask takes the job's id, so job.JobId must be the parent id here.
-            if (openedTask.Count == 1 && !job.StartTimeValidation )
+            if (openedTasks.Count == 1 && !job.StartTimeValidation )
             {
-                var task = openedTask[0];
+                var task = openedTasks[0];
                 ChangeJobState(task.JobId, task.UserId, location, null, JobStatusEnum.JobStarted,
                                   AttachmentTypeEnum.NoAttachment, null);
             }
@@ -689,10 +689,10 @@ namespace JobDispatch.Client.Core.Services
             UseDatabase(() =>
             {
                 var imagesMessagesCache = JobDispatchDatabase.GetMessagingImage(offlineJobId);
-                foreach (var offlineMessage in imagesMessagesCache)
+                foreach (var cachedImage in imagesMessagesCache)
                 {
-                    offlineMessage.JobId = serverJobId;
-                    JobDispatchDatabase.UpdateMessagingImagesCache(offlineMessage);
+                    cachedImage.JobId = serverJobId;
+                    JobDispatchDatabase.UpdateMessagingImagesCache(cachedImage);
                 }
             });
         }
@@ -726,10 +726,10 @@ namespace JobDispatch.Client.Core.Services
             UseDatabase(() =>
             {
                 var barcodes = JobDispatchDatabase.GetBarcodes(offlineTaskId, null, false);
-                foreach (var offlineMessage in barcodes)
+                foreach (var offlineBarcode in barcodes)
                 {
-                    offlineMessage.TaskId = serverJobId;
-                    JobDispatchDatabase.UpdateBarcode(offlineMessage);
+                    offlineBarcode.TaskId = serverJobId;
+                    JobDispatchDatabase.UpdateBarcode(offlineBarcode);
                 }
             });
         }
@@ -739,10 +739,10 @@ namespace JobDispatch.Client.Core.Services
             UseDatabase(() =>
             {
                 var customFields = JobDispatchDatabase.GetCustomFields(offlineTaskId);
-                foreach (var offlineMessage in customFields)
+                foreach (var offlineCustomField in customFields)
                 {
-                    offlineMessage.JobId = serverJobId;
-                    JobDispatchDatabase.UpdateCustomField(offlineMessage);
+                    offlineCustomField.JobId = serverJobId;
+                    JobDispatchDatabase.UpdateCustomField(offlineCustomField);
                 }
             });
         }

@@ -23,7 +23,7 @@ namespace JobDispatch.Client.Core.Services
 
         public List<FileSystemInfo> GetMissedSegments()
         {
-            List<FileSystemInfo> listMissedSegementFiles = new List<FileSystemInfo>();
+            List<FileSystemInfo> missedSegmentFiles = new List<FileSystemInfo>();
 
             // When external storage is not mounted the root falls back to "/", so the listing and
             // deletes below work on the filesystem root instead of the segment folder.
@@ -36,7 +36,7 @@ namespace JobDispatch.Client.Core.Services
                 {
                     // Only visible entries with the exact extension ".ofg" are taken; the
                     // comparison is case-sensitive, so ".OFG" files are not listed or deleted.
-                    listMissedSegementFiles.AddRange(dir.GetFileSystemInfos().Where(item => item.IsVisible() && item.Extension == ".ofg").OrderBy(f => f.Name));
+                    missedSegmentFiles.AddRange(dir.GetFileSystemInfos().Where(item => item.IsVisible() && item.Extension == ".ofg").OrderBy(f => f.Name));
                 }
                 catch (Exception ex)
                 {
@@ -45,7 +45,7 @@ namespace JobDispatch.Client.Core.Services
                     _log.ErrorFormat("FileListFragment - Couldn't access the directory {0}; {1}",dir.Name, ex);
                 }
             }
-            return listMissedSegementFiles;
+            return missedSegmentFiles;
         }
 
         public void DeleteMissedSegments()

@@ -23,11 +23,11 @@ namespace JobDispatch.Client.Core.Utils
         public const Int32 MAX_CYRADEX_LATITUDE = (Int32)(90 * CyradexPositionMultiplier);
         public const Int32 MIN_CYRADEX_LATITUDE = (Int32)(-90 * CyradexPositionMultiplier);
 
-        public const Int32 MAX_WSG84_LONGITUDE = 180;
-        public const Int32 MIN_WSG84_LONGITUDE = -180;
+        public const Int32 MAX_WGS84_LONGITUDE = 180;
+        public const Int32 MIN_WGS84_LONGITUDE = -180;
 
-        public const Int32 MAX_WSG84_LATITUDE = 90;
-        public const Int32 MIN_WSG84_LATITUDE = -90;
+        public const Int32 MAX_WGS84_LATITUDE = 90;
+        public const Int32 MIN_WGS84_LATITUDE = -90;
 
         /// <summary>
         ///     Maximum longitude in the Epsg900913 format.
@@ -207,7 +207,7 @@ namespace JobDispatch.Client.Core.Utils
         /// <returns></returns>
         public static Int32 ToCyradexLongitude(Double tomtomLongitude)
         {
-            double wgs84 = ToWsg84Longitude(tomtomLongitude);
+            double wgs84 = ToWgs84Longitude(tomtomLongitude);
 
             int retVal = ToCyradex(wgs84);
 
@@ -221,21 +221,21 @@ namespace JobDispatch.Client.Core.Utils
         /// <returns></returns>
         public static Int32 ToCyradexLatitude(Double tomtomLatitude)
         {
-            double wgs84 = ToWsg84Latitude(tomtomLatitude);
+            double wgs84 = ToWgs84Latitude(tomtomLatitude);
 
             int retVal = ToCyradex(wgs84);
 
             return retVal;
         }
 
-        public static Double ToWsg84Longitude(Double tomtomLongitude)
+        public static Double ToWgs84Longitude(Double tomtomLongitude)
         {
             double retVal = 180 * tomtomLongitude / TomTomMultiplier;
 
             return retVal;
         }
 
-        public static Double ToWsg84Latitude(Double tomtomLatitude)
+        public static Double ToWgs84Latitude(Double tomtomLatitude)
         {
             // This inverts ToEpsg900913Latitude. Any finite input maps into (-90, 90).
             double retVal = 180 / Math.PI * (Math.Atan(Math.Exp(tomtomLatitude / TomTomMultiplier * Math.PI)) * 2 - Math.PI / 2);

@@ -56,9 +56,9 @@ namespace JobDispatch.Client.Core.Utils
                 // Cuts to 127 characters before removing invalid characters, so the result can be
                 // shorter than 127. Example: a 200-character name with 3 invalid characters in its
                 // first 127 gives 124 characters.
-                int lenght = trimmed.Length > 127 ? 127 : trimmed.Length;
+                int length = trimmed.Length > 127 ? 127 : trimmed.Length;
                 // Splitting on invalid characters and joining with "" removes them.
-                result = string.Join("", trimmed.Substring(0, lenght).Split(Path.GetInvalidFileNameChars()));
+                result = string.Join("", trimmed.Substring(0, length).Split(Path.GetInvalidFileNameChars()));
             }
 
             return result;
