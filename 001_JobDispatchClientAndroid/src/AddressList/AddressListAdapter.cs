@@ -40,7 +40,7 @@ namespace JobDispatch.Client.Android.AddressList
 
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
-            var selectedFleet = GetItem(position);
+            var address = GetItem(position);
 
             AddressListRowViewHolder listRowViewHolder;
             View view;
@@ -61,7 +61,7 @@ namespace JobDispatch.Client.Android.AddressList
             }
 
             // Every address row uses the same marker icon; only the name varies.
-            listRowViewHolder.Update(selectedFleet.Name, Resource.Drawable.location_marker);
+            listRowViewHolder.Update(address.Name, Resource.Drawable.location_marker);
             return view;
         }
     }

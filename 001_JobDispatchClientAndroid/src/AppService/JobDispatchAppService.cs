@@ -46,7 +46,7 @@ namespace JobDispatch.Client.Android.AppService
         private bool _isLogged;
         private bool _isConnected;
         private AutoResetEvent _stopEvent;
-        private Task _backgroudServiceThread;
+        private Task _backgroundServiceThread;
 
         //Containers
         private INavigationService _navigationService;
@@ -220,10 +220,10 @@ namespace JobDispatch.Client.Android.AppService
 
             // Only one position thread may run. A later start command reuses it until
             // StopServiceInBackground clears the field.
-            if (_backgroudServiceThread == null)
+            if (_backgroundServiceThread == null)
             {
                 _stopEvent = new AutoResetEvent(false);
-                _backgroudServiceThread = Task.Factory.StartNew(
+                _backgroundServiceThread = Task.Factory.StartNew(
                     BackgroundServiceThread, 
                     TaskCreationOptions.LongRunning);
             }
@@ -533,7 +533,7 @@ namespace JobDispatch.Client.Android.AppService
                 }
                 
                 // Stop the background service thread
-                if (_backgroudServiceThread != null)
+                if (_backgroundServiceThread != null)
                 {
                     try
                     {
@@ -542,9 +542,9 @@ namespace JobDispatch.Client.Android.AppService
                         // then disposes the timer, and Wait blocks until it has finished, so no
                         // SendPositions tick starts after this point.
                         _stopEvent.Set();
-                        if (_backgroudServiceThread != null)
+                        if (_backgroundServiceThread != null)
                         {
-                            _backgroudServiceThread.Wait();
+                            _backgroundServiceThread.Wait();
                         }
 
                         _stopEvent.Dispose();
@@ -557,7 +557,7 @@ namespace JobDispatch.Client.Android.AppService
 
                 // Clearing these lets a later OnStartCommand start a new position thread.
                 _stopEvent = null;
-                _backgroudServiceThread = null;   
+                _backgroundServiceThread = null;   
 
                 ExitNavigation();
 
@@ -670,14 +670,14 @@ namespace JobDispatch.Client.Android.AppService
                     }
                     else
                     {
-                        var deletedJob = JobDispatchDatabase.GetJob(job.JobId);
+                        var changedJob = JobDispatchDatabase.GetJob(job.JobId);
                         // If the open task is now marked deleted and belongs to a parent,
                         // navigation moves to the opened sibling with the lowest JobId. With no
                         // opened sibling, the widgets are removed.
-                        if (deletedJob != null && deletedJob.Deleted && deletedJob.ParentId.HasValue)
+                        if (changedJob != null && changedJob.Deleted && changedJob.ParentId.HasValue)
                         {
                             //pozrie sa ci sa nenachadza v jobs - ak ano zaradi sa
-                            var openedTasks = _jobService.GetOpenedTask(deletedJob.ParentId.Value, currentUserId);
+                            var openedTasks = _jobService.GetOpenedTask(changedJob.ParentId.Value, currentUserId);
                             if (openedTasks.Count > 0)
                             {
                                 Job j = null;
@@ -696,7 +696,7 @@ namespace JobDispatch.Client.Android.AppService
                         {
                             // A job that is still valid is passed to StartNavigation again, so
                             // navigation uses its new data.
-                            StartNavigation(deletedJob);
+                            StartNavigation(changedJob);
                         }
                     }
                 }
@@ -991,13 +991,13 @@ namespace JobDispatch.Client.Android.AppService
             }
 
             //Ul notification for offline info tooltip
-            var hasConnectionChanged = notify == NotificationsAboutService.CommunicationActive;
-            if (_isConnected != hasConnectionChanged)
+            var isNowConnected = notify == NotificationsAboutService.CommunicationActive;
+            if (_isConnected != isNowConnected)
             {
                 Intent broadcast = new Intent("jobdispatchallactivitiesbroadcast");
                 broadcast.PutExtra("isOffline", notify == NotificationsAboutService.CommunicationNotActive);
                 SendBroadcast(broadcast);
-                _isConnected = hasConnectionChanged;
+                _isConnected = isNowConnected;
             }
 
             var builder = new NotificationCompat.Builder(this)

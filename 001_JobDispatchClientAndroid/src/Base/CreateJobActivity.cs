@@ -427,11 +427,11 @@ namespace JobDispatch.Client.Android.Base
                     // Create the new job
                     if (_jobService.InsertOrUpdateJob(new Job(offlineId, userId, null, 0, _jobNameEditText.Text, _jobDescriptionEditText.Text, _contactNameEditText.Text, _contactPhoneEditText.Text, _jobAddressEditText.Text, latitude, longitude, RawJobState.Created, (int)SubJobState.WaitingForAssignment, _startDate.ToUniversalTime(), _endDate == null ? (DateTime?)null : ((DateTime)_endDate).ToUniversalTime(), DateTime.UtcNow.ToUniversalTime(), false, false, false, false, false, -1L, jobGuid, -1L, null)).Status)
                     {
-                        var offlineMessageId = Guid.NewGuid().ToString();
-                        var newMessageId = _jobService.GetNewOfflineId();
+                        var taskGuid = Guid.NewGuid().ToString();
+                        var taskOfflineId = _jobService.GetNewOfflineId();
                         // This second record gets its own offline id and guid, so it never shares
                         // keys with the job stored just before it.
-                        if (_jobService.InsertOrUpdateJob(new Job(newMessageId, userId, offlineId, 0, _jobNameEditText.Text, _jobDescriptionEditText.Text, _contactNameEditText.Text, _contactPhoneEditText.Text, _jobAddressEditText.Text, latitude, longitude, RawJobState.Created, (int)SubJobState.WaitingForAssignment, _startDate.ToUniversalTime(), _endDate == null ? (DateTime?)null : ((DateTime)_endDate).ToUniversalTime(), DateTime.UtcNow.ToUniversalTime(), false, false, false, false, false, -1L, offlineMessageId, -1L, null)).Status)
+                        if (_jobService.InsertOrUpdateJob(new Job(taskOfflineId, userId, offlineId, 0, _jobNameEditText.Text, _jobDescriptionEditText.Text, _contactNameEditText.Text, _contactPhoneEditText.Text, _jobAddressEditText.Text, latitude, longitude, RawJobState.Created, (int)SubJobState.WaitingForAssignment, _startDate.ToUniversalTime(), _endDate == null ? (DateTime?)null : ((DateTime)_endDate).ToUniversalTime(), DateTime.UtcNow.ToUniversalTime(), false, false, false, false, false, -1L, taskGuid, -1L, null)).Status)
                         {
                             _jobService.CreateJob(offlineId, _jobNameEditText.Text, _jobAddressEditText.Text, 3, userId, _startDate.ToUniversalTime(), _endDate == null ? (DateTime?)null : ((DateTime)_endDate).ToUniversalTime(), DateTime.UtcNow.ToUniversalTime(), _jobDescriptionEditText.Text, _contactPhoneEditText.Text, _contactNameEditText.Text, -1L, jobGuid, -1L, null);    
                         }

@@ -549,13 +549,13 @@ namespace JobDispatch.Client.Android.JobDetail
 
             // The handlers are cached so that -= removes the same delegate added earlier. Repeated
             // calls then never subscribe a button twice.
-            EventHandler rightHanlder = _rightHandler ?? (_rightHandler = (s, a) => OnRight());
-            EventHandler leftHanlder = _leftHandler ?? (_leftHandler = (s, a) => OnLeft());
+            EventHandler rightHandler = _rightHandler ?? (_rightHandler = (s, a) => OnRight());
+            EventHandler leftHandler = _leftHandler ?? (_leftHandler = (s, a) => OnLeft());
 
-            btnLeft.Click -= leftHanlder;
-            btnLeft.Click += leftHanlder;
-            btnRight.Click -= rightHanlder;
-            btnRight.Click += rightHanlder;
+            btnLeft.Click -= leftHandler;
+            btnLeft.Click += leftHandler;
+            btnRight.Click -= rightHandler;
+            btnRight.Click += rightHandler;
 
             // Right Button tap actions
             if (!_theJob.Deleted)

@@ -21,13 +21,13 @@ namespace JobDispatch.Client.Android.JobDetail
         private readonly List<Job> _items;
         private readonly Activity _activity;
 
-        public JobDetailAdapter(Activity context, IEnumerable<Job> enumer)
+        public JobDetailAdapter(Activity context, IEnumerable<Job> tasks)
         {
             _items = new List<Job>();
             _activity = context;
             // The steps are copied into this adapter's own list, so items added to or removed from
             // the source afterwards are not reflected here.
-            _items.AddRange(enumer); 
+            _items.AddRange(tasks); 
         }
 
         public override int Count
@@ -57,10 +57,10 @@ namespace JobDispatch.Client.Android.JobDetail
 
             if (_items != null)
             {
-                var firstOpendTask = _items.FirstOrDefault(t => !t.Deleted && t.JobStatusId != (long)JobStatusEnum.Done);
-                if (firstOpendTask != null)
+                var firstOpenTask = _items.FirstOrDefault(t => !t.Deleted && t.JobStatusId != (long)JobStatusEnum.Done);
+                if (firstOpenTask != null)
                 {
-                    retValue = _items.IndexOf(firstOpendTask);
+                    retValue = _items.IndexOf(firstOpenTask);
                 }
             }
 

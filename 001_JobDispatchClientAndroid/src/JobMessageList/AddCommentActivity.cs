@@ -92,8 +92,8 @@ namespace JobDispatch.Client.Android.JobMessageList {
 
 			if (!IsThereAnAppToTakePictures ()) {
 				// Disable attach photo button, if there is no camera app in the device.
-				Button _attachPhotoButton = FindViewById<Button> (Resource.Id.attachPhotoButton);
-				_attachPhotoButton.Enabled = false;
+				Button attachPhotoButton = FindViewById<Button> (Resource.Id.attachPhotoButton);
+				attachPhotoButton.Enabled = false;
 			}
 
 			// Initialize media selector dialog
@@ -254,7 +254,7 @@ namespace JobDispatch.Client.Android.JobMessageList {
 			// initialize position
 			ActualizePosition();
 
-			bool hasImage = false;
+			bool jobDoneSaved = false;
 
 			DateTime created = DateTime.UtcNow;
 
@@ -263,7 +263,7 @@ namespace JobDispatch.Client.Android.JobMessageList {
 			if (_attachmentUris.Count == 0) { // only message
 				string fileName = string.Empty;
 				string attachmentGuid = Guid.NewGuid().ToString();
-				hasImage = _jobService.JobDone (_jobId, Configuration.Instance.LastLoginId, LastPosition, attachmentGuid, Rms.Models.Enums.AttachmentTypeEnum.Message, fileName);
+				jobDoneSaved = _jobService.JobDone (_jobId, Configuration.Instance.LastLoginId, LastPosition, attachmentGuid, Rms.Models.Enums.AttachmentTypeEnum.Message, fileName);
 
 				if (!string.IsNullOrEmpty (_msgEdit.Text)) {
 					JobMessage jobMessage = new JobMessage (attachmentGuid, _jobId, _user.Name, string.Empty, string.Empty, fileName, (int)Rms.Models.Enums.AttachmentTypeEnum.Message, _msgEdit.Text, created, created, LastPosition);
@@ -310,7 +310,7 @@ namespace JobDispatch.Client.Android.JobMessageList {
 					firstAttachment = false;
 
 					// Set JobDone at first attachment.
-					hasImage = _jobService.JobDone (_jobId, Configuration.Instance.LastLoginId, LastPosition, attachmentGuid, attachmentType, fileName);
+					jobDoneSaved = _jobService.JobDone (_jobId, Configuration.Instance.LastLoginId, LastPosition, attachmentGuid, attachmentType, fileName);
 					// Insert text message to the first attachment only.
 					messageText = _msgEdit.Text;
 				}
@@ -326,9 +326,9 @@ namespace JobDispatch.Client.Android.JobMessageList {
 				CommunicationMessagesService.SendAttachment (attachmentGuid, attachmentUri.Path, _user.Id, _jobId);
 			}
 
-			if (hasImage) {
+			if (jobDoneSaved) {
 				var tasks = _jobService.GetJobTasks (_jobId, Configuration.Instance.LastLoginId);
-				// When JobDone reports an image and the job has exactly one task whose status is
+				// When JobDone succeeds and the job has exactly one task whose status is
 				// not 5, that task is also marked done with a plain message entry.
 				if (tasks != null && tasks.Count==1 && tasks.First().JobStatusId != 5 )
 				{

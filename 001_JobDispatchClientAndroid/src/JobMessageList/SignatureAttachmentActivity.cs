@@ -43,7 +43,7 @@ namespace JobDispatch.Client.Android.JobMessageList
             signature.ClearLabel.TextSize = 0;
 
             var saveButton = FindViewById<Button>(Resource.Id.saveSignatureButton);
-            saveButton.Click += (param0, param1) =>
+            saveButton.Click += (sender, args) =>
             {
                 FlurryService.LogEvent("SignatureAttachmentActivity.Button.OnSaveClick");
 

@@ -76,7 +76,7 @@ namespace JobDispatch.Client.Android.Login
 			_emailEditText.Adapter = itemsAdapter;
 			_emailEditText.DismissDropDown();
 			_emailEditText.ItemClick +=
-				(param0, param1) => {
+				(sender, args) => {
 					_pwdEditText.Text = string.Empty;
 					_pwdEditText.RequestFocus();
 				};
@@ -124,9 +124,9 @@ namespace JobDispatch.Client.Android.Login
 			if (e.Action == MotionEventActions.Up)
 			{
 				var drawables= _pwdEditText.GetCompoundDrawables();
-				var drawableLeft=drawables[2];
-				if ((drawableLeft != null) &&
-				    (e.RawX >= (_pwdEditText.Right - drawableLeft.Bounds.Width())))
+				var drawableRight=drawables[2];
+				if ((drawableRight != null) &&
+				    (e.RawX >= (_pwdEditText.Right - drawableRight.Bounds.Width())))
 				{
 					FlurryService.LogEvent("LoginUserActivity.TextView.PwdOnTouch");
 					if (_showPassword)

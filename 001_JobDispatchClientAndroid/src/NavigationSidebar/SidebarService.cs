@@ -457,12 +457,12 @@ namespace JobDispatch.Client.Android.NavigationSidebar
                             IList<Job> openedTasks = _jobService.GetOpenedTask(job.JobId, userId);
                             if (openedTasks.Count == 0)
                             {
-                                var intentTemp = new Intent(_context, typeof(AddCommentActivity));
-                                intentTemp.AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTop);
-                                intentTemp.PutExtra("JobId", job.JobId);
-                                intentTemp.PutExtra("JobName", job.Name);
+                                var addCommentIntent = new Intent(_context, typeof(AddCommentActivity));
+                                addCommentIntent.AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTop);
+                                addCommentIntent.PutExtra("JobId", job.JobId);
+                                addCommentIntent.PutExtra("JobName", job.Name);
 
-                                _context.StartActivity(intentTemp);
+                                _context.StartActivity(addCommentIntent);
 
                                 RemoveAllWidgets();
                             }
@@ -481,10 +481,10 @@ namespace JobDispatch.Client.Android.NavigationSidebar
                                 }
                                 else
                                 {
-                                    var intentPopup = new Intent(_context, typeof(JobDetailActivity));
-                                    intentPopup.AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTop);
-                                    intentPopup.PutExtra("JobId", job.JobId);
-                                    _context.StartActivity(intentPopup);
+                                    var jobDetailIntent = new Intent(_context, typeof(JobDetailActivity));
+                                    jobDetailIntent.AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTop);
+                                    jobDetailIntent.PutExtra("JobId", job.JobId);
+                                    _context.StartActivity(jobDetailIntent);
 
                                     Job runningTask2 = JobDispatchDatabase.GetJob(_task.JobId);
                                     UpdateTaskWidget(runningTask2);

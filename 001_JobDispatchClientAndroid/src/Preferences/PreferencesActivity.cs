@@ -170,10 +170,10 @@ namespace JobDispatch.Client.Android.Preferences
 		{
 			_isOffline = state;
 			_syncDataPref.Enabled = !state;
-			var frame = FindViewById<TextView>(Resource.Id.offline_message);
-			if (frame != null)
+			var offlineMessage = FindViewById<TextView>(Resource.Id.offline_message);
+			if (offlineMessage != null)
 			{
-				frame.Visibility = _isOffline ? ViewStates.Visible : ViewStates.Gone;
+				offlineMessage.Visibility = _isOffline ? ViewStates.Visible : ViewStates.Gone;
 			}
 		}
 

@@ -70,9 +70,9 @@ namespace JobDispatch.Client.Android.Receivers
                 }
                 else if (intent.Extras.ContainsKey(Constants.JOB_DISPATCH_CONNECTED))
                 {
-                    // If the code is missing, -1 is passed on.
-                    int mdsStatusCode = (int)intent.GetLongExtra(Constants.JOB_DISPATCH_CONNECTED, -1);
-                    _jobDispatchActivity.OnConnected(mdsStatusCode);
+                    // If the id is missing, -1 is passed on.
+                    int userId = (int)intent.GetLongExtra(Constants.JOB_DISPATCH_CONNECTED, -1);
+                    _jobDispatchActivity.OnConnected(userId);
                 }
                 else if (intent.Extras.ContainsKey(Constants.JOB_DISPATCH_USER_UNAUTHORIZED))
                 {

@@ -331,9 +331,9 @@ namespace JobDispatch.Client.Android.TaskDetail
             if (customAlertDialogModel.Tag == "JobInterruptDialog" && args.Which == (int)DialogButtonType.Positive)
             {
                 ActualizePosition();
-                // Each status change carries a fresh GUID as its attachment id.
-                var attachment = Guid.NewGuid().ToString();
-                _jobService.RejectJob(_theParentJob.JobId, UserId, LastPosition, attachment, AttachmentTypeEnum.None, null);
+                // Each status change carries a fresh GUID as its message id.
+                var messageId = Guid.NewGuid().ToString();
+                _jobService.RejectJob(_theParentJob.JobId, UserId, LastPosition, messageId, AttachmentTypeEnum.None, null);
                 _theParentJob.JobStatusId = (int)JobStatusEnum.Rejected;
                 RefreshActivity();
                 RemoveAllNavigationWidgets();
@@ -465,8 +465,8 @@ namespace JobDispatch.Client.Android.TaskDetail
             }
             else
             {
-                var attachment = Guid.NewGuid().ToString();
-                _jobService.JobDone(_theTask.JobId, UserId, LastPosition, attachment, AttachmentTypeEnum.None, null);
+                var messageId = Guid.NewGuid().ToString();
+                _jobService.JobDone(_theTask.JobId, UserId, LastPosition, messageId, AttachmentTypeEnum.None, null);
                 if (_theParentJob.JobStatusId == (int) JobStatusEnum.Assigned)
                 {
                     _jobService.JobInProgress(_theParentJob.JobId, UserId, LastPosition, Guid.NewGuid().ToString(), AttachmentTypeEnum.None, null);
@@ -570,8 +570,8 @@ namespace JobDispatch.Client.Android.TaskDetail
             if (activeNetworkInfo != null && activeNetworkInfo.IsConnected)
             {
                 ActualizePosition();
-                var attachment = Guid.NewGuid().ToString();
-                _jobService.AcceptJob(_theParentJob.JobId, UserId, LastPosition, attachment, AttachmentTypeEnum.None, null);
+                var messageId = Guid.NewGuid().ToString();
+                _jobService.AcceptJob(_theParentJob.JobId, UserId, LastPosition, messageId, AttachmentTypeEnum.None, null);
                 _theParentJob.JobStatusId = (int)JobStatusEnum.Assigned;
             }
             RefreshActivity();

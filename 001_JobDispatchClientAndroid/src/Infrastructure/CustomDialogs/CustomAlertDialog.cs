@@ -14,8 +14,8 @@ namespace JobDispatch.Client.Android.Infrastructure.CustomDialogs
     /// </summary>
     public class CustomAlertDialog : DialogFragment
     {
-        private static AlertDialog.Builder _selectorDialogBuilder;
-        private static AlertDialog _customSelectorDialog;
+        private static AlertDialog.Builder _alertDialogBuilder;
+        private static AlertDialog _alertDialog;
         private static JobDispatchActivity _activity;
         private static CustomAlertDialogModel _customAlertDialogModel;
 
@@ -26,7 +26,7 @@ namespace JobDispatch.Client.Android.Infrastructure.CustomDialogs
         public static CustomAlertDialog Instance(JobDispatchActivity activity, CustomAlertDialogModel customAlertDialogModel)
         {
             _activity = activity;
-            _selectorDialogBuilder = new AlertDialog.Builder(_activity);
+            _alertDialogBuilder = new AlertDialog.Builder(_activity);
             _customAlertDialogModel = customAlertDialogModel;
             return new CustomAlertDialog();
         }
@@ -39,20 +39,20 @@ namespace JobDispatch.Client.Android.Infrastructure.CustomDialogs
                 return new AlertDialog.Builder(Activity).Create();
             }
             _activity = Activity as JobDispatchActivity ?? _activity;
-            _selectorDialogBuilder = new AlertDialog.Builder(Activity);
-            _selectorDialogBuilder.SetMessage(_customAlertDialogModel.Message);
-            _selectorDialogBuilder.SetCancelable(_customAlertDialogModel.Cancelable);
+            _alertDialogBuilder = new AlertDialog.Builder(Activity);
+            _alertDialogBuilder.SetMessage(_customAlertDialogModel.Message);
+            _alertDialogBuilder.SetCancelable(_customAlertDialogModel.Cancelable);
 
             // Only positive values are used as icon resources, so 0 means no icon.
             if (_customAlertDialogModel.IconResource > 0)
             {
-                _selectorDialogBuilder.SetIcon(_customAlertDialogModel.IconResource);
+                _alertDialogBuilder.SetIcon(_customAlertDialogModel.IconResource);
             }
             // If no button titles are given, a single neutral button only dismisses the dialog and
             // does not call back into the activity.
             if (string.IsNullOrEmpty(_customAlertDialogModel.NegativeButtonTitle) && string.IsNullOrEmpty(_customAlertDialogModel.PositiveButtonTitle))
             {
-                _selectorDialogBuilder.SetNeutralButton(_activity.Resources.GetString(Resource.String.generic_alert_neutral_button_title), (sender, args) => Dismiss());
+                _alertDialogBuilder.SetNeutralButton(_activity.Resources.GetString(Resource.String.generic_alert_neutral_button_title), (sender, args) => Dismiss());
             }
             else
             {
@@ -60,7 +60,7 @@ namespace JobDispatch.Client.Android.Infrastructure.CustomDialogs
                 {
                     // Both buttons send the same model to the activity. The handler can tell them
                     // apart only through sender and args.
-                    _selectorDialogBuilder.SetNegativeButton(_customAlertDialogModel.NegativeButtonTitle, (sender, args) =>
+                    _alertDialogBuilder.SetNegativeButton(_customAlertDialogModel.NegativeButtonTitle, (sender, args) =>
                     {
                         _activity.OnCustomDialogClick(sender, args, _customAlertDialogModel);
                         Dismiss();
@@ -69,26 +69,26 @@ namespace JobDispatch.Client.Android.Infrastructure.CustomDialogs
 
                 if (!string.IsNullOrEmpty(_customAlertDialogModel.PositiveButtonTitle))
                 {
-                    _selectorDialogBuilder.SetPositiveButton(_customAlertDialogModel.PositiveButtonTitle, (sender, args) =>
+                    _alertDialogBuilder.SetPositiveButton(_customAlertDialogModel.PositiveButtonTitle, (sender, args) =>
                     {
                         _activity.OnCustomDialogClick(sender, args, _customAlertDialogModel);
                         Dismiss();
                     });
                 }
             }
-            _customSelectorDialog = _selectorDialogBuilder.Create();
+            _alertDialog = _alertDialogBuilder.Create();
             if (!string.IsNullOrEmpty(_customAlertDialogModel.Title))
             {
-                _customSelectorDialog.SetTitle(_customAlertDialogModel.Title);
+                _alertDialog.SetTitle(_customAlertDialogModel.Title);
             }
             else
             {
                 // A title or the no-title feature must be applied after Create and before the
                 // dialog is shown.
-                _customSelectorDialog.RequestWindowFeature((int)WindowFeatures.NoTitle);
+                _alertDialog.RequestWindowFeature((int)WindowFeatures.NoTitle);
             }
 
-            return _customSelectorDialog;
+            return _alertDialog;
         }
 
         /// <summary>

@@ -14,10 +14,10 @@ namespace JobDispatch.Client.Android.Infrastructure.CustomDialogs
         private readonly List<CustomSelectorDialogModel> _items;
         private readonly Activity _activity;
 
-        public CustomSelectorDialogAdapter(Activity context, IEnumerable<CustomSelectorDialogModel> customAlertDialogModel)
+        public CustomSelectorDialogAdapter(Activity context, IEnumerable<CustomSelectorDialogModel> items)
         {
             _activity = context;
-            _items = new List<CustomSelectorDialogModel>(customAlertDialogModel);
+            _items = new List<CustomSelectorDialogModel>(items);
         }
 
         public override int Count

@@ -23,12 +23,12 @@ namespace JobDispatch.Client.Android.Infrastructure.ElviTix
                 {
                     // JavaCast throws when the Java object is not a NavigationException, so the
                     // type is checked first and any other Java error keeps its ToString text.
-                    var navExceptionCode = JNIEnv.IsInstanceOf(javaException.Handle, Java.Lang.Class.FromType(typeof(NavigationException)).Handle)
+                    var navigationException = JNIEnv.IsInstanceOf(javaException.Handle, Java.Lang.Class.FromType(typeof(NavigationException)).Handle)
                         ? javaException.JavaCast<NavigationException>()
                         : null;
-                    if (navExceptionCode != null)
+                    if (navigationException != null)
                     {
-                        switch (navExceptionCode.Code)
+                        switch (navigationException.Code)
                         {
                             // Exception when user is out of map
                             case -1:

@@ -16,9 +16,9 @@ namespace JobDispatch.Client.Android.Infrastructure.Receivers
         /// </summary>
         public override void OnReceive(Context context, Intent intent)
         {
-            var intentCreateJob = new Intent(context, typeof (JobListActivity));
+            var jobListIntent = new Intent(context, typeof (JobListActivity));
 
-            var pendingIntent = PendingIntent.GetActivity(context, 0, intentCreateJob, PendingIntentFlags.OneShot);
+            var pendingIntent = PendingIntent.GetActivity(context, 0, jobListIntent, PendingIntentFlags.OneShot);
 
             // Resolves settings from App.Container, so this needs that container to be set up
             // before a broadcast arrives.

@@ -142,7 +142,7 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
         /// </summary>
         public string GetSystemProperty(string key)
         {
-            string deviceTccUuid = string.Empty;
+            string value = string.Empty;
             try
             {
                 Java.Lang.Class c = _context.ClassLoader.LoadClass("android.os.SystemProperties");
@@ -153,11 +153,11 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
                 Object[] parameters = { new Java.Lang.String(key) };
                 // The static getter is invoked with the class object as the target, and it is
                 // passed the key as its single String argument.
-                Java.Lang.String tccUuid = (Java.Lang.String)getter.Invoke(c, parameters);
+                Java.Lang.String propertyValue = (Java.Lang.String)getter.Invoke(c, parameters);
 
-                if (tccUuid != null)
+                if (propertyValue != null)
                 {
-                    deviceTccUuid = tccUuid.ToString();
+                    value = propertyValue.ToString();
                 }
             }
             catch (System.Exception e)
@@ -165,7 +165,7 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
                 Log.Error(e.ToString());
             }
 
-            return deviceTccUuid;
+            return value;
         }
         #endregion
 

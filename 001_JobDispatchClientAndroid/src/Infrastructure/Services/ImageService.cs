@@ -48,8 +48,8 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
         /// The preview size is shared across calls, so the last DownloadImage call decides the size
         /// used by every download that finishes after it.
         /// </summary>
-        private int _determinePreviewImageHeight;
-        private int _determinePreviewImageWidth;
+        private int _previewImageHeight;
+        private int _previewImageWidth;
 
 
         // Declare the event using EventHandler<T>
@@ -63,8 +63,8 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
 
         public void DownloadImage(string imageUri, long jobId, int requestedWidth, int requestedHeight)
         {
-            _determinePreviewImageHeight = requestedHeight;
-            _determinePreviewImageWidth = requestedWidth;
+            _previewImageHeight = requestedHeight;
+            _previewImageWidth = requestedWidth;
 
             // The width is appended with '&', so imageUri must already carry a query string.
             var resolvedUrl = string.Format("{0}&width={1}", imageUri, requestedWidth);
@@ -190,8 +190,8 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
         {
             var messagingImagesCache = JobDispatchDatabase.GetMessagingImage(key);
             messagingImagesCache.State = (byte)DownloadState.Completed;
-            messagingImagesCache.Data = ImageUtils.GeneratePreviewFromByteArray(data, _determinePreviewImageWidth,
-                _determinePreviewImageHeight);//generate small image
+            messagingImagesCache.Data = ImageUtils.GeneratePreviewFromByteArray(data, _previewImageWidth,
+                _previewImageHeight);//generate small image
             JobDispatchDatabase.UpdateMessagingImage(messagingImagesCache);
 
             MemoryCacheService.Instance.AddImageToCache(key, messagingImagesCache.Data);
@@ -203,10 +203,10 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
         public void InsertImageToCache(string key, Bitmap image, long jobId)
         {
             byte[] data = image != null ? ImageUtils.TransformBitmapToByteArray(image) : null;
-            var mesagingImage = new MessagingImagesCache(key, (byte)DownloadState.Completed, data, jobId);
+            var messagingImage = new MessagingImagesCache(key, (byte)DownloadState.Completed, data, jobId);
 
             //Save image to database
-            JobDispatchDatabase.InsertMessagingImage(mesagingImage);
+            JobDispatchDatabase.InsertMessagingImage(messagingImage);
 
             //Insert full image to memory cache
             MemoryCacheService.Instance.AddImageToCache(key, data);

@@ -144,8 +144,8 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
                 try
                 {
                     Log.InfoFormat("Disabling position tracking.");
-                    bool isInitLocationManag = InitLocationManager();
-                    if (isInitLocationManag)
+                    bool isLocationManagerReady = InitLocationManager();
+                    if (isLocationManagerReady)
                     {
                         // Only unregisters the listener; the manager is kept, so a later enable
                         // can reuse it without another lookup.
@@ -205,8 +205,8 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
             try
             {
                 Log.InfoFormat("Disabling position tracking...");
-                bool isInitLocationManag = InitLocationManager();
-                if (isInitLocationManag)
+                bool isLocationManagerReady = InitLocationManager();
+                if (isLocationManagerReady)
                 {
                     _locationManager.RemoveUpdates(this);
                     // The manager is dropped here, so any later call runs InitLocationManager

@@ -36,7 +36,7 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
 		{
 		    var result = new List<string>();
             var task = JobDispatchDatabase.GetJob(taskId);
-            var customFieds = JobDispatchDatabase.GetCustomFields(taskId);
+            var customFields = JobDispatchDatabase.GetCustomFields(taskId);
             Job job = null;
 
             if (task != null && task.ParentId != null)
@@ -115,7 +115,7 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
 
                 // Only required dropdown fields are checked; other required field types never
                 // block finishing.
-                foreach (var customField in customFieds)
+                foreach (var customField in customFields)
                 {
                     if (customField.CustomFieldTypeId == (int) JobCustomFieldType.CustomFieldTypeDropdown &&
                         customField.Required &&
