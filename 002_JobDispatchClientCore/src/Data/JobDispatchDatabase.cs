@@ -65,8 +65,7 @@ namespace JobDispatch.Client.Core.Data
 
 				string libraryPath = global::System.Environment.GetFolderPath (global::System.Environment.SpecialFolder.Personal);
 
-				var path = System.IO.Path.Combine (libraryPath, sqliteFilename);
-				return path;
+				return System.IO.Path.Combine (libraryPath, sqliteFilename);
 			}
 		}
 
@@ -366,14 +365,12 @@ namespace JobDispatch.Client.Core.Data
 
 		public static int CountTasks (long parentJobId)
 		{
-			var tasksCount = CountTable<Job>(t => t.ParentId == parentJobId && t.TemplateId == -1 && t.Deleted == false);
-			return tasksCount;
+			return CountTable<Job>(t => t.ParentId == parentJobId && t.TemplateId == -1 && t.Deleted == false);
 		}
 
 		public static long InsertJob (Job job)
 		{
-			var id = InsertItem (job);
-			return id;
+			return InsertItem (job);
 		}
 
 		/// <summary>
@@ -391,9 +388,7 @@ namespace JobDispatch.Client.Core.Data
 
 				job.Id = sourceJob.Id;
 
-				var updatedCount = UpdateItem (job);
-
-				return updatedCount;
+				return UpdateItem (job);
 			}
 		}
 
@@ -403,9 +398,7 @@ namespace JobDispatch.Client.Core.Data
 		public static long UpdateOfflineJob (Job job)
 		{
 			lock (_locker) {
-				var updatedCount = UpdateItem (job);
-
-				return updatedCount;
+				return UpdateItem (job);
 			}
 		}
 
@@ -443,8 +436,7 @@ namespace JobDispatch.Client.Core.Data
 		public static long InsertJobTemplate (Job jobTemplate)
 		{
 			
-			var id = InsertItem (jobTemplate);
-			return id;
+			return InsertItem (jobTemplate);
 		}
 
 		public static IEnumerable<Job> GetJobTemplates (long userId)
@@ -496,9 +488,7 @@ namespace JobDispatch.Client.Core.Data
 
 		public static int GetUnreadJobMessagesCount (long jobId)
 		{
-			var unreadMessagesCount = CountTable<JobMessage> (m => m.JobId == jobId && m.ReadDate == null);
-
-			return unreadMessagesCount;
+			return CountTable<JobMessage> (m => m.JobId == jobId && m.ReadDate == null);
 		}
 
 		/// <summary>
@@ -525,9 +515,7 @@ namespace JobDispatch.Client.Core.Data
 
 		public static int GetJobMessagesCount (long jobId)
 		{
-			var messagesCount = CountTable<JobMessage> (m => m.JobId == jobId);
-
-			return messagesCount;
+			return CountTable<JobMessage> (m => m.JobId == jobId);
 		}
 
 		public static void MarkAsReadJobMessages (long jobId)
@@ -541,8 +529,7 @@ namespace JobDispatch.Client.Core.Data
 
 		public static long InsertJobMessage (JobMessage item)
 		{
-			var id = InsertItem (item);
-			return id;
+			return InsertItem (item);
 		}
 
 		public static void DeleteJobMessages (long userId)
@@ -569,8 +556,7 @@ namespace JobDispatch.Client.Core.Data
 		public static long UpdateJobMessage (JobMessage item)
 		{
 			lock (_locker) {
-				var id = UpdateItem (item);
-				return id;
+				return UpdateItem (item);
 			}
 		}
 
@@ -653,14 +639,12 @@ namespace JobDispatch.Client.Core.Data
 
 		public static long InsertUser (User user)
 		{
-			long id = InsertItem (user);
-			return id;
+			return InsertItem (user);
 		}
 
 		public static long UpdateUser (User user)
 		{
-			long id = UpdateItem (user);
-			return id;
+			return UpdateItem (user);
 		}
 
 		public static void DeleteUser (long userId)
@@ -677,8 +661,7 @@ namespace JobDispatch.Client.Core.Data
 
 		public static int CountUsers ()
 		{
-			var usersCount = CountTable<User>();
-			return usersCount;
+			return CountTable<User>();
 		}
 
 		#endregion User
@@ -687,8 +670,7 @@ namespace JobDispatch.Client.Core.Data
 
 		public static long InsertPosition (Position position)
 		{
-			 var id = InsertItem<Position>(position);
-			 return id;
+			 return InsertItem<Position>(position);
 		}
 
 		public static List<Position> GetPositions (long userId)
@@ -711,9 +693,7 @@ namespace JobDispatch.Client.Core.Data
 
 		public static int CountPositions (long userId)
 		{
-			var positionsCount = CountTable<Position>(t => t.UserId == userId);
-
-			return positionsCount;
+			return CountTable<Position>(t => t.UserId == userId);
 		}
 
 		public static void DeletePositions (long userId)
@@ -733,8 +713,7 @@ namespace JobDispatch.Client.Core.Data
 		public static long UpdatePosition (Position item)
 		{
 			lock (_locker) {
-				var id = UpdateItem (item);
-				return id;
+				return UpdateItem (item);
 			}
 		}
 
@@ -802,21 +781,18 @@ namespace JobDispatch.Client.Core.Data
 
 		public static long InsertSerializedContainer (Business.Model.SerializedContainer container)
 		{
-			var id = InsertItem<Business.Model.SerializedContainer>(container);
-			return id;
+			return InsertItem<Business.Model.SerializedContainer>(container);
 		}
 
 		public static long UpdateSerializedContainer (Business.Model.SerializedContainer container)
 		{
-			var id = UpdateItem<Business.Model.SerializedContainer>(container);
-			return id;
+			return UpdateItem<Business.Model.SerializedContainer>(container);
 		}
 
 		public static long DeleteSerializedContainer (Guid containerUniqueId)
 		{
 			lock (_locker) {
-				var deletedCount = _db.Execute("delete from SerializedContainer where UniqueId = ?1", containerUniqueId);
-				return deletedCount;
+				return _db.Execute("delete from SerializedContainer where UniqueId = ?1", containerUniqueId);
 			}
 		}
 
@@ -829,8 +805,7 @@ namespace JobDispatch.Client.Core.Data
 
 		public static int CountSerializedContainers (long userId)
 		{
-			int containersCount = CountTable<Business.Model.SerializedContainer>(c=>c.UserId == userId);
-			return containersCount;
+			return CountTable<Business.Model.SerializedContainer>(c=>c.UserId == userId);
 		}
 
 		public static void DeleteAllSerializedContainers ()
@@ -853,8 +828,7 @@ namespace JobDispatch.Client.Core.Data
 
 		public static long InsertConfiguration (Configuration configuration)
 		{
-			var id = InsertItem<Configuration>(configuration);
-			return id;
+			return InsertItem<Configuration>(configuration);
 		}
 
 		/// <summary>
@@ -864,15 +838,13 @@ namespace JobDispatch.Client.Core.Data
 		public static T GetConfiguration<T> (string columnName)
 		{
 			lock (_locker) {
-				var v = _db.ExecuteScalar<T>("select " + QuoteIdentifier (columnName) + " from Configuration");
-				return v;
+				return _db.ExecuteScalar<T>("select " + QuoteIdentifier (columnName) + " from Configuration");
 			}
 		}
 
 		public static int GetLastServerPort ()
 		{
-			int lastServerPort = GetConfiguration<int>("LastServerPort");
-			return lastServerPort;
+			return GetConfiguration<int>("LastServerPort");
 		}
 
 		public static void UpdateConfiguration<T> (string columnName, T value)
@@ -899,8 +871,7 @@ namespace JobDispatch.Client.Core.Data
 		{
 			lock (_locker)
 			{
-				var value = _db.ExecuteScalar<T>("select " + QuoteIdentifier (columnName) + " from UserConfiguration where UserId = ?1", userId);
-				return value;
+				return _db.ExecuteScalar<T>("select " + QuoteIdentifier (columnName) + " from UserConfiguration where UserId = ?1", userId);
 			}
 		}
 
@@ -924,8 +895,7 @@ namespace JobDispatch.Client.Core.Data
 
 		public static long InsertUserConfiguration (UserConfiguration userConfiguration)
 		{
-			var id = InsertItem(userConfiguration);
-			return id;
+			return InsertItem(userConfiguration);
 		}
 
 		public static bool ExistUserConfiguration (long userId)
@@ -959,9 +929,7 @@ namespace JobDispatch.Client.Core.Data
 					barcodeQuery = barcodeQuery.Where(b => b.Scanned == null);
 				}
 
-				var barcodes = barcodeQuery.ToList();
-
-				return barcodes;
+				return barcodeQuery.ToList();
 			}
 		}
 
@@ -969,8 +937,7 @@ namespace JobDispatch.Client.Core.Data
 		{
 			lock (_locker)
 			{
-				var barcode = _db.Table<Barcode>().FirstOrDefault(b => b.BarcodeId == barcodeId);
-				return barcode;
+				return _db.Table<Barcode>().FirstOrDefault(b => b.BarcodeId == barcodeId);
 			}
 		}
 
@@ -988,21 +955,18 @@ namespace JobDispatch.Client.Core.Data
 					"from Barcode b inner join Job t on b.TaskId = t.JobId inner join Job j on j.JobId = t.ParentId " +
 						"where b.BarcodeValue = ?1 and j.Deleted = 0 and t.Deleted = 0 and j.UserId = ?2 and t.UserId = ?2";
 
-				var searchResult = _db.Query<BarcodeSearchResult>(sqlQuery, barcodeValue, userId);
-				return searchResult;
+				return _db.Query<BarcodeSearchResult>(sqlQuery, barcodeValue, userId);
 			}
 		}
 
 		public static long InsertBarcode(Barcode barcode)
 		{
-			long id = InsertItem(barcode);
-			return id;
+			return InsertItem(barcode);
 		}
 
 		public static long UpdateBarcode(Barcode barcode)
 		{
-			long id = UpdateItem(barcode);
-			return id;
+			return UpdateItem(barcode);
 		}
 
 		/// <summary>
@@ -1013,11 +977,9 @@ namespace JobDispatch.Client.Core.Data
 		{
 			if(!scanned)
 			{
-				var all = CountTable<Barcode>(b => b.TaskId == taskId);
-				return all;
+				return CountTable<Barcode>(b => b.TaskId == taskId);
 			}
-			var scannedBarcodes = CountTable<Barcode>(b => b.TaskId == taskId && b.Scanned != null);
-			return scannedBarcodes;
+			return CountTable<Barcode>(b => b.TaskId == taskId && b.Scanned != null);
 		}
 
 		public static void DeleteBarcodes(long taskId)
@@ -1072,8 +1034,7 @@ namespace JobDispatch.Client.Core.Data
 		public static CustomField GetCustomField (long customFieldId)
 		{
 			lock (_locker) {
-				var customField = _db.Table<CustomField> ().FirstOrDefault (f => f.CustomFieldId == customFieldId);
-				return customField;
+				return _db.Table<CustomField> ().FirstOrDefault (f => f.CustomFieldId == customFieldId);
 			}
 		}
 
@@ -1081,30 +1042,26 @@ namespace JobDispatch.Client.Core.Data
 		{
 			lock(_locker)
 			{
-				long id = _db.Update(customField);
-				return id;
+				return _db.Update(customField);
 			}
 		}
 
 		public static long InsertCustomField (CustomField customField)
 		{
-			long id = InsertItem<CustomField>(customField);
-			return id;
+			return InsertItem<CustomField>(customField);
 		}
 
 		public static long DeleteCustomFields (long taskId)
 		{
 			lock (_locker) {
-				long deletedCount = _db.Execute ("delete from CustomField where JobId = ?1", taskId);
-				return deletedCount;
+				return _db.Execute ("delete from CustomField where JobId = ?1", taskId);
 			}
 		}
 
 		public static long DeleteCustomField (long customFieldId)
 		{
 			lock (_locker) {
-				long deletedCount = _db.Execute ("delete from CustomField where CustomFieldId = ?1", customFieldId);
-				return deletedCount;
+				return _db.Execute ("delete from CustomField where CustomFieldId = ?1", customFieldId);
 			}
 		}
 
@@ -1115,8 +1072,7 @@ namespace JobDispatch.Client.Core.Data
 		public static GuidedRoute GetGuidedRoute (string filePath)
 		{
 			lock (_locker) {
-				var route = _db.Table<GuidedRoute> ().FirstOrDefault (f => f.FilePath == filePath);
-				return route;
+				return _db.Table<GuidedRoute> ().FirstOrDefault (f => f.FilePath == filePath);
 			}
 		}
 
@@ -1136,16 +1092,14 @@ namespace JobDispatch.Client.Core.Data
         public static GuidedRoute GetGuidedRoute (long routeId, long userId)
         {
             lock (_locker) {
-                var route = _db.Table<GuidedRoute> ().FirstOrDefault (f => (f.RouteId == routeId && f.UserId == userId));
-                return route;
+                return _db.Table<GuidedRoute> ().FirstOrDefault (f => (f.RouteId == routeId && f.UserId == userId));
             }
         }
 
 		public static GuidedRoute GetGuidedRoute (string filePath, long userId)
 		{
             lock (_locker) {
-                var route = _db.Table<GuidedRoute> ().FirstOrDefault (f => (f.FilePath == filePath && f.UserId == userId));
-                return route;
+                return _db.Table<GuidedRoute> ().FirstOrDefault (f => (f.FilePath == filePath && f.UserId == userId));
             }
 		}
 
@@ -1153,30 +1107,26 @@ namespace JobDispatch.Client.Core.Data
 		{
 			lock(_locker)
 			{
-				long id = _db.Update(guidedRoute);
-				return id;
+				return _db.Update(guidedRoute);
 			}
 		}
 
 		public static long InsertGuidedRoute (GuidedRoute guidedRoute)
 		{
-			long id = InsertItem (guidedRoute);
-			return id;
+			return InsertItem (guidedRoute);
 		}
 
 		public static long DeleteGuidedRoutes (long userId)
 		{
 			lock (_locker) {
-				long deletedCount = _db.Execute ("delete from GuidedRoute where UserId = ?1", userId);
-				return deletedCount;
+				return _db.Execute ("delete from GuidedRoute where UserId = ?1", userId);
 			}
 		}
 
 		public static long DeleteGuidedRoute (long routeId, long userId)
 		{
 			lock (_locker) {
-				long deletedCount = _db.Execute ("delete from GuidedRoute where RouteId = ?1 and UserId = ?2", routeId, userId);
-                    return deletedCount;
+				return _db.Execute ("delete from GuidedRoute where RouteId = ?1 and UserId = ?2", routeId, userId);
 			}
 		}
 
@@ -1188,8 +1138,7 @@ namespace JobDispatch.Client.Core.Data
 		{
 			lock(_locker)
 			{
-				var message = _db.Table<OfflineMessage>().FirstOrDefault(f=> f.JobId == jobId && f.UserId == userId && f.SerializedObject == serializedObject);
-				return message;
+				return _db.Table<OfflineMessage>().FirstOrDefault(f=> f.JobId == jobId && f.UserId == userId && f.SerializedObject == serializedObject);
 			}
 		}
 
@@ -1197,8 +1146,7 @@ namespace JobDispatch.Client.Core.Data
 		{
 			lock(_locker)
 			{
-				long id = _db.Update(offlineMessage);
-				return id;
+				return _db.Update(offlineMessage);
 			}
 		}
 		
@@ -1213,16 +1161,14 @@ namespace JobDispatch.Client.Core.Data
 
 		public static long InsertOfflineMessage (OfflineMessage offlineMessage)
 		{
-			long id = InsertItem(offlineMessage);
-			return id;
+			return InsertItem(offlineMessage);
 		}
 
 		public static long DeleteOfflineMessage (long offlineMessageId)
 		{
 			lock(_locker)
 			{
-				long deletedCount = _db.Execute ("delete from OfflineMessage where Id = ?1", offlineMessageId);
-				return deletedCount;
+				return _db.Execute ("delete from OfflineMessage where Id = ?1", offlineMessageId);
 			}
 		}
 
@@ -1246,8 +1192,7 @@ namespace JobDispatch.Client.Core.Data
 		public static Address GetAddress (long addressId, long userId)
 		{
 			lock (_locker) {
-				var address = _db.Table<Address> ().FirstOrDefault (f => (f.AddressId == addressId && f.UserId == userId));
-				return address;
+				return _db.Table<Address> ().FirstOrDefault (f => (f.AddressId == addressId && f.UserId == userId));
 			}
 		}
 
@@ -1255,30 +1200,26 @@ namespace JobDispatch.Client.Core.Data
 		{
 			lock(_locker)
 			{
-				long id = _db.Update(address);
-				return id;
+				return _db.Update(address);
 			}
 		}
 
 		public static long InsertAddress (Address address)
 		{
-			long id = InsertItem (address);
-			return id;
+			return InsertItem (address);
 		}
 
 		public static long DeleteAddresses (long userId)
 		{
 			lock (_locker) {
-				long deletedCount = _db.Execute ("delete from Address where UserId = ?1", userId);
-				return deletedCount;
+				return _db.Execute ("delete from Address where UserId = ?1", userId);
 			}
 		}
 
 		public static long DeleteAddress (long addressId)
 		{
 			lock (_locker) {
-				long deletedCount = _db.Execute ("delete from Address where AddressId = ?1", addressId);
-				return deletedCount;
+				return _db.Execute ("delete from Address where AddressId = ?1", addressId);
 			}
 		}
 
@@ -1296,22 +1237,19 @@ namespace JobDispatch.Client.Core.Data
 
 		public static long InsertMessagingImage (MessagingImagesCache messagingImagesCache)
 		{
-			long id = InsertItem (messagingImagesCache);
-			return id;
+			return InsertItem (messagingImagesCache);
 		}
 
 		public static long UpdateMessagingImage (MessagingImagesCache messagingImagesCache)
 		{
-			long id = UpdateItem (messagingImagesCache);
-			return id;
+			return UpdateItem (messagingImagesCache);
 		}
 
 		public static MessagingImagesCache GetMessagingImage (string key)
 		{
 			lock(_locker)
 			{
-				MessagingImagesCache messagingImagesCache = _db.Find<MessagingImagesCache>(m => m.Key == key);
-				return messagingImagesCache;
+				return _db.Find<MessagingImagesCache>(m => m.Key == key);
 			}
 		}
 
@@ -1319,8 +1257,7 @@ namespace JobDispatch.Client.Core.Data
 		{
 			lock(_locker)
 			{
-				var jobImages = _db.Table<MessagingImagesCache> ().Where (m => m.JobId == jobId).ToList ();
-				return jobImages;
+				return _db.Table<MessagingImagesCache> ().Where (m => m.JobId == jobId).ToList ();
 			}
 		}
 
@@ -1365,8 +1302,7 @@ namespace JobDispatch.Client.Core.Data
 		public static long UpdateMessagingImagesCache (MessagingImagesCache messagingImagesCache)
 		{
 			lock (_locker) {
-				long id = _db.Update (messagingImagesCache);
-				return id;
+				return _db.Update (messagingImagesCache);
 			}
 		}
 			
@@ -1377,31 +1313,27 @@ namespace JobDispatch.Client.Core.Data
 		public static NavigationState GetNavigationState (long userId)
 		{
             lock (_locker) {
-                var navigationState = _db.Table<NavigationState>().FirstOrDefault (f => f.UserId == userId);
-                return navigationState;
+                return _db.Table<NavigationState>().FirstOrDefault (f => f.UserId == userId);
             }
 		}
 
 		public static long UpdateNavigationState (NavigationState navigationState)
 		{
             lock (_locker) {
-                long id = _db.Update (navigationState);
-                return id;
+                return _db.Update (navigationState);
             }
 		}
 
 		public static long InsertNavigationState (NavigationState navigationState)
 		{
-			long id = InsertItem(navigationState);
-			return id;
+			return InsertItem(navigationState);
 		}
 
         public static long DeleteNavigationState(long userId)
         {
             lock(_locker)
             {
-                long deletedCount = _db.Execute("delete from NavigationState where UserId = ?1", userId);
-                return deletedCount;
+                return _db.Execute("delete from NavigationState where UserId = ?1", userId);
             }
         }
 

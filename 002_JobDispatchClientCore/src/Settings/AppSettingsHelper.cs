@@ -32,8 +32,7 @@ namespace JobDispatch.Client.Core.Settings
                     {
                         // Only properties without JsonIgnore are read from the file; all others
                         // come back null.
-                        T settings = JsonConvert.DeserializeObject<T>(data);
-                        return settings;
+                        return JsonConvert.DeserializeObject<T>(data);
                     }
                 }
                 else

@@ -161,18 +161,14 @@ namespace JobDispatch.Client.Core.Utils
         {
             double wgs84 = ToWgs84(cyradexLongitude);
 
-            double retVal = ToEpsg900913Longitude(wgs84);
-
-            return retVal;
+            return ToEpsg900913Longitude(wgs84);
         }
 
         public static Double ToEpsg900913Latitude(Int32 cyradexLatitude)
         {
             double wgs84 = ToWgs84(cyradexLatitude);
 
-            double retVal = ToEpsg900913Latitude(wgs84);
-
-            return retVal;
+            return ToEpsg900913Latitude(wgs84);
         }
 
         #endregion
@@ -182,18 +178,14 @@ namespace JobDispatch.Client.Core.Utils
         public static Double ToEpsg900913Longitude(Double longitudeWgs84)
         {
             // The mapping is linear, so 90° gives 10018754.17.
-            double retVal = longitudeWgs84 * TomTomMultiplier / 180;
-
-            return retVal;
+            return longitudeWgs84 * TomTomMultiplier / 180;
         }
 
         public static Double ToEpsg900913Latitude(Double latitudeWgs84)
         {
             // This is the spherical Mercator y. 0° gives 0, and the magnitude grows steeply toward
             // ±90°.
-            double retVal = Math.Log(Math.Tan((90 + latitudeWgs84) * Math.PI / 360)) / Math.PI * TomTomMultiplier;
-
-            return retVal;
+            return Math.Log(Math.Tan((90 + latitudeWgs84) * Math.PI / 360)) / Math.PI * TomTomMultiplier;
         }
 
         #endregion
@@ -209,9 +201,7 @@ namespace JobDispatch.Client.Core.Utils
         {
             double wgs84 = ToWgs84Longitude(tomtomLongitude);
 
-            int retVal = ToCyradex(wgs84);
-
-            return retVal;
+            return ToCyradex(wgs84);
         }
 
         /// <summary>
@@ -223,24 +213,18 @@ namespace JobDispatch.Client.Core.Utils
         {
             double wgs84 = ToWgs84Latitude(tomtomLatitude);
 
-            int retVal = ToCyradex(wgs84);
-
-            return retVal;
+            return ToCyradex(wgs84);
         }
 
         public static Double ToWgs84Longitude(Double tomtomLongitude)
         {
-            double retVal = 180 * tomtomLongitude / TomTomMultiplier;
-
-            return retVal;
+            return 180 * tomtomLongitude / TomTomMultiplier;
         }
 
         public static Double ToWgs84Latitude(Double tomtomLatitude)
         {
             // This inverts ToEpsg900913Latitude. Any finite input maps into (-90, 90).
-            double retVal = 180 / Math.PI * (Math.Atan(Math.Exp(tomtomLatitude / TomTomMultiplier * Math.PI)) * 2 - Math.PI / 2);
-
-            return retVal;
+            return 180 / Math.PI * (Math.Atan(Math.Exp(tomtomLatitude / TomTomMultiplier * Math.PI)) * 2 - Math.PI / 2);
         }
 
         #endregion

@@ -28,8 +28,8 @@ namespace JobDispatch.Client.Core.Utils
             {
                 // Stored coordinates are Cyradex integers (degrees × 100000), while Geocoder expects
                 // WGS84 degrees, so 1715000 becomes 17.15.
-                var longitudeWgs84 = (double)CyradexProjection.ToWgs84(longitude);
-                var latitudeWgs84 = (double)CyradexProjection.ToWgs84(latitude);
+                var longitudeWgs84 = CyradexProjection.ToWgs84(longitude);
+                var latitudeWgs84 = CyradexProjection.ToWgs84(latitude);
 
                 var geocoder = new Geocoder(context);
                 // Geocoder takes latitude first, the reverse of this method's own parameter order.

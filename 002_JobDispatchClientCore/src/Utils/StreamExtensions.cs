@@ -66,8 +66,7 @@ namespace JobDispatch.Client.Core.Utils
             var length = stream.ReadUInt16();
             var buffer = new byte[length];
             stream.Read(buffer, 0, length);
-            var result = Encoding.Unicode.GetString(buffer);
-            return result;
+            return Encoding.Unicode.GetString(buffer);
         }
 
         #endregion

@@ -109,8 +109,7 @@ namespace JobDispatch.Client.Core.Business.Model
 
 		public override int GetHashCode()
 		{
-			var hashCode = Id.GetHashCode();
-			return hashCode;
+			return Id.GetHashCode();
 		}
 
 		public override string ToString()
