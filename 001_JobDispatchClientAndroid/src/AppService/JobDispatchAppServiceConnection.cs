@@ -23,8 +23,7 @@ namespace JobDispatch.Client.Android.AppService
         {
             if (service is JobDispatchAppServiceBinder)
             {
-                var jobDispatchAppServiceBinder = (JobDispatchAppServiceBinder)service;
-                Binder = jobDispatchAppServiceBinder;
+                Binder = (JobDispatchAppServiceBinder)service;
                 _activity.IsBounded = true;
                 _activity.OnActivityBind();
             }

@@ -485,8 +485,7 @@ namespace JobDispatch.Client.Android.Base
             int day = cal.Get(Java.Util.CalendarField.Date);
             int hour = cal.Get(Java.Util.CalendarField.HourOfDay);
             int min = cal.Get(Java.Util.CalendarField.Minute);
-            var date = new DateTime(year, month, day, hour, min, 00);
-            return date;
+            return new DateTime(year, month, day, hour, min, 00);
         }
 
         private void RefreshTemplateSpinner()
@@ -621,8 +620,7 @@ namespace JobDispatch.Client.Android.Base
             // its own buttons.
             Cancelable = false;
             // The last argument shows the picker in 24-hour mode.
-            var dialog = new TimePickerDialog(Activity, this, hour, minute, true);
-            return dialog;
+            return new TimePickerDialog(Activity, this, hour, minute, true);
         }
 
         public void OnTimeSet(TimePicker view, int hourOfDay, int minute)
@@ -649,8 +647,7 @@ namespace JobDispatch.Client.Android.Base
             int month = cal.Get(Java.Util.CalendarField.Month);
             int day = cal.Get(Java.Util.CalendarField.Date);
             Cancelable = false;
-            var dialog = new DatePickerDialog(Activity, this, year, month, day);
-            return dialog;
+            return new DatePickerDialog(Activity, this, year, month, day);
         }
 
         public void OnDateSet(DatePicker view, int year, int monthOfYear, int dayOfMonth)

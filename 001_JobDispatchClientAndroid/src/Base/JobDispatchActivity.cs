@@ -742,8 +742,7 @@ namespace JobDispatch.Client.Android.Base
 
         protected virtual void MenuSettings()
         {
-            var preferencesActivity = new Intent(this, typeof (PreferencesActivity));
-            StartActivity(preferencesActivity);
+            StartActivity(new Intent(this, typeof (PreferencesActivity)));
         }
 
         protected virtual void MenuAddComment() 
@@ -758,14 +757,12 @@ namespace JobDispatch.Client.Android.Base
 
         protected virtual void MenuBarcodes()
         {
-            var barcodesActivity = new Intent(this, typeof(BarcodeSearchListActivity));
-            StartActivity(barcodesActivity);
+            StartActivity(new Intent(this, typeof(BarcodeSearchListActivity)));
         }
 
         protected virtual void MenuCreateJob()
         {
-            var createJobActivity = new Intent(this, typeof(CreateJobActivity));
-            StartActivity(createJobActivity);
+            StartActivity(new Intent(this, typeof(CreateJobActivity)));
         }
 
         protected virtual void MenuUserStatus()
@@ -774,14 +771,12 @@ namespace JobDispatch.Client.Android.Base
 
         protected virtual void MenuRoutes()
         {
-            var routeListActivity = new Intent(this, typeof(JobDispatch.Client.Android.GuidedRouteList.GuidedRouteListActivity));
-            StartActivity(routeListActivity);
+            StartActivity(new Intent(this, typeof(JobDispatch.Client.Android.GuidedRouteList.GuidedRouteListActivity)));
         }
 
         protected virtual void MenuAddresses()
         {
-            var addressListActivity = new Intent(this, typeof(AddressListActivity));
-            StartActivity(addressListActivity);
+            StartActivity(new Intent(this, typeof(AddressListActivity)));
         }
                 
         /// <summary>
@@ -1103,8 +1098,7 @@ namespace JobDispatch.Client.Android.Base
 
                 try
                 {
-                    string savedLocation = JsonConvert.SerializeObject(location);
-                    Configuration.Instance.LastPosition = savedLocation;
+                    Configuration.Instance.LastPosition = JsonConvert.SerializeObject(location);
                 }
                 catch (Exception)
                 {

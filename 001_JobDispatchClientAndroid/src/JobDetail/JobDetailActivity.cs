@@ -417,8 +417,7 @@ namespace JobDispatch.Client.Android.JobDetail
                     // shown.
                     if (isOnline)
                     {
-                        Guid guidAcceptViewReqNum = Guid.NewGuid();
-                        String stringAcceptViewReqNum = guidAcceptViewReqNum.ToString();
+                        String stringAcceptViewReqNum = Guid.NewGuid().ToString();
                         _jobService.AcceptJob(_theJob.JobId, UserId,
                             LastPosition, stringAcceptViewReqNum, 0, null);
                         _theJob.JobStatusId = (int) JobStatusEnum.Assigned;

@@ -97,8 +97,7 @@ namespace JobDispatch.Client.Android.Welcome
         /// </summary>
         public static Fragment NewInstance(int pageNumber)
         {
-            var fragment = new WelcomeFragment { _mPageNumber = pageNumber };
-            return fragment;
+            return new WelcomeFragment { _mPageNumber = pageNumber };
         }
 
         public override void OnCreate(Bundle savedInstanceState)

@@ -77,8 +77,7 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
             var telephonyManager = (TelephonyManager)_context.GetSystemService(Context.TelephonyService);
             // A missing telephony service yields an empty string, so the chain moves on to the
             // next source instead of failing.
-            var deviceId = telephonyManager?.DeviceId ?? string.Empty;
-            return deviceId;
+            return telephonyManager?.DeviceId ?? string.Empty;
         }
 
         //<uses-permission android:name="android.permission.CHANGE_WIFI_STATE" />
@@ -131,8 +130,7 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
         {
             // A null from the settings provider becomes an empty string so the caller's empty
             // check covers it.
-            var androidId = Settings.Secure.GetString(this._context.ContentResolver, Settings.Secure.AndroidId) ?? string.Empty;
-            return androidId;
+            return Settings.Secure.GetString(this._context.ContentResolver, Settings.Secure.AndroidId) ?? string.Empty;
         }
 
         /// <summary>
