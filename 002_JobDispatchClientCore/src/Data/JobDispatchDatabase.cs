@@ -736,12 +736,12 @@ namespace JobDispatch.Client.Core.Data
 		}
 
 		/// <summary>
-		/// Reports whether the user has any queued container whose SerializedType equals 7403.
+		/// Reports whether the user has any queued container whose SerializedType equals MessageGetJobs.
 		/// </summary>
 		public static bool ExistGetJobsSerializedContainer (long userId)
 		{
 			lock (_locker) {
-				var container = _db.Find<Business.Model.SerializedContainer> (x => x.UserId == userId && (int)x.SerializedType == 7403);
+				var container = _db.Find<Business.Model.SerializedContainer> (x => x.UserId == userId && (int)x.SerializedType == (int)Server.Messaging.Messages.MessageType.MessageGetJobs);
 				return container != null;
 			}
 		}
@@ -1263,8 +1263,8 @@ namespace JobDispatch.Client.Core.Data
 
 		public static bool MissingMessagingImage (string key)
 		{
-			// Counts cached images with this key whose State equals 2.
-			int downloadedCount = CountTable<MessagingImagesCache>(i => i.Key == key && (int)i.State == 2);
+			// Counts cached images with this key whose State equals DownloadState.Downloaded.
+			int downloadedCount = CountTable<MessagingImagesCache>(i => i.Key == key && (int)i.State == (int)Business.Shared.DownloadState.Downloaded);
 			return downloadedCount > 0;
 		}
 

@@ -17,7 +17,7 @@ namespace JobDispatch.Client.Core.Business.Model
 		public const int DEFAULT_POSITION_ACCURACY = 0;
 		public const int DEFAULT_FILTER_SELECTION = 0;
 		public const int DEFAULT_SESSION_ID = 0;
-		public const int DEFAULT_USER_STATUS = 1;
+		public const int DEFAULT_USER_STATUS = Rms.Models.Enums.UserStatusEnum.Online;
 
 		/// <summary>
 		/// SQLite-net builds rows read back from the table through this constructor. Nothing is
