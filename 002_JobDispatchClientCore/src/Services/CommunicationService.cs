@@ -20,10 +20,11 @@ using Barcode = JobDispatch.Client.Core.Business.Model.Barcode;
 namespace JobDispatch.Client.Core.Services
 {
 	/// <summary>
-	/// The link to the dispatch server over WebSocket (the protocol is described in 003's
-	/// SessionMessages.cs). It logs in with the stored credentials, sends the queued containers in
-	/// priority order and removes each once the server acknowledges it, and stores what the server
-	/// sends through the core services before raising the matching event.
+	/// The link to the dispatch server over WebSocket (the protocol is described in
+	/// SessionMessages.cs of Server.Messaging.Messages). It logs in with the stored credentials,
+	/// sends the queued containers in priority order and removes each once the server
+	/// acknowledges it, and stores what the server sends through the core services before raising
+	/// the matching event.
 	/// </summary>
 	public class CommunicationService : ICommunicationService
 	{
