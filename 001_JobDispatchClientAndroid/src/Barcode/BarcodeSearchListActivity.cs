@@ -10,6 +10,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Microsoft.Practices.Unity;
+using Rms.Models.Enums;
 
 namespace JobDispatch.Client.Android.Barcode
 {
@@ -186,9 +187,9 @@ namespace JobDispatch.Client.Android.Barcode
 
                             // The "another" option is offered only for job status 3 or 4, a task
                             // status other than 5, and a task that does not collect barcodes.
-                            if (barcodeSearchResult.JobStatusId == 3 || barcodeSearchResult.JobStatusId == 4)
+                            if (barcodeSearchResult.JobStatusId == (int)JobStatusEnum.Assigned || barcodeSearchResult.JobStatusId == (int)JobStatusEnum.InProgress)
                             {
-                                if (barcodeSearchResult.TaskStatusId != 5 && !barcodeSearchResult.CollectBarCodes)
+                                if (barcodeSearchResult.TaskStatusId != (int)JobStatusEnum.Done && !barcodeSearchResult.CollectBarCodes)
                                 {
                                     _assignSelectorDialogItemAnother.Visibility = ViewStates.Visible;
                                     _assignSelectorDialogSeparator.Visibility = ViewStates.Visible;
@@ -324,7 +325,7 @@ namespace JobDispatch.Client.Android.Barcode
                 barcodeSearchElementText.Text = barcodeSearchResult.TaskName;
                 var icon = view.FindViewById<ImageView>(Resource.Id.JobDetailsBarcodeStatusIcon);
                 // A task status of 5 shows the green icon; every other status shows red.
-                icon.SetImageResource((barcodeSearchResult.TaskStatusId == 5) ? Resource.Drawable.BarCodePicturesBtnGreenActive : Resource.Drawable.BarCodePicturesBtnRed);
+                icon.SetImageResource((barcodeSearchResult.TaskStatusId == (int)JobStatusEnum.Done) ? Resource.Drawable.BarCodePicturesBtnGreenActive : Resource.Drawable.BarCodePicturesBtnRed);
             }
 
             return view;

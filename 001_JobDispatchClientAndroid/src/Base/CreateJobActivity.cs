@@ -93,7 +93,7 @@ namespace JobDispatch.Client.Android.Base
 
         protected override void OnCreate(Bundle bundle)
         {
-            MenuItemsMask = 4;
+            MenuItemsMask = (uint)MenuItemEnum.Settings;
             _jobService = App.Container.Resolve<IJobService>();
             _jobTemplateService = App.Container.Resolve<IJobTemplateService>();
 
@@ -433,7 +433,7 @@ namespace JobDispatch.Client.Android.Base
                         // keys with the job stored just before it.
                         if (_jobService.InsertOrUpdateJob(new Job(taskOfflineId, userId, offlineId, 0, _jobNameEditText.Text, _jobDescriptionEditText.Text, _contactNameEditText.Text, _contactPhoneEditText.Text, _jobAddressEditText.Text, latitude, longitude, RawJobState.Created, (int)SubJobState.WaitingForAssignment, _startDate.ToUniversalTime(), _endDate == null ? (DateTime?)null : ((DateTime)_endDate).ToUniversalTime(), DateTime.UtcNow.ToUniversalTime(), false, false, false, false, false, -1L, taskGuid, -1L, null)).Status)
                         {
-                            _jobService.CreateJob(offlineId, _jobNameEditText.Text, _jobAddressEditText.Text, 3, userId, _startDate.ToUniversalTime(), _endDate == null ? (DateTime?)null : ((DateTime)_endDate).ToUniversalTime(), DateTime.UtcNow.ToUniversalTime(), _jobDescriptionEditText.Text, _contactPhoneEditText.Text, _contactNameEditText.Text, -1L, jobGuid, -1L, null);    
+                            _jobService.CreateJob(offlineId, _jobNameEditText.Text, _jobAddressEditText.Text, (int)Rms.Models.Enums.JobStatusEnum.Assigned, userId, _startDate.ToUniversalTime(), _endDate == null ? (DateTime?)null : ((DateTime)_endDate).ToUniversalTime(), DateTime.UtcNow.ToUniversalTime(), _jobDescriptionEditText.Text, _contactPhoneEditText.Text, _contactNameEditText.Text, -1L, jobGuid, -1L, null);    
                         }
                     }
                 }

@@ -969,7 +969,7 @@ namespace JobDispatch.Client.Android.Base
             // API level 19 added ACTION_OPEN_DOCUMENT. Older devices fall back to
             // ACTION_GET_CONTENT. Both ask for any image type, and the file type is checked again
             // on return.
-            if ((int)Build.VERSION.SdkInt < 19)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Kitkat)
             {
                 // We are on an older system
                 Intent intent = new Intent(Intent.ActionGetContent);

@@ -76,7 +76,7 @@ namespace JobDispatch.Client.Android.JobDetail
         protected override void OnCreate(Bundle bundle)
         {
             // The mask is set before base.OnCreate so it is already in place while the base runs.
-            MenuItemsMask = 4;
+            MenuItemsMask = (uint)MenuItemEnum.Settings;
 
             base.OnCreate(bundle);
 

@@ -51,12 +51,7 @@ namespace JobDispatch.Client.Android.JobMessageList {
 		{
 			// Bits 2 and 3 are set, so the mask equals 12; the base activity reads it to decide
 			// which menu items to show.
-			MenuItemsMask = ( 0 << 0 )
-										+ ( 0 << 1 )
-										+ ( 1 << 2 )
-										+ ( 1 << 3 )
-										+ ( 0 << 4 )
-										+ ( 0 << 5 );
+			MenuItemsMask = (uint)(MenuItemEnum.Settings | MenuItemEnum.SendMessage);
 
 			base.OnCreate (bundle);
 
@@ -330,7 +325,7 @@ namespace JobDispatch.Client.Android.JobMessageList {
 				var tasks = _jobService.GetJobTasks (_jobId, Configuration.Instance.LastLoginId);
 				// When JobDone succeeds and the job has exactly one task whose status is
 				// not 5, that task is also marked done with a plain message entry.
-				if (tasks != null && tasks.Count==1 && tasks.First().JobStatusId != 5 )
+				if (tasks != null && tasks.Count==1 && tasks.First().JobStatusId != (int)Rms.Models.Enums.JobStatusEnum.Done )
 				{
 					_jobService.JobDone(tasks.First().JobId, Configuration.Instance.LastLoginId, LastPosition, Guid.NewGuid().ToString(), Rms.Models.Enums.AttachmentTypeEnum.Message, string.Empty);
 				}

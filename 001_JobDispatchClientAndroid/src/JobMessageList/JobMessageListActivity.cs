@@ -49,7 +49,7 @@ namespace JobDispatch.Client.Android.JobMessageList
 
 		protected override void OnCreate (Bundle bundle)
 		{
-			MenuItemsMask = 0x04;
+			MenuItemsMask = (uint)MenuItemEnum.Settings;
 			base.OnCreate (bundle);
 
 			SetContentView (Resource.Layout.JobMessageList);

@@ -32,7 +32,7 @@ namespace JobDispatch.Client.Android.JobMessageList
 
         protected override void OnCreate(Bundle bundle)
         {
-            MenuItemsMask = 0;
+            MenuItemsMask = (uint)MenuItemEnum.None;
 
             base.OnCreate(bundle);
             SetContentView(Resource.Layout.ShowAttachmentActivity);

@@ -18,8 +18,8 @@ namespace JobDispatch.Client.Android.JobMessageList
 
         protected override void OnCreate(Bundle bundle)
         {
-            // Unlike ShowAttachmentActivity, which passes 0, this screen passes 4.
-            MenuItemsMask = 4;
+            // Unlike ShowAttachmentActivity, which allows no menu items, this one allows Settings.
+            MenuItemsMask = (uint)MenuItemEnum.Settings;
 
             base.OnCreate(bundle);
             SetContentView(Resource.Layout.SignatureAttachmentActivity);

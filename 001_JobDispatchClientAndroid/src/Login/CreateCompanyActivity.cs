@@ -39,7 +39,7 @@ namespace JobDispatch.Client.Android.Login
 
         protected override void OnCreate(Bundle bundle)
         {
-            MenuItemsMask = 0;
+            MenuItemsMask = (uint)MenuItemEnum.None;
             base.OnCreate(bundle);
             Title = Resources.GetString(Resource.String.CreateCompanyLayout_Title);
             SetContentView(Resource.Layout.CreateCompanyLayout);

@@ -46,7 +46,7 @@ namespace JobDispatch.Client.Android.Login
 
 		protected override void OnCreate(Bundle bundle)
 		{
-			MenuItemsMask = 0;
+			MenuItemsMask = (uint)MenuItemEnum.None;
 			base.OnCreate(bundle);
 			Title = AppSettings.ApplicationName;
 			SetContentView(Resource.Layout.LoginUserLayout);

@@ -30,9 +30,8 @@ namespace JobDispatch.Client.Android.MissedSegmentList
         {
             base.OnCreate(bundle);
 
-            // Sets which menu items this screen shows; the meaning of 4 comes from
-            // JobDispatchActivity.
-            MenuItemsMask = 4;
+            // Sets which menu items this screen shows: only Settings.
+            MenuItemsMask = (uint)MenuItemEnum.Settings;
 
             SetContentView(Resource.Layout.MissedSegmentList);
 

@@ -235,7 +235,7 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
             var model = new ImageInfoModel();
             // Below API 19 the managed query asks for the media name and size columns; newer
             // versions read OpenableColumns.
-            if ((int)Build.VERSION.SdkInt < 19)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Kitkat)
             {
                 string[] projection = { MediaStore.MediaColumns.DisplayName, MediaStore.MediaColumns.Size };
                 ICursor metaCursor = activity.ManagedQuery(uri, projection, null, null, null);

@@ -7,6 +7,7 @@ using JobDispatch.Client.Core.Settings;
 using JobDispatch.Client.Core.Business.Model;
 using JobDispatch.Client.Core.Utils;
 using Microsoft.Practices.Unity;
+using Rms.Models.Enums;
 
 
 namespace JobDispatch.Client.Android.Infrastructure.Services
@@ -58,7 +59,7 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
                         if (jobTask.JobId == task.JobId)
                             break;
 
-                        if (!jobTask.Deleted && jobTask.JobStatusId != 5)
+                        if (!jobTask.Deleted && jobTask.JobStatusId != (int)JobStatusEnum.Done)
                         {
                             result.Add(_context.Resources.GetString(Resource.String.ValidationTasksOutOfOrder));
                             break;
@@ -159,7 +160,7 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
                         if (jobTask.JobId == task.JobId)
                             break;
 
-                        if (!jobTask.Deleted && jobTask.JobStatusId != 5)
+                        if (!jobTask.Deleted && jobTask.JobStatusId != (int)JobStatusEnum.Done)
                         {
                             result.Add(_context.Resources.GetString(Resource.String.ValidationTasksOutOfOrder));
                             break;
