@@ -328,7 +328,7 @@ namespace JobDispatch.Client.Android.Base
         }
         #endregion
 
-        #region IJobDispatchBoundedActivity Members
+        #region Change notifications
         public virtual void OnModifiedJobs()
         {
             Log.InfoFormat("OnModifiedJobs() method called on activity: '{0}'", LocalClassName);
@@ -378,7 +378,7 @@ namespace JobDispatch.Client.Android.Base
         }
         #endregion
 
-        #region IJobDispatchActivity Members        
+        #region Service binding        
         public virtual void OnModifiedOfflineJob(long offlineJobId, long serverJobId)
         {
             Log.InfoFormat("OnModifiedOfflineJob() method called on activity: '{0}'", LocalClassName);

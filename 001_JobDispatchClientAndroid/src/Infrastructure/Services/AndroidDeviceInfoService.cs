@@ -25,7 +25,7 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
             _context = context;
         }
         
-        #region IDeviceInfoService methods
+        #region IAndroidDeviceInfoService methods
 
         /// <summary>
         /// Order matters: the telephony id is preferred, and each later source is tried only when

@@ -34,7 +34,7 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
 
         private MemoryCacheService()
         {
-            // The sketch LruCache counts entries, not bytes, unless sizeOf is overridden; here it
+            // The support LruCache counts entries, not bytes, unless sizeOf is overridden; here it
             // is overridden to report each bitmap's size in kB, so this number acts as a maximum
             // in kB. For a 256 MB heap it is 65536.
             var cacheSize = MaxMemory / DivisorAvailableMemory;
