@@ -165,31 +165,7 @@ namespace JobDispatch.Client.Android.AppService
             }
 
             // Unhook and disconnect the earlier communication service before replacing it
-            if (_communicationService != null)
-            {
-                try
-                {
-                    _communicationService.OnConnect -= OnConnect;
-                    _communicationService.OnUnauthorized -= OnUnauthorized;
-                    _communicationService.OnJobs -= OnJobs;
-                    _communicationService.OnJobTemplate -= OnJobTemplate;
-                    _communicationService.OnJobsSyncDone -= OnJobsSyncDone;
-                    _communicationService.OnMessages -= OnMessages;
-                    _communicationService.OnDisconnect -= OnDisconnect;
-                    _communicationService.OnBarcode -= OnBarcode;
-                    _communicationService.OnProfile -= OnProfile;
-                    _communicationService.OnCustomFields -= OnCustomField;
-                    _communicationService.OnGuidedRoute -= OnGuidedRoute;
-                    _communicationService.OnError -= OnWebSocketError;
-                    _communicationService.OnOfflineJob -= OnOfflineJob;
-                    _communicationService.OnAddress -= OnAddress;
-                    _communicationService.Disconnect();
-                }
-                catch (Exception ex)
-                {
-                    Log.Error("Disconnecting from the communication service failed.", ex);
-                }
-            }
+            DisconnectCommunicationService();
 
             // Create the instance of the communication service
             _communicationService = new CommunicationService();
@@ -486,6 +462,39 @@ namespace JobDispatch.Client.Android.AppService
             StopServiceInBackground();
         }
 
+        private void DisconnectCommunicationService()
+        {
+            // Disconnect fromm the WebSocket
+            if (_communicationService != null)
+            {
+                try
+                {
+                    // Unsubscribe handlers
+                    _communicationService.OnConnect -= OnConnect;
+                    _communicationService.OnUnauthorized -= OnUnauthorized;
+                    _communicationService.OnJobs -= OnJobs;
+                    _communicationService.OnJobTemplate -= OnJobTemplate;
+                    _communicationService.OnJobsSyncDone -= OnJobsSyncDone;
+                    _communicationService.OnMessages -= OnMessages;
+                    _communicationService.OnDisconnect -= OnDisconnect;
+                    _communicationService.OnBarcode -= OnBarcode;
+                    _communicationService.OnProfile -= OnProfile;
+                    _communicationService.OnCustomFields -= OnCustomField;
+                    _communicationService.OnGuidedRoute -= OnGuidedRoute;
+                    _communicationService.OnError -= OnWebSocketError;
+                    _communicationService.OnOfflineJob -= OnOfflineJob;
+                    _communicationService.OnAddress -= OnAddress;
+
+                    Log.Info("Disconnecting communication service...");
+                    _communicationService.Disconnect();
+                }
+                catch (Exception ex)
+                {
+                    Log.Error("Disconnecting from the communication service failed.", ex);
+                }
+            }
+        }
+
         // The steps run in this order: release the wake lock, stop the receivers and the alarm,
         // stop the position thread, exit navigation and location, clear alerts, then unhook and
         // disconnect the server link. Each step that can throw is wrapped, so a failure there does
@@ -565,35 +574,7 @@ namespace JobDispatch.Client.Android.AppService
                 // Navigation is exited and alerts cleared before the server link is closed.
                 ClearNotifications();
 
-                // Disconnect fromm the WebSocket
-                if (_communicationService != null)
-                {
-                    try
-                    {
-                        // Unsubscribe handlers
-                        _communicationService.OnConnect -= OnConnect;
-                        _communicationService.OnUnauthorized -= OnUnauthorized;
-                        _communicationService.OnJobs -= OnJobs;
-                        _communicationService.OnJobTemplate -= OnJobTemplate;
-                        _communicationService.OnJobsSyncDone -= OnJobsSyncDone;
-                        _communicationService.OnMessages -= OnMessages;
-                        _communicationService.OnDisconnect -= OnDisconnect;
-                        _communicationService.OnBarcode -= OnBarcode;
-                        _communicationService.OnProfile -= OnProfile;
-                        _communicationService.OnCustomFields -= OnCustomField;
-                        _communicationService.OnGuidedRoute -= OnGuidedRoute;
-                        _communicationService.OnError -= OnWebSocketError;
-                        _communicationService.OnOfflineJob -= OnOfflineJob;
-                        _communicationService.OnAddress -= OnAddress;
-
-                        Log.Info("Disconnecting communication service...");
-                        _communicationService.Disconnect();
-                    }
-                    catch (Exception ex)
-                    {
-                        Log.Error("Disconnecting from the communication service failed.", ex);
-                    }
-                }
+                DisconnectCommunicationService();
 
                 Log.Info("Stopping Android service...");
                 StopSelf();
