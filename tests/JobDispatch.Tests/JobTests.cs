@@ -42,6 +42,12 @@ namespace JobDispatch.Tests
                 device.WaitForScreen("] Evening run (deleted) |");
                 device.Send("notification " + Notification(device, "Deleted jobs: Jobs have been deleted. (1)"));
                 device.WaitForScreen(JobList);
+
+                // A swiped-away alert starts its count again.
+                device.Server.Dispatcher.Execute("deletejob " + JobId(device, "Return empties"));
+                device.Send("notification " + Notification(device, "Deleted jobs: Jobs have been deleted. (1)") + " dismiss");
+                device.Server.Dispatcher.Execute("deletejob " + JobId(device, "Airport transfer"));
+                Notification(device, "Deleted jobs: Jobs have been deleted. (1)");
             }
         }
 

@@ -925,15 +925,15 @@ namespace JobDispatch.Client.Android.AppService
         private void ClearNotifications()
         {
             // CancelAll also removes the ongoing status notification until
-            // DoNotificationAboutService posts it again. The pending collections are replaced with
-            // new, empty ones.
+            // DoNotificationAboutService posts it again. The pending collections are emptied in
+            // place, since NotificationDeleteReceiver holds them too.
             var notificationManager = (NotificationManager)this.GetSystemService(NotificationService);
             notificationManager.CancelAll();
 
             _pendingDeletedNotifications = 0;
-            _pendingNewNotifications = new HashSet<long>();
-            _pendingUpdateNotifications = new Dictionary<int, int>();
-            _pendingMessagesNotifications = new Dictionary<int, int>();
+            _pendingNewNotifications.Clear();
+            _pendingUpdateNotifications.Clear();
+            _pendingMessagesNotifications.Clear();
         }
 
         #region Create notifications

@@ -3,6 +3,7 @@ using Android.Content;
 
 namespace JobDispatch.Client.Android.Infrastructure.Receivers
 {
+    using JobDispatch.Client.Android.AppService;
     using JobDispatch.Client.Android.Infrastructure.Constants;
 
     /// <summary>
@@ -13,8 +14,8 @@ namespace JobDispatch.Client.Android.Infrastructure.Receivers
     public sealed class NotificationDeleteReceiver : BroadcastReceiver
     {
         /// <summary>
-        /// This is an int copied from the caller, so resetting it here changes only this receiver's
-        /// own copy.
+        /// This is an int copied from the caller, so the deleted count is reset through the service
+        /// that registered this receiver instead.
         /// </summary>
         private int _pendingDeletedNotifications = 0;
         /// <summary>
@@ -52,7 +53,7 @@ namespace JobDispatch.Client.Android.Infrastructure.Receivers
                 //clear all deleted jobs
                 else if (intent.Extras.ContainsKey(Constants.JOB_DISPATCH_NOTIFICATION_DELETE_BROADCAST_DELETED))
                 {
-                    _pendingDeletedNotifications = 0;
+                    ((JobDispatchAppService)context).ClearDeletedNotifications();
                 }
                 else if (intent.Extras.ContainsKey(Constants.JOB_DISPATCH_NOTIFICATION_DELETE_BROADCAST_UPDATED))
                 {
