@@ -93,6 +93,7 @@ namespace JobDispatch.Tests
             using (var device = DeviceSession.SignedIn())
             {
                 OpenCreateJob(device);
+                device.Send("network off");
                 device.Send("tap CreateJobLayout_CreateJobButton");
                 Shows(device.Send("screen"), "ErrorTextView TextView \"Please enter the job name.\"");
 
@@ -109,7 +110,12 @@ namespace JobDispatch.Tests
 
                 device.WaitForScreen("toast: The job has been created.");
                 device.WaitForScreen("Yard sweep  | Start | 01.07.2030 - 08:15 | End | 02.07.2030 - 17:45");
+                // Made offline, the job stays on its screen when the server's id replaces the offline one.
+                device.OpenJob("Yard sweep");
+                device.Send("network on");
                 device.WaitForServer("job created by driver1@example.com: ");
+                Thread.Sleep(1000);
+                Assert.Contains("title: Yard sweep", device.Send("screen"));
                 lock (device.Server.Lock)
                 {
                     var job = device.Server.Data.Jobs.First(j => j.Name == "Yard sweep" && j.ParentId == null);

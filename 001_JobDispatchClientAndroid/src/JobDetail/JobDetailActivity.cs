@@ -191,9 +191,10 @@ namespace JobDispatch.Client.Android.JobDetail
         public override void OnModifiedOfflineJob(long offlineJobId, long serverJobId)
         {
             // Swap in the server copy only when the job shown is the offline one that was
-            // replaced.
+            // replaced. _jobId follows the server id, since RefreshActivity reloads by it.
             if (_theJob != null && _theJob.JobId == offlineJobId)
             {
+                _jobId = serverJobId;
                 _theJob = _jobService.GetJob(serverJobId, UserId);
                 RefreshActivity();
             }
