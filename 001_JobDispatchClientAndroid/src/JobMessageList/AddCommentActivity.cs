@@ -62,10 +62,10 @@ namespace JobDispatch.Client.Android.JobMessageList {
 			_jobService = App.Container.Resolve<IJobService> ();
 
 			_user = ClientUserService.GetUser (Configuration.Instance.LastLoginName);
-			// Without a user the rest of the setup is skipped, so the fields used by the handlers
-			// below stay null.
+			// Without a user the screen is closed and the rest of the setup is skipped.
 			if (_user == null) {
 				Log.Error ("Unknown user. Activity was closed.");
+				Finish ();
 				return;
 			}
 

@@ -65,10 +65,11 @@ namespace JobDispatch.Client.Android.JobMessageList
 			_messageService = App.Container.Resolve<IJobMessageService> ();
 			UserId = Core.Configuration.Instance.LastLoginId;
 			_user = ClientUserService.GetUser (UserId);
-			// With no user the rest of setup is skipped, so the timer and views stay null and
-			// later lifecycle calls that use them will fail.
+			// With no user the screen is closed and the rest of setup is skipped, so the timer
+			// stays null until OnDestroy.
 			if (_user == null) {
 				Log.Error ("Unknown user. Activity was closed.");
+				Finish ();
 				return;
 			}
 
@@ -160,7 +161,7 @@ namespace JobDispatch.Client.Android.JobMessageList
 
 		protected override void OnDestroy ()
 		{
-			_listRefresh.Dispose ();
+			_listRefresh?.Dispose ();
 			base.OnDestroy ();
 		}
 
