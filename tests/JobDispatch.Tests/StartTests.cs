@@ -1,3 +1,4 @@
+using System.IO;
 using System.Text.RegularExpressions;
 using JobDispatch.Tests.Harness;
 using Xunit;
@@ -45,6 +46,13 @@ namespace JobDispatch.Tests
 
                 device.Send("launch");
                 device.WaitForScreen("activity: drametec.activity.loginuseractivity");
+
+                // A start without settings writes the defaults, named after the app.
+                var settings = Path.Combine(device.Sdcard, "FleetWork", "settings.json");
+                File.Delete(settings);
+                device.Restart();
+                device.WaitForScreen("activity: drametec.activity.loginuseractivity");
+                Assert.Contains("\"SmtpFromDisplayName\":\"Cyradex FleetWork App\"", File.ReadAllText(settings));
             }
         }
 

@@ -166,10 +166,6 @@ namespace JobDispatch.Client.Core.Settings
 
         private void Init()
         {
-            // Runs before ApplicationName and DataFolder are set on first construction, so values
-            // built from them here start from null, e.g. NavigationFolderMissedsegment becomes
-            // "/Res/OFGmissed" and SmtpFromDisplayName " App".
-            SetDefaultReleaseSettings();
             // Any type other than Municipal gets the FleetWork name, folder and log file.
             if (_applicationType == ApplicationTypeEnum.Municipal)
             {
@@ -179,6 +175,9 @@ namespace JobDispatch.Client.Core.Settings
             {
                 SetDefaultFleetworkReleaseSettings();
             }
+            // Runs after ApplicationName and DataFolder are set, so values built from them here,
+            // e.g. NavigationFolderMissedsegment and SmtpFromDisplayName, include them.
+            SetDefaultReleaseSettings();
         }
 
         private void SetDefaultReleaseSettings()
@@ -289,7 +288,7 @@ namespace JobDispatch.Client.Core.Settings
                 SmtpEnableSsl = settings.SmtpEnableSsl ?? true;
                 SmtpFromAddress = settings.SmtpFromAddress ?? "noreply@fleetdispatch.example";
                 // ApplicationName is already set here by the earlier Init, so this default names
-                // the application, unlike the first pass.
+                // the application.
                 SmtpFromDisplayName = settings.SmtpFromDisplayName ?? ApplicationName + " App";
                 SmtpToAddress = settings.SmtpToAddress ?? "logs@fleetdispatch.example";
                 SmtpToDisplayName = settings.SmtpToDisplayName ?? "Noble " + ApplicationName + " App Developers";

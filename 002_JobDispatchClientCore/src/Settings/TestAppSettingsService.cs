@@ -135,13 +135,11 @@ namespace JobDispatch.Client.Core.Settings
         #endregion
 
         /// <summary>
-        /// Order matters: the shared defaults are filled first, then the values that depend on the
-        /// application type.
+        /// Order matters: the values that depend on the application type are filled first, then
+        /// the shared defaults, some of which are built from them.
         /// </summary>
         private void Init()
         {
-            SetDefaultTestSettings();
-
             if (_applicationType == ApplicationTypeEnum.Municipal)
             {
                 SetDefaultMunicipalTestSettings();
@@ -150,6 +148,8 @@ namespace JobDispatch.Client.Core.Settings
             {
                 SetDefaultFleetworkTestSettings();
             }
+
+            SetDefaultTestSettings();
         }
 
         /// <summary>
@@ -170,8 +170,7 @@ namespace JobDispatch.Client.Core.Settings
             FlurryApiKey_3D = FlurryApiKey_3D ?? "<flurry-api-key-3d>";
             GuidedRoutesDownloadUrl = GuidedRoutesDownloadUrl ?? RmsUri + "Attachment/GuidedRoute?hash=";
             AddressesDownloadUrl = AddressesDownloadUrl ?? RmsUri + "Attachment/Address?hash=";
-            // DataFolder is still null on the first call, because the app-type defaults run after
-            // this method; the path then starts with "/Res".
+            // DataFolder is already set by the app-type defaults, which run before this method.
             NavigationFolderMissedsegment = NavigationFolderMissedsegment ?? DataFolder + "/Res/OFGmissed";
             CommunicationServerPorts = CommunicationServerPorts ?? "8080,80,4444";
             CommunicationServerSecurePorts = CommunicationServerSecurePorts ?? "8443,443,4443";
@@ -189,8 +188,8 @@ namespace JobDispatch.Client.Core.Settings
             SmtpPort = SmtpPort ?? 587;
             SmtpEnableSsl = SmtpEnableSsl ?? true;
             SmtpFromAddress = SmtpFromAddress ?? "noreply@mail.example";
-            // ApplicationName is still null on the first call, so names built from it lack the app
-            // name unless it was already set.
+            // ApplicationName is already set by the app-type defaults, so names built from it
+            // include the app name.
             SmtpFromDisplayName = SmtpFromDisplayName ?? ApplicationName + " App";
             SmtpToAddress = SmtpToAddress ?? "devteam@mail.example";
             SmtpToDisplayName = SmtpToDisplayName ?? "Noble " + ApplicationName + " App Developers";
