@@ -220,6 +220,14 @@ namespace JobDispatch.Tests
         }
 
         [Fact]
+        public void MapPositionsBeyondTheProjectionAreInvalid()
+        {
+            Assert.True(CyradexProjection.IsValidTomTomLatitude(CyradexProjection.MAX_TOMTOM_LATITUDE));
+            Assert.False(CyradexProjection.IsValidTomTomLatitude(CyradexProjection.MAX_TOMTOM_LATITUDE * 2));
+            Assert.False(CyradexProjection.IsValidTomTomLongitude(CyradexProjection.MIN_TOMTOM_LONGITUDE * 2));
+        }
+
+        [Fact]
         public void LogFileStaysUnderItsSizeAndKeepsTheNewestLines()
         {
             var settings = UnityContainerBuilder.Instance.Container.Resolve<IAppSettings>();

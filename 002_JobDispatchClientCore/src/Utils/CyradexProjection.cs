@@ -121,11 +121,12 @@ namespace JobDispatch.Client.Core.Utils
         }
 
         /// <summary>
-        /// Valid means the degree value × 100000 converts to Int32 without an exception.
+        /// Valid means the value lies within the Epsg900913 latitude range and the degree value × 100000
+        /// converts to Int32 without an exception.
         /// </summary>
         public static bool IsValidTomTomLatitude(Double tomtomLatitude)
         {
-            bool retVal = true;
+            bool retVal = tomtomLatitude >= MIN_TOMTOM_LATITUDE && tomtomLatitude <= MAX_TOMTOM_LATITUDE;
 
             try
             {
@@ -141,7 +142,7 @@ namespace JobDispatch.Client.Core.Utils
 
         public static bool IsValidTomTomLongitude(Double tomtomLongitude)
         {
-            bool retVal = true;
+            bool retVal = tomtomLongitude >= MIN_TOMTOM_LONGITUDE && tomtomLongitude <= MAX_TOMTOM_LONGITUDE;
 
             try
             {
