@@ -246,11 +246,12 @@ namespace JobDispatch.Client.Android.Infrastructure.Services
                         var nameIndex = metaCursor.GetColumnIndexOrThrow(projection[0]);
                         var sizeIndex = metaCursor.GetColumnIndexOrThrow(projection[1]);
 
-                        // The result of MoveToFirst is not checked on this path, unlike the newer
-                        // branch.
-                        metaCursor.MoveToFirst();
-                        model.DisplayName = metaCursor.GetString(nameIndex);
-                        model.FileSize = metaCursor.GetLong(sizeIndex);
+                        // As on the newer branch, a cursor with no rows leaves the defaults.
+                        if (metaCursor.MoveToFirst())
+                        {
+                            model.DisplayName = metaCursor.GetString(nameIndex);
+                            model.FileSize = metaCursor.GetLong(sizeIndex);
+                        }
                     }
                 }
                 finally
