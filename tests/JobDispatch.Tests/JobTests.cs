@@ -331,7 +331,7 @@ namespace JobDispatch.Tests
             Assert.Equal(new[] { "new", "later new", "running", "delayed", "accepted", "done", "deleted" }, jobs.Select(job => job.Name));
         }
 
-        private static string Notification(DeviceSession device, string text)
+        internal static string Notification(DeviceSession device, string text)
         {
             var watch = Stopwatch.StartNew();
             while (true)

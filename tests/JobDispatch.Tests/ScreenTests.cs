@@ -227,8 +227,7 @@ namespace JobDispatch.Tests
                 WaitFor(() => !device.Send("screen").Contains("dialog:"), "the end of the sync's progress");
                 // After the sync a swiped-away alert still starts its count again.
                 device.Server.Dispatcher.Execute("message 101 Gate 3 is closed");
-                var alert = Regex.Match(WaitForNotification(device, "New message: Morning deliveries (1)"), @"\[(\d+)\] New message");
-                device.Send("notification " + alert.Groups[1].Value + " dismiss");
+                device.Send("notification " + JobTests.Notification(device, "New message: Morning deliveries (1)") + " dismiss");
                 device.Server.Dispatcher.Execute("message 101 Gate 4 is closed");
                 WaitForNotification(device, "New message: Morning deliveries (1)");
 
